@@ -1,0 +1,11 @@
+using System;
+[Serializable]
+public enum BossDugAIStatus
+{
+Idle,
+Attack,
+Die,
+Hide,
+Eat,
+Stike,
+}

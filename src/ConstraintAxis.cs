@@ -1,0 +1,8 @@
+using System;
+[Serializable]
+public enum ConstraintAxis
+{
+X,
+Y,
+Z,
+}

@@ -1,0 +1,12 @@
+using System;
+[Serializable]
+public enum ControlState
+{
+WaitingForFirstTouch,
+WaitingForSecondTouch,
+MovingCharacter,
+WaitingForMovement,
+ZoomingCamera,
+RotatingCamera,
+WaitingForNoFingers,
+}

@@ -1,0 +1,9 @@
+using System;
+[Serializable]
+public enum EaseType
+{
+None,
+In,
+Out,
+InOut,
+}

@@ -1,0 +1,9 @@
+using System;
+[Serializable]
+public enum EnemyAIDef1Status1
+{
+Idle,
+Attack,
+Die,
+Hide,
+}

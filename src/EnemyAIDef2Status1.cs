@@ -1,0 +1,9 @@
+using System;
+[Serializable]
+public enum EnemyAIDef2Status1
+{
+Idle,
+Attack,
+Die,
+Hide,
+}

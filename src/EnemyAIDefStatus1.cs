@@ -1,0 +1,9 @@
+using System;
+[Serializable]
+public enum EnemyAIDefStatus1
+{
+Idle,
+Attack,
+Die,
+Hide,
+}

@@ -1,0 +1,9 @@
+using System;
+[Serializable]
+public enum EnemyAIStatus1
+{
+Idle,
+Attack,
+Die,
+Hide,
+}

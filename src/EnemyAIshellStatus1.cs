@@ -1,0 +1,9 @@
+using System;
+[Serializable]
+public enum EnemyAIshellStatus1
+{
+Idle,
+Attack,
+Die,
+Hide,
+}

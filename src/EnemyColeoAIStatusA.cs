@@ -1,0 +1,8 @@
+using System;
+[Serializable]
+public enum EnemyColeoAIStatusA
+{
+Idle,
+Attack,
+Die,
+}

@@ -1,0 +1,8 @@
+using System;
+[Serializable]
+public enum EnemyIcedemiAIStatusA
+{
+Idle,
+Attack,
+Die,
+}

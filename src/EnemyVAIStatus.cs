@@ -1,0 +1,8 @@
+using System;
+[Serializable]
+public enum EnemyVAIStatus
+{
+Idle,
+Attack,
+Die,
+}

@@ -1,0 +1,11 @@
+using System;
+[Serializable]
+public enum HammerAIStatus
+{
+Idle,
+Attack,
+Die,
+Hide,
+Eat,
+Stike,
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+	[System.Serializable]
+public class MovingRandom2 : MonoBehaviour {
+	public float machineSpeed;
+	private int gg = 300;
+	public virtual void Update ()
+	{
+		
+		if(gameObject.name == "FishSword")
+		{
+			var yaxis = 0.02185225f;
+			Vector3 pos = transform.position;
+			pos.y = yaxis;
+			transform.position = pos;
+		}
+		if(transform.position.z >= -12)
+		{
+			if(transform.position.y < 0) transform.Translate (0,1 * Time.deltaTime,0);
+		}
+		// Caps height at zero, so the rise above only climbs back to ground.
+		if(transform.position.y > 0){
+		var u=0;
+		Vector3 ground = transform.position;
+		ground.y = u;
+		transform.position = ground;
+		}
+		transform.Translate(Vector3.forward * machineSpeed * Time.deltaTime);
+		// Escape line is z 0.5 here, earlier than the other movers.
+		if(transform.position.z > 0.5)
+		{
+		GameController.score -= 50;
+		GameController.totalEnemies--;
+		Destroy(gameObject);
+		}
+	}
+
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SceneMoving : MonoBehaviour {
+
+	public float speedBullet = 2;
+	public virtual void Update ()
+	{
+		transform.Translate(0,0,speedBullet * Time.deltaTime,Space.Self);
+		// Wraps from z 9 back to -15, a 24-unit loop.
+		if(transform.position.z > 9)
+		{
+		var m =-15;
+		Vector3 pos = transform.position;
+		pos.z = m;
+		transform.position = pos;
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+	[System.Serializable]
+public class SentMessageOnDiamonMs : MonoBehaviour {
+	public int styleGameEn = 0;
+	public virtual void Awake ()
+	{
+	styleGameEn = 0;   
+	}
+	public virtual void Update ()
+	{
+	styleGameEn = GameController.styleGameon;
+	// Shown in mode 1, hidden at 0 or below; other modes keep the last state.
+	if(styleGameEn==1)	guiTexture.enabled = true;
+
+	if(styleGameEn<=0)guiTexture.enabled = false;
+	}
+}

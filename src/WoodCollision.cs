@@ -1,0 +1,105 @@
+using UnityEngine;
+
+[System.Serializable]
+public class WoodCollision : MonoBehaviour{
+	[System.SerializeField]
+	public GameObject explosion;
+	[System.SerializeField]
+	public GameObject hit;
+	[System.SerializeField]
+	public GameObject hitbeam;
+	[System.SerializeField]
+	public GameObject explosionSound;
+	[System.SerializeField]
+	public int points;
+	[System.SerializeField]
+	public GameObject pointsGui;
+	[System.SerializeField]
+	public int health;
+	[System.SerializeField]
+	public int shell;
+	[System.SerializeField]
+	public GameObject[] Item;
+	private int starQ;
+	public WoodCollision (){
+		// Takes three machine-bullet hits before the next one drops health below zero and destroys
+		// it.
+		health = 3;
+	}
+	
+	public virtual void Awake (){
+	}
+	
+	public virtual void Update (){
+		health = health;
+		float newY;
+		newY = 0.06361055f;
+		Vector3 position;
+		position = transform.position;
+		float assignedY;
+		// Pins the height every frame so the enemy stays on its fixed plane whatever moves it.
+		position.y = assignedY = newY;
+		transform.position = position;
+	}
+	
+	public virtual void OnTriggerEnter (Collider col){
+		if (col.gameObject.tag == "MachineBullet") { 
+			health--; 
+		}
+		if (col.gameObject.tag == "player") { 
+			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime(); 
+		}
+		if (col.gameObject.tag == "player") { 
+			health -= 99; 
+		}
+		if (col.gameObject.tag == "BomeBullet" || col.gameObject.tag == "radiusBome") { 
+			health -= 10; 
+		}
+		if (col.gameObject.tag == "beam") { 
+			health -= 20; 
+		}
+		if (col.gameObject.tag == "guard") { 
+			health -= 99; 
+		}
+		// Only kills not caused by ramming the player count towards the timed kill tally and
+		// combo.
+		if (health < 0 && col.gameObject.tag != "player") { 
+			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount(); 
+			controlGun.combo++; 
+		}
+		if (health < 0) { 
+			if (col.gameObject.tag == "player") { 
+				// A ram by the player zeroes the points and shell rewards before they are added
+				// below, so it pays nothing.
+				GameController.score += points = 0; 
+				GameController.money += shell = 0; 
+				starQ = -5; 
+			}
+			// starQ ends at 3 on a normal kill and -2 on a ram, so only normal kills can drop an
+			// item.
+			starQ += 3; 
+			Instantiate(explosion,transform.position,transform.rotation); 
+			Instantiate(explosionSound,transform.position,transform.rotation); 
+			// One chance in three of a drop; Random.Range with ints excludes the upper bound.
+			if (Random.Range(0,3) == 0 && starQ >= 1) { 
+				dropQuest(); 
+			}
+			GameController.score += points; 
+			GameController.totalEnemies -= 1; 
+			GameController.deadEnemy++; 
+			GameController.money += shell; 
+			GameController.numLastBomb++; 
+			Destroy(gameObject); 
+		}
+	}
+	
+	public virtual void dropQuest (){
+		int itemIndex;
+		// Indexes 0 to 2, so Item must hold at least three prefabs.
+		itemIndex = Random.Range(0,3);
+		WaitForSeconds wait = new WaitForSeconds(1f);
+		Instantiate(Item[itemIndex],transform.position,transform.rotation);
+	}
+	public virtual void Main (){
+	}
+}

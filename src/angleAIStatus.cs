@@ -1,0 +1,11 @@
+using System;
+[Serializable]
+public enum angleAIStatus
+{
+Idle,
+Attack,
+Die,
+Hide,
+Eat,
+Stike,
+}

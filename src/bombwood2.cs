@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class bombwood2 : MonoBehaviour{
+	[System.SerializeField]
+	public GameObject explosion;
+	[System.SerializeField]
+	public GameObject explosionSound;
+	[System.SerializeField]
+	public Transform target1;
+	[System.NonSerialized]
+	public static int mm;
+	public virtual void Awake (){
+		mm = 0;
+	}
+	
+	public virtual void ApplyDamage (float damage){
+	}
+	
+	public virtual void Update (){
+		if (mm == 3) { 
+			// Setting mm to 2 lets any bombwood2 chain on from this explosion.
+			mm = 2; 
+			Instantiate(explosion,target1.position,transform.rotation); 
+			Instantiate(explosionSound,target1.position,transform.rotation); 
+			Destroy(gameObject); 
+		}
+	}
+	public virtual void Main (){
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+[Serializable]
+public enum boss4AIStatus
+{
+Idle,
+Attack,
+Die,
+Hide,
+Eat,
+Stike,
+}

@@ -1,0 +1,77 @@
+using UnityEngine;
+
+[System.Serializable]
+public class bulletPojectice : MonoBehaviour{
+	[System.SerializeField]
+	public GameObject explosion;
+	[System.SerializeField]
+	public GameObject explosionSound;
+	[System.SerializeField]
+	public float speedBullet;
+	[System.SerializeField]
+	public float radius;
+	[System.SerializeField]
+	public float power;
+	[System.SerializeField]
+	public GameObject radiusBome;
+	public bulletPojectice (){
+		speedBullet = 10f;
+		radius = 5f;
+		power = 10f;
+	}
+	
+	public virtual void Start (){
+		Instantiate(explosionSound,transform.position,transform.rotation);
+	}
+	
+	public virtual void Update (){
+		// Travels along negative local forward, so its path follows its own rotation.
+		transform.Translate(Vector3.forward * - speedBullet * Time.deltaTime);
+		if (transform.position.z < - 0.4f) { 
+			// Once past z -0.4 and down to y -0.08, spawns a short-lived blast object every frame
+			// it stays there.
+			if (transform.position.y <= - 0.08f) { 
+				GameObject bomb; 
+				bomb = (GameObject)Instantiate(radiusBome,transform.position,transform.rotation); 
+				Destroy(bomb,0.1f); 
+				// Only destroyed after the first second of play, so early on it keeps spawning
+				// blasts.
+				if (Time.time > 1) { 
+					Destroy(gameObject); 
+				}
+			}
+		}
+	}
+	
+	public virtual void OnTriggerEnter (Collider col){
+		if (col.gameObject.tag == "enemy2" || col.gameObject.tag == "enemy1" || col.gameObject.tag == "woodcut" || col.gameObject.tag == "BossDug" || col.gameObject.tag == "BossIce" || col.gameObject.tag == "krakan" || col.gameObject.tag == "rock" || col.gameObject.tag == "icebreak" || col.gameObject.tag == "lion" || col.gameObject.tag == "bear") { 
+			Instantiate(explosion,transform.position,transform.rotation); 
+			Destroy(gameObject); 
+		}
+		if (col.gameObject.tag == "wavebig" || col.gameObject.tag == "wavein2") { 
+			Destroy(gameObject); 
+		}
+	}
+	
+	/// <summary>
+	/// Not a Unity message name, so it runs only if called explicitly.
+	/// </summary>
+	public virtual void LastUpdate (){
+		float newY;
+		newY = 0.6f;
+		Vector3 positionForY;
+		positionForY = transform.position;
+		float assignedY;
+		positionForY.y = assignedY = newY;
+		transform.position = positionForY;
+		float newZ;
+		newZ = -0.8f;
+		Vector3 positionForZ;
+		positionForZ = transform.position;
+		float assignedZ;
+		positionForZ.z = assignedZ = newZ;
+		transform.position = positionForZ;
+	}
+	public virtual void Main (){
+	}
+}

@@ -1,0 +1,58 @@
+using UnityEngine;
+
+[System.Serializable]
+public class bulletPojectice1 : MonoBehaviour{
+	[System.SerializeField]
+	public GameObject explosion;
+	[System.SerializeField]
+	public GameObject explosionSound;
+	[System.SerializeField]
+	public float speedBullet;
+	[System.SerializeField]
+	public float radius;
+	[System.SerializeField]
+	public float power;
+	[System.SerializeField]
+	public GameObject radiusBome;
+	public bulletPojectice1 (){
+		speedBullet = 10f;
+		radius = 5f;
+		power = 10f;
+	}
+	
+	public virtual void Start (){
+		Instantiate(explosionSound,transform.position,transform.rotation);
+	}
+	
+	public virtual void Update (){
+		// Moves in world space, so its path ignores its rotation.
+		transform.Translate(0,0, -speedBullet * Time.deltaTime,Space.World);
+	}
+	
+	public virtual void OnTriggerEnter (Collider col){
+		// Reacts to fewer tags than bulletPojectice: enemy2, lion and bear pass through.
+		if (col.gameObject.tag == "enemy1" || col.gameObject.tag == "woodcut" || col.gameObject.tag == "BossDug" || col.gameObject.tag == "BossIce" || col.gameObject.tag == "krakan" || col.gameObject.tag == "rock" || col.gameObject.tag == "icebreak") { 
+			Instantiate(explosion,transform.position,transform.rotation); 
+			Destroy(gameObject); 
+		}
+	}
+	
+	public virtual void LastUpdate (){
+		float newY;
+		newY = 0.6f;
+		Vector3 positionForY;
+		positionForY = transform.position;
+		float assignedY;
+		positionForY.y = assignedY = newY;
+		transform.position = positionForY;
+		float newZ;
+		newZ = -0.8f;
+		Vector3 positionForZ;
+		positionForZ = transform.position;
+		float assignedZ;
+		positionForZ.z = assignedZ = newZ;
+		transform.position = positionForZ;
+	}
+	public virtual void Main (){
+	}
+}

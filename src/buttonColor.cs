@@ -1,0 +1,30 @@
+using UnityEngine;
+
+[System.Serializable]
+public class buttonColor : MonoBehaviour{
+	[System.NonSerialized]
+	private object JoyHitTest;
+	[System.SerializeField]
+	public GUITexture test;
+	public virtual void Update (){
+		Touch[] touches = Input.touches;
+		int index = 0;
+		// Each touch overwrites the colour, so the last touch in the list decides it.
+		while (index < touches.Length) {
+			Touch t = touches[index++];
+			JoyHitTest = test.HitTest(t.position);
+			// A touch on the button that has not ended gives the highlighted tint; otherwise it
+			// returns to grey.
+			if (t.phase != TouchPhase.Ended && Boo.Lang.Runtime.RuntimeServices.ToBool(JoyHitTest)) {
+				guiTexture.color = new Color(0.8f,0.8f,0,0.5f);
+			}
+			else {
+				guiTexture.color = new Color(0.5f,0.5f,0.5f,1);
+			}
+		}
+	}
+	public buttonColor (){
+	}
+	public virtual void Main (){
+	}
+}

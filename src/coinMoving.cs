@@ -1,0 +1,37 @@
+using UnityEngine;
+
+[System.Serializable]
+public class coinMoving : MonoBehaviour{
+	[System.SerializeField]
+	public float Speed;
+	[System.SerializeField]
+	public int speedRotate;
+	public coinMoving (){
+		// Awake sets the same speed again, overriding any inspector value.
+		Speed = 0.75f;
+	}
+	
+	public virtual void Awake (){
+		Speed = 0.75f;
+	}
+	
+	public virtual void Update (){
+		float newY;
+		newY = 0.1290437f;
+		Vector3 position;
+		position = transform.position;
+		float assignedY;
+		// Pins height every frame so the coin slides on a fixed plane.
+		position.y = assignedY = newY;
+		transform.position = position;
+		transform.Rotate(0,speedRotate,0,Space.World);
+		transform.Translate(0,0, Speed * Time.deltaTime,Space.World);
+		// Past z 1 the coin is lost, so the live coin count drops before removal.
+		if (transform.position.z >= 1f) {
+			ItemCoinCollision.coinlive--;
+			Destroy(gameObject);
+		}
+	}
+	public virtual void Main (){
+	}
+}

@@ -1,0 +1,25 @@
+/// <summary>
+/// Missile launcher. Each Fire call spawns two IceMM copies at this transform, 0.5 s apart. outPut
+/// is not used for the spawn point.
+/// </summary>
+[System.Serializable]
+public class enemyBossIceFIre : UnityEngine.MonoBehaviour
+{
+  public UnityEngine.GameObject IceMM;
+  public UnityEngine.Transform outPut;
+  public virtual void Update()
+  {
+  }
+  public virtual void OnTriggerEnter(UnityEngine.Collider col)
+  {
+  }
+  public virtual System.Collections.IEnumerator Fire()
+  {
+    UnityEngine.Object.Instantiate(IceMM, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
+    yield return new UnityEngine.WaitForSeconds(0.5f);
+    UnityEngine.Object.Instantiate(IceMM, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
+  }
+  public virtual void Main()
+  {
+  }
+}

@@ -1,0 +1,61 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+[Serializable]
+public class fadein : MonoBehaviour
+{
+
+    public Texture2D fadeOutTexture;
+
+    public float fadeSpeed;
+
+    public int drawDepth;
+
+    private float alpha;
+
+    private int fadeDir;
+
+    public fadein()
+    {
+        fadeSpeed = 0.3f;
+        drawDepth = -1000;
+        alpha = 1f;
+        fadeDir = -1;
+    }
+    public virtual void OnGUI()
+    {
+        // This subtracts, unlike fade1, so with fadeDir at -1 alpha rises. It starts at 1 and is
+        // clamped, so the overlay stays opaque.
+        alpha -= ((fadeDir * fadeSpeed) * Time.deltaTime);
+        alpha = Mathf.Clamp01(alpha);
+        float a = alpha;
+        Color i = GUI.color;
+        float t;
+        i.a = t = a;
+        Color w;
+        GUI.color = w = i;
+        GUI.depth = drawDepth;
+        GUI.DrawTexture(new Rect((Screen.width - 1024), (Screen.height - 768), 1024f, 768f), fadeOutTexture);
+    }
+
+    public virtual void fadeIn()
+    {
+        fadeDir = -1;
+    }
+
+    public virtual void fadeOut()
+    {
+        fadeDir = 1;
+    }
+
+    public virtual void Start()
+    {
+        alpha = 1f;
+        fadeIn();
+    }
+    public virtual void Main()
+    {
+    }
+}

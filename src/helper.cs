@@ -1,0 +1,55 @@
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+[Serializable]
+public class helper : MonoBehaviour
+{
+
+    public GameObject soundFx;
+
+    public GUISkin customSkin;
+
+    [NonSerialized]
+    public static float customWidth = 960f;
+
+    [NonSerialized]
+    public static float customHeight = 640f;
+
+    /// <summary>
+    /// Scales from a 960x640 design space. On a 480x320 screen every value halves, so x=800 lands
+    /// at 400.
+    /// </summary>
+    public static Rect scaledRect(float x, float y, float width, float height)
+    {
+        Rect a;
+        a = default(Rect);
+        x = ((x * Screen.width) / customWidth);
+        y = ((y * Screen.height) / customHeight);
+        width = ((width * Screen.width) / customWidth);
+        height = ((height * Screen.height) / customHeight);
+        a = new Rect(x, y, width, height);
+        return a;
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void OnGUI()
+    {
+        GUI.skin = customSkin;
+        // This places a 96x96 design-size button near the right edge. The "helper" style must
+        // exist in customSkin.
+        if (GUI.Button(scaledRect(800f, 98f, 96f, 96f), string.Empty, "helper"))
+        {
+            soundFx.audio.Play();
+            UnityEngine.Application.LoadLevel("helper");
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

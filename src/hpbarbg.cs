@@ -1,0 +1,35 @@
+[System.Serializable]
+public class hpbarbg : UnityEngine.MonoBehaviour
+{
+    // These are the values you should design and develop this game for
+	[System.NonSerialized]
+    public static float customWidth = 960;
+	[System.NonSerialized]
+    public static float customHeight = 640;
+
+    // Returns a scaled rect based on customWidth and customHeight
+    public static UnityEngine.Rect scaledRect( float x, float y, float width, float height )
+    {
+        UnityEngine.Rect result = default(UnityEngine.Rect);
+        // Scaled per axis from the 960x640 design size.
+        x = ((x * UnityEngine.Screen.width) / customWidth);
+        y = ((y * UnityEngine.Screen.height) / customHeight);
+        width = ((width * UnityEngine.Screen.width) / customWidth);
+        height = ((height * UnityEngine.Screen.height) / customHeight);
+        result = new UnityEngine.Rect(x,y,width,height);
+        return result;
+    }
+
+    // Call scaledRect whenever you need to set the position/size of your GUITexture or guiText
+    public virtual void Update()
+    {
+        // A wide, flat bar background, 211x36 in design units. On a 1920x1280 screen it becomes
+        // 422x72.
+        GetComponent<UnityEngine.GUITexture>().pixelInset = scaledRect(-50, -50, 211, 36);
+    }
+
+    // root script entry point
+    public virtual void Main()
+    {
+    }
+}

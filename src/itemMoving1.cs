@@ -1,0 +1,24 @@
+[System.Serializable]
+public class itemMoving1 : UnityEngine.MonoBehaviour
+{
+    public float speedBullet = 2f;
+
+    public virtual void Update()
+    {
+        float y = (-1.319149f);
+        UnityEngine.Vector3 vector = transform.position;
+        float num = y;
+        // Pinned every frame to a fixed lower plane than in itemMoving.
+        transform.position = vector = new UnityEngine.Vector3( vector.x, num, vector.z );
+        transform.Translate( 0, 0, (speedBullet * UnityEngine.Time.deltaTime) );
+        // Destroyed once world z exceeds 1. Movement is along local z.
+        if( transform.position.z > 1f )
+        {
+            UnityEngine.Object.Destroy( gameObject );
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

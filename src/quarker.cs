@@ -1,0 +1,35 @@
+using System;
+[Serializable]
+public class quarker : UnityEngine.MonoBehaviour
+{
+    public UnityEngine.GameObject soundeat;
+    public quarker()
+    {
+    }
+    public virtual void Awake()
+    {
+        return;
+    }
+    public virtual void Update()
+    {
+        return;
+    }
+    public virtual void OnTriggerEnter(UnityEngine.Collider col)
+    {
+        // Only player or floor contacts play the sound and shake the camera.
+        if (col.gameObject.tag == "player" || col.gameObject.tag == "floor")
+        {
+            UnityEngine.Object.Instantiate(this.soundeat, this.transform.position, this.transform.rotation);
+            camShake shaker;
+            // Requires an object tagged MainCamera that has a camShake component.
+            shaker = (camShake)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(camShake));
+            // The shake runs on the camera's own component.
+            shaker.StartCoroutine_Auto(shaker.CamShanke2());
+        }
+        return;
+    }
+    public virtual void Main()
+    {
+        return;
+    }
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+[System.Serializable]
+public class sclaeammo : MonoBehaviour{
+ static   public float customWidth   = 960.0f;
+ static   public float customHeight  = 640.0f;
+ /// <summary>
+ /// This maps a rect laid out for 960 by 640 onto the current screen. On a 1920 by 1280 screen, 109
+ /// becomes 218.
+ /// </summary>
+ static   public Rect scaledRect(float x, float y, float width, float height) {
+		var inst = new Rect();
+		x *= Screen.width/customWidth;
+		y *= Screen.height/customHeight;
+		width *= Screen.width/customWidth;
+		height *= Screen.height/customHeight;
+		inst = new Rect(x,y,width,height);
+		return inst;
+	}//end scaledRect
+ 
+  public virtual void Update (){
+
+   // This runs every frame so the icon follows changes in resolution.
+   guiTexture.pixelInset = scaledRect(-50,-50, 109,109);
+   
+   }
+
+  
+}
