@@ -115,19 +115,19 @@ public class Boss4Collision :MonoBehaviour {
 		// 1.3 second wait lasts longer in real time.
 		Time.timeScale=0.8f;
 		animation.CrossFade("at1");
-		GameObject.FindWithTag("MainCamera").GetComponent<CameraShakeWhenCollide>().StartCoroutine(GameObject.FindWithTag("MainCamera").GetComponent<CameraShakeWhenCollide>().CamShanke2());
+		GameObject.FindWithTag("MainCamera").GetComponent<cam>().StartCoroutine(GameObject.FindWithTag("MainCamera").GetComponent<cam>().CamShanke2());
 		yield return new WaitForSeconds(1.3f);
 		Time.timeScale=1;
 		Instantiate(Axe,hand2.position,transform.rotation);
 		yield return new WaitForSeconds(0.1f);
 		Instantiate(Axe,hand2.position,transform.rotation);
 		yield return new WaitForSeconds(0.1f);
-		GameObject.FindWithTag("MainCamera").GetComponent<CameraShakeWhenCollide>().StartCoroutine(GameObject.FindWithTag("MainCamera").GetComponent<CameraShakeWhenCollide>().CamShanke2());
+		GameObject.FindWithTag("MainCamera").GetComponent<cam>().StartCoroutine(GameObject.FindWithTag("MainCamera").GetComponent<cam>().CamShanke2());
 		Instantiate(Axe,hand2.position,transform.rotation);
 		yield return new WaitForSeconds(0.1f);
 		Instantiate(Axe,hand2.position,transform.rotation);
 		yield return new WaitForSeconds(0.5f);
-		GameObject.FindWithTag("MainCamera").GetComponent<CameraShakeWhenCollide>().StartCoroutine(GameObject.FindWithTag("MainCamera").GetComponent<CameraShakeWhenCollide>().CamShanke2());
+		GameObject.FindWithTag("MainCamera").GetComponent<cam>().StartCoroutine(GameObject.FindWithTag("MainCamera").GetComponent<cam>().CamShanke2());
 		animation.CrossFade("spawn");
 	    yield return new WaitForSeconds(0.96f);
 		// The minions spawn only after the spawn animation's 0.96 seconds. idle goes false so

@@ -204,8 +204,8 @@ public class BossBigDugCollision : MonoBehaviour
 			Instantiate (Bowl, hand2.position, transform.rotation);
 			
 			GetComponent<Collider> ().enabled = true;
-			// bj.Cam is raised once per bowl throw here and once in Update.
-			bj.Cam += 1;
+			// cam.Cam is raised once per bowl throw here and once in Update.
+			cam.Cam += 1;
 			yield return new WaitForSeconds (2.32f);
 			
 			hiding = true;
@@ -397,7 +397,7 @@ public class BossBigDugCollision : MonoBehaviour
 				StartCoroutine (enemydeployOne ());
 			else if (lockMon1 == lockMonstar)
 				StartCoroutine (enemydeploy ());
-			bj.Cam += 1;
+			cam.Cam += 1;
 			animation.CrossFade ("walkaround");
 		}
 	}

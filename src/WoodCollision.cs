@@ -2,23 +2,23 @@ using UnityEngine;
 
 [System.Serializable]
 public class WoodCollision : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosion;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject hit;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject hitbeam;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosionSound;
-	[System.SerializeField]
+	[SerializeField]
 	public int points;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject pointsGui;
-	[System.SerializeField]
+	[SerializeField]
 	public int health;
-	[System.SerializeField]
+	[SerializeField]
 	public int shell;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject[] Item;
 	private int starQ;
 	public WoodCollision (){

@@ -2,7 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public class beamMoving : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public float speedBullet;
 	public beamMoving (){
 		speedBullet = 2f;

@@ -2,17 +2,17 @@ using UnityEngine;
 
 [System.Serializable]
 public class bombwood : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosion;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject[] gameObjecta;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosionSound;
-	[System.SerializeField]
+	[SerializeField]
 	public Transform target1;
-	[System.SerializeField]
+	[SerializeField]
 	public Transform target2;
-	[System.SerializeField]
+	[SerializeField]
 	public Transform target;
 	[System.NonSerialized]
 	public static int mm;

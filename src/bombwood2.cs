@@ -2,11 +2,11 @@ using UnityEngine;
 
 [System.Serializable]
 public class bombwood2 : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosion;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosionSound;
-	[System.SerializeField]
+	[SerializeField]
 	public Transform target1;
 	[System.NonSerialized]
 	public static int mm;

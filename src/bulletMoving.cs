@@ -2,17 +2,17 @@ using UnityEngine;
 
 [System.Serializable]
 public class bulletMoving : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public float dead;
 	[System.NonSerialized]
 	public static float speedBullet = 10f;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosion;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosionSound1;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosionSound;
-	[System.SerializeField]
+	[SerializeField]
 	public float speedBulleta;
 	[System.NonSerialized]
 	public static int rang;

@@ -2,17 +2,17 @@ using UnityEngine;
 
 [System.Serializable]
 public class bulletPojectice : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosion;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosionSound;
-	[System.SerializeField]
+	[SerializeField]
 	public float speedBullet;
-	[System.SerializeField]
+	[SerializeField]
 	public float radius;
-	[System.SerializeField]
+	[SerializeField]
 	public float power;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject radiusBome;
 	public bulletPojectice (){
 		speedBullet = 10f;

@@ -2,11 +2,11 @@ using UnityEngine;
 
 [System.Serializable]
 public class bulletRay2 : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosion;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosionSound;
-	[System.SerializeField]
+	[SerializeField]
 	public Transform target;
 	public virtual void Awake (){
 	}

@@ -2,15 +2,15 @@ using UnityEngine;
 
 [System.Serializable]
 public class bulletRayblack : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject[] explosion;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosion1;
-	[System.SerializeField]
+	[SerializeField]
 	public int health;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject explosionSound;
-	[System.SerializeField]
+	[SerializeField]
 	public Transform target;
 	public bulletRayblack (){
 		// Health 2 survives two machine bullets; the third takes it below zero.

@@ -4,7 +4,7 @@ using UnityEngine;
 public class buttonColor : MonoBehaviour{
 	[System.NonSerialized]
 	private object JoyHitTest;
-	[System.SerializeField]
+	[SerializeField]
 	public GUITexture test;
 	public virtual void Update (){
 		Touch[] touches = Input.touches;

@@ -2,9 +2,9 @@ using UnityEngine;
 
 [System.Serializable]
 public class coinMoving : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public float Speed;
-	[System.SerializeField]
+	[SerializeField]
 	public int speedRotate;
 	public coinMoving (){
 		// Awake sets the same speed again, overriding any inspector value.

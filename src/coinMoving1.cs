@@ -2,9 +2,9 @@ using UnityEngine;
 
 [System.Serializable]
 public class coinMoving1 : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public float Speed;
-	[System.SerializeField]
+	[SerializeField]
 	public int speedRotate;
 	public coinMoving1 (){
 		Speed = 0.75f;

@@ -2,11 +2,11 @@ using UnityEngine;
 
 [System.Serializable]
 public class colore : MonoBehaviour{
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject pp;
-	[System.SerializeField]
+	[SerializeField]
 	public float num;
-	[System.SerializeField]
+	[SerializeField]
 	public GameObject soundon;
 	public virtual void Update (){
 		// Red rises 0.1 per second; above 0.9 it resets to 0.4, about a 5 second cycle.

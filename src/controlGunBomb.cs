@@ -65,7 +65,7 @@ public class controlGunBomb : MonoBehaviour {
         lastShot = Time.time;
         
         GameObject instNuke = (GameObject)Instantiate (gunNuke, transform.position, transform.rotation);
-        GameObject.FindWithTag ("MainCamera").GetComponent<bj>().StartCoroutine(GameObject.FindWithTag ("MainCamera").GetComponent<bj>().CamShanke2());
+        GameObject.FindWithTag ("MainCamera").GetComponent<cam>().StartCoroutine(GameObject.FindWithTag ("MainCamera").GetComponent<cam>().CamShanke2());
         
         ammoNuke --;
         }

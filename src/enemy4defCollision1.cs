@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;   
 
-public enum EnemyAIDefStatus1 {Idle, Attack, Die, Hide}
 [System.Serializable]   
     
 public class enemy4defCollision1 : MonoBehaviour

@@ -1,10 +1,6 @@
 using UnityEngine;
 using System.Collections;   
 
-/// <summary>
-/// Same states as EnemyAIDefStatus1, kept as a separate type for this component.
-/// </summary>
-public enum EnemyAIDef2Status1 {Idle, Attack, Die, Hide}
 [System.Serializable]   
     
 public class enemy4defCollision2 : MonoBehaviour

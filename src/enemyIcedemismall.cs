@@ -1,12 +1,6 @@
 using UnityEngine;
 using System.Collections;
 
-public enum EnemyIcedemissAIStatusA{
-	Idle,
-	Attack,
-	Die
-}
-
 [System.Serializable]
 public class enemyIcedemismall : MonoBehaviour {
 	private EnemyIcedemissAIStatusA status = EnemyIcedemissAIStatusA.Idle;

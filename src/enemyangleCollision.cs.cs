@@ -1,17 +1,6 @@
 using UnityEngine;
 using System.Collections;
 
-/// <summary>
-/// Declared states; the class stores status but never reads it.
-/// </summary>
-enum angleAIStatus
-{
-    Idle,
-   
-    BlockR,
-    Wander,
-    Attack1
-}
 [System.Serializable]
 public class enemyangleCollision : MonoBehaviour
 {

@@ -20,9 +20,9 @@ public class quarker : UnityEngine.MonoBehaviour
         if (col.gameObject.tag == "player" || col.gameObject.tag == "floor")
         {
             UnityEngine.Object.Instantiate(this.soundeat, this.transform.position, this.transform.rotation);
-            camShake shaker;
-            // Requires an object tagged MainCamera that has a camShake component.
-            shaker = (camShake)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(camShake));
+            cam shaker;
+            // Requires an object tagged MainCamera that has a cam component.
+            shaker = (cam)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(cam));
             // The shake runs on the camera's own component.
             shaker.StartCoroutine_Auto(shaker.CamShanke2());
         }

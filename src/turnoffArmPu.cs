@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class turnoffArm1Pu1 : MonoBehaviour{
+public class turnoffArmPu : MonoBehaviour{
 public static int offarm;
 public static int alivearmA;
  
