@@ -1500,6 +1500,7 @@ Wave = true ;
 					soundFx.audio.Play();
 					Object.Instantiate(fadeIn,new Vector3(0,0,1),transform.rotation);
 					Time.timeScale  = 1 ;
+					AudioListener.pause = false;
 					Application.LoadLevel("mainlevel");
 					Object.Destroy(gameObject);
 				}
@@ -1510,6 +1511,7 @@ Wave = true ;
 					// new scene starts with mission logic held until fading is cleared.
 					fading = true;
 						Time.timeScale  = 1 ;
+						AudioListener.pause = false;
 							Application.LoadLevel(numLev);
 							Object.Destroy(gameObject);
 				}

@@ -172,9 +172,9 @@ public GameObject fade;
 				}	
 		}
 		if(img[1] == img[Mathf.RoundToInt(swipeCtrl.smoothValue)] ){
-		// Button N is unlocked by saved key level3_N. GUI.enabled then stays in force for
+		// Button N is unlocked by saved key level4_N. GUI.enabled then stays in force for
 		// everything drawn after it, including the dots, until the reset at the end.
-		GUI.enabled = PlayerPrefsX.GetBool("level3_2Enabled");
+		GUI.enabled = PlayerPrefsX.GetBool("level4_2Enabled");
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon2)){
         Instantiate (fade, transform.position, transform.rotation); 
 		soundFx.audio.Play();
@@ -185,7 +185,7 @@ public GameObject fade;
 		}
 		
 		if(img[2] == img[Mathf.RoundToInt(swipeCtrl.smoothValue)]){
-		GUI.enabled = PlayerPrefsX.GetBool("level3_3Enabled");
+		GUI.enabled = PlayerPrefsX.GetBool("level4_3Enabled");
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon3)){
         soundFx.audio.Play();
 		Instantiate (fade, transform.position, transform.rotation);
@@ -195,7 +195,7 @@ public GameObject fade;
 				}	
 		}
 		if(img[3] == img[Mathf.RoundToInt(swipeCtrl.smoothValue)] ){
-		GUI.enabled = PlayerPrefsX.GetBool("level3_4Enabled");
+		GUI.enabled = PlayerPrefsX.GetBool("level4_4Enabled");
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon4)){
         soundFx.audio.Play();
 		Instantiate (fade, transform.position, transform.rotation); 
@@ -207,7 +207,7 @@ public GameObject fade;
 	
 		
 		if(img[4] == img[Mathf.RoundToInt(swipeCtrl.smoothValue)]){
-		GUI.enabled = PlayerPrefsX.GetBool("level3_5Enabled");
+		GUI.enabled = PlayerPrefsX.GetBool("level4_5Enabled");
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon5)){
         Instantiate (fade, transform.position, transform.rotation);
 		soundFx.audio.Play();
@@ -218,7 +218,7 @@ public GameObject fade;
 		}
 	
 		if(img[5] == img[Mathf.RoundToInt(swipeCtrl.smoothValue)] ){
-		GUI.enabled = PlayerPrefsX.GetBool("level3_6Enabled");
+		GUI.enabled = PlayerPrefsX.GetBool("level4_6Enabled");
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon6)){
 		soundFx.audio.Play();
         Instantiate (fade, transform.position, transform.rotation); 
@@ -229,7 +229,7 @@ public GameObject fade;
 		}
 	
 		if(img[6] == img[Mathf.RoundToInt(swipeCtrl.smoothValue)]){
-		GUI.enabled = PlayerPrefsX.GetBool("level3_7Enabled");
+		GUI.enabled = PlayerPrefsX.GetBool("level4_7Enabled");
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon7)){
 		soundFx.audio.Play();
         Instantiate (fade, transform.position, transform.rotation);
@@ -240,7 +240,7 @@ public GameObject fade;
 		}
 	
 		if(img[7] == img[Mathf.RoundToInt(swipeCtrl.smoothValue)] ){
-		GUI.enabled = PlayerPrefsX.GetBool("level3_8Enabled");
+		GUI.enabled = PlayerPrefsX.GetBool("level4_8Enabled");
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon8)){
         soundFx.audio.Play();
 		Instantiate (fade, transform.position, transform.rotation); 
@@ -252,7 +252,7 @@ public GameObject fade;
 		
 		
 		if(img[8] == img[Mathf.RoundToInt(swipeCtrl.smoothValue)]){
-		GUI.enabled = PlayerPrefsX.GetBool("level3_9Enabled");
+		GUI.enabled = PlayerPrefsX.GetBool("level4_9Enabled");
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon9)){
        Instantiate (fade, transform.position, transform.rotation);
 		soundFx.audio.Play();
@@ -263,7 +263,7 @@ public GameObject fade;
 		}
 	
 		if(img[9] == img[Mathf.RoundToInt(swipeCtrl.smoothValue)] ){
-		GUI.enabled = PlayerPrefsX.GetBool("level3_10Enabled");
+		GUI.enabled = PlayerPrefsX.GetBool("level4_10Enabled");
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon10)){
         Instantiate (fade, transform.position, transform.rotation); 
 		soundFx.audio.Play();

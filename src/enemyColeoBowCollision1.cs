@@ -179,9 +179,9 @@ public class enemyColeoBowCollision1 : MonoBehaviour {
 	}
 	void OnTriggerEnter (Collider col)
     {
-		// While Glive is above zero no tag deals damage. The restime call, combo and death
-		// handling below still run on every trigger.
-		if (Glive <= 0)
+		// While the shared Glive counter is above zero no tag deals damage. The restime call, combo
+		// and death handling below still run on every trigger.
+		if (enemyColeoBowCollision2Boss.Glive <= 0)
 		{
 			if(col.gameObject.tag == "MachineBullet")
 				health -= 1;

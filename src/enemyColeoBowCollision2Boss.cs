@@ -58,9 +58,9 @@ public class enemyColeoBowCollision2Boss : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-		// dead() is started on every frame health stays below zero, so several copies can run at
-		// once.
-		if(health < 0)
+		// dead() is started on every frame health stays below 1 (the death OnTriggerEnter counts),
+		// so several copies can run at once.
+		if(health < 1)
 		{
 			StartCoroutine(dead());
 		}
@@ -159,9 +159,9 @@ public class enemyColeoBowCollision2Boss : MonoBehaviour {
 			status = EnemyColeoAIStatusABoss.Idle;
 		else
 			status = EnemyColeoAIStatusABoss.Attack;
-		// Health strictly below 0 switches to Die, which also disables the collider so no more
-		// hits register.
-		if (health < 0)
+		// Health below 1 switches to Die, which also disables the collider so no more hits
+		// register.
+		if (health < 1)
 		{
 		collider.enabled = false;
 		status = EnemyColeoAIStatusABoss.Die;

@@ -45,9 +45,9 @@ public class enemyDef2Collision : MonoBehaviour {
 		lookplayer();
 		if (health > 0) {
 		}
-		// Reaching z 1 despawns the enemy without score or combo, but it still counts down
+		// Passing z 1 despawns the enemy without score or combo, but it still counts down
 		// totalEnemies.
-		if (gameObject.transform.position.z <= 1) {
+		if (gameObject.transform.position.z > 1) {
 			GameController.totalEnemies--;
 			UnityEngine.Object.Destroy(gameObject);
 		}

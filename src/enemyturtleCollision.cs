@@ -183,9 +183,9 @@ public void  Update (){
 
        }
 
-    // Reaching x of 11 or less counts as escape: static state is set and the object is destroyed
-    // with no score.
-    if(transform.position.x  <= 11  ) {
+    // Passing x 11 counts as escape: static state is set and the object is destroyed with no
+    // score.
+    if(transform.position.x  > 11  ) {
       MovingMoninDiamon.mmon = 6;
        valueRay = 1;
          Destroy(gameObject);

@@ -76,8 +76,8 @@ public GUIStyle blacks3;
 	public virtual void Awake () {
 	
 	ControlQuality = false;
-	// The return value is ignored, so controlGUINew is not loaded from prefs here.
-	PlayerPrefs.GetInt("controlGUINew", controlGUINew);
+	// Loads the "tutorial seen" flag that helpernext saves.
+	controlGUINew = PlayerPrefs.GetInt("controlGUINew", controlGUINew);
         controlGUI = true;
 	}
 	public virtual void Update () {
