@@ -66,7 +66,12 @@ namespace UnityEngine
     public static class Debug
     {
         internal static readonly List<string> log = new List<string>();
-        public static void Log(object message) { log.Add(message == null ? "Null" : message.ToString()); }
+        // Keeps the last thousand messages.
+        public static void Log(object message)
+        {
+            if (log.Count == 1000) log.RemoveAt(0);
+            log.Add(message == null ? "Null" : message.ToString());
+        }
     }
 
     public static class PlayerPrefs

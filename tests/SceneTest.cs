@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using StandIn;
+using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -17,6 +18,30 @@ public abstract class SceneTest
         File.Delete(PrefsFile);
         Host.Reset();
         Host.Seed(7);
+    }
+
+    // Clicks the start button that fade draws, then runs the frame that takes the click and the
+    // first frame of the mission.
+    protected static void PressStart()
+    {
+        Assert.True(RunUntil(() => Host.ClickButton("BBfadeOut"), 3));
+        Host.Frame();
+        Host.Frame();
+    }
+
+    // A HUD object: its GUIText or GUITexture and the script that fills it.
+    protected static T Hud<T>(bool text = false) where T : Component
+    {
+        GameObject go = LevelScene.Make(typeof(T).Name);
+        if (text) go.AddComponent<GUIText>(); else go.AddComponent<GUITexture>();
+        return go.AddComponent<T>();
+    }
+
+    protected static GameObject Trigger(string name, string tag, float x = 0, float y = 0, float z = 0, float radius = 0.5f)
+    {
+        GameObject go = LevelScene.Make(name, tag, x, y, z);
+        LevelScene.Body(go, true, radius);
+        return go;
     }
 
     // Runs frames until the condition holds, at most the given game seconds; true when it held.
