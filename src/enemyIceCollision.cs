@@ -40,7 +40,8 @@ public class enemyIceCollision : MonoBehaviour
 			this.collider.enabled = false;
 			this.rigidbody.isKinematic = false;
 		}
-		if (!(this.transform.position.y < -0.5f))
+		// Falling below y -0.5 removes the body.
+		if (this.transform.position.y < -0.5f)
 		{
 			Destroy(this.gameObject);
 		}

@@ -1,0 +1,228 @@
+// The enemies' jobs (N1-N10), through their scripts as a level scene joins them.
+using System;
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+public class EnemyTests : SceneTest
+{
+    readonly GameObject player;
+
+    public EnemyTests()
+    {
+        LevelScene.Controller("WaveMission", "Level1-1", 1);
+        player = LevelScene.Player();
+        Host.Frame();
+    }
+
+    static Type Script(string name) { return typeof(GameController).Assembly.GetType(name); }
+
+    static GameObject Spawn(string script, float z = -3, int points = 10)
+    {
+        GameObject enemy = Populate.Enemy(Script(script), "enemy1", 0, z);
+        Component c = enemy.GetComponent(Script(script));
+        if (c.GetType().GetField("points") != null) c.GetType().GetField("points").SetValue(c, points);
+        return enemy;
+    }
+
+    // Fires machine-gun rounds into the enemy until it is gone; the number of rounds it took.
+    static int ShootDown(GameObject enemy, int most = 60)
+    {
+        int hits = 0;
+        for (; enemy && hits < most; hits++)
+        {
+            GameObject round = Trigger("round", "MachineBullet", enemy.transform.position.x, enemy.transform.position.y, enemy.transform.position.z, 0.1f);
+            Host.Frame();
+            UnityEngine.Object.Destroy(round);
+        }
+        return hits;
+    }
+
+    [Fact]
+    public void OrdinaryEnemiesScoreCountAndChargeWhenShotDown()
+    {
+        string[] family = { "enemy1Collision", "enemy1Collision1", "enemy1Collision2", "enemy2Collision",
+            "enemy4Collisionshell", "enemy5Collision", "enemy5CollisionSub",
+            "enemy5CollisionSub1", "enemy5PBCollision", "enemyDef2Collision", "enemyDead1Collisionbomb", "enemyDeadturtleCollision",
+            "enemyDinoCollision", "WoodCollision", "enemyPaoCollision", "Wenemy2Collision" };
+        foreach (string name in family)
+        {
+            GameController.score = GameController.deadEnemy = GameController.numLastBomb = controlGun.combo = controlGunBomb.nukeerint = 0;
+            GameController.totalEnemies = 5;
+            GameObject enemy = Spawn(name);
+            Host.Frame();
+            Assert.True(ShootDown(enemy) < 60, name);
+            Assert.True(10 == GameController.score, name);
+            Assert.True(1 == GameController.deadEnemy && 1 == GameController.numLastBomb, name);
+            Assert.True(4 == GameController.totalEnemies, name);
+            Assert.True(1 == controlGun.combo && 1 == controlGunBomb.nukeerint, name);
+        }
+    }
+
+    [Fact]
+    public void ContactKillsForNoPointsAndEachWeaponTakesItsOwnDamage()
+    {
+        GameObject runner = Spawn("enemy1Collision", -1.2f);
+        controlGun.combo = 3;
+        controlGun.timekill = 5;
+        runner.transform.position = Vector3.zero;
+        Host.Frame();
+        Host.Frame();
+        Assert.False(runner);
+        Assert.Equal(0, GameController.score);
+        Assert.Equal(0, controlGun.combo);
+
+        GameObject bombed = Spawn("enemy1Collision");
+        bombed.transform.position = new Vector3(2, 0, -3);
+        Trigger("bomb", "BomeBullet", 2, 0, -3);
+        Host.Frame();
+        Host.Frame();
+        Assert.False(bombed);
+
+        GameObject beamed = Spawn("enemy1Collision");
+        beamed.GetComponent<enemy1Collision>().health = 25;
+        Trigger("beam", "beam", 0, 0, -3);
+        Host.Frame();
+        Assert.Equal(5, beamed.GetComponent<enemy1Collision>().health);
+    }
+
+    [Fact]
+    public void Def2EnemyStaysUntilItPassesZOne()
+    {
+        GameController.totalEnemies = 2;
+        GameObject enemy = Spawn("enemyDef2Collision", -6);
+        enemy.GetComponent<enemyDef2Collision>().health = 50;
+        Host.Run(1);
+        Assert.True(enemy);
+        Assert.Equal(2, GameController.totalEnemies);
+        enemy.transform.position = new Vector3(0, 0, 1.5f);
+        Host.Frame();
+        Host.Frame();
+        Assert.False(enemy);
+        Assert.Equal(1, GameController.totalEnemies);
+    }
+
+    [Fact]
+    public void EnemiesThatGetPastThePlayerCostFiftyPointsAndALife()
+    {
+        string[] movers = { "MovingRandom", "MovingRandom1", "MovingRandom2", "MovingRandom3", "MovingRandomlimit" };
+        GameController.totalEnemies = movers.Length;
+        foreach (string name in movers)
+        {
+            GameObject enemy = LevelScene.Make(name, "enemy1", 3, 0, 0.5f);
+            Component mover = enemy.AddComponent(Script(name));
+            if (Script(name).GetField("machineSpeed") != null) Script(name).GetField("machineSpeed").SetValue(mover, 2f);
+        }
+        Host.Run(1);
+        Assert.Equal(-50 * movers.Length, GameController.score);
+        Assert.Equal(0, GameController.totalEnemies);
+    }
+
+    [Fact]
+    public void ThrownAxesHurtThePlayerOrAreShotDown()
+    {
+        GameObject axe = LevelScene.Make("axe", "EnemyMachineBullet", 0, 0, -3);
+        LevelScene.Clips(axe, "idle");
+        LevelScene.Body(axe, true, 0.2f);
+        Populate.Fill(axe.AddComponent<AxeMoving>());
+        Host.Run(3);
+        Assert.False(axe);
+        Assert.Equal(34, playerCollision.health);
+
+        GameObject second = LevelScene.Make("axe", "EnemyMachineBullet", 0, 0, -4);
+        LevelScene.Clips(second, "idle");
+        LevelScene.Body(second, true, 0.2f);
+        Populate.Fill(second.AddComponent<AxeMoving>()).health = 1;
+        Trigger("round", "MachineBullet", 0, 0, -4);
+        Host.Frame();
+        Host.Frame();
+        Trigger("round", "MachineBullet", second.transform.position.x, 0, second.transform.position.z);
+        Host.Frame();
+        Host.Frame();
+        Assert.False(second);
+        Assert.Equal(34, playerCollision.health);
+    }
+
+    [Fact]
+    public void SpawnersMakeNewEnemies()
+    {
+        GameObject nest = LevelScene.Make("nest", "Untagged", 0, 0, -8);
+        LevelScene.Clips(nest, "at", "idle");
+        CreateMon maker = nest.AddComponent<CreateMon>();
+        maker.Pu = LevelScene.Prefab("pu", "pu");
+        maker.mount = nest.transform;
+        GameObject hole = LevelScene.Make("hole", "Untagged", 2, 0, -8);
+        iceCreatemon ice = hole.AddComponent<iceCreatemon>();
+        ice.icemon = new[] { LevelScene.Prefab("icemon", "icemon") };
+        ice.soundBorn = LevelScene.Effect("born");
+        Host.Run(4);
+        Assert.Equal(1, GameObject.FindGameObjectsWithTag("pu").Length);
+        Assert.Equal(1, GameObject.FindGameObjectsWithTag("icemon").Length);
+        Host.Run(3);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("pu").Length);
+        Assert.Equal(1, GameObject.FindGameObjectsWithTag("icemon").Length);
+        iceCreatemon.tatolicemon = 0;
+        Host.Run(2.5f);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("icemon").Length);
+    }
+
+    [Fact]
+    public void IceEnemiesDieToHitsOrByFalling()
+    {
+        string[] family = { "enemyIceItemCollision", "enemyIceItemCollision1", "enemyIcebearCollision1", "enemyIcedemismall", "enemyIcepenguinCollision" };
+        foreach (string name in family)
+        {
+            GameController.score = GameController.deadEnemy = 0;
+            GameObject enemy = Spawn(name);
+            Host.Frame();
+            Assert.True(ShootDown(enemy) < 60, name);
+            Assert.True(10 == GameController.score && 1 == GameController.deadEnemy, name);
+        }
+
+        GameObject standing = Spawn("enemyIceCollision");
+        standing.AddComponent<Rigidbody>();
+        GameObject small = Spawn("enemyIcedemismall");
+        Host.Run(0.5f);
+        Assert.True(standing);
+        Assert.True(small);
+        standing.transform.position = small.transform.position = new Vector3(0, -0.6f, -3);
+        Host.Frame();
+        Host.Frame();
+        Assert.False(standing);
+        Assert.False(small);
+    }
+
+    [Fact]
+    public void JelliesShieldTheColeosAndColeoDeathsOpenTheOthers()
+    {
+        enemyColeoBowCollision2Boss.Glive = 5;
+        GameObject jelly = Spawn("enemyJellyCollision", -6);
+        GameObject shield = LevelScene.Make("shieldE", "guardE", 0, 0, -3);
+        shield.AddComponent<GuardECollision>();
+        GameObject shielded = Spawn("enemyColeoBowCollision1", -3);
+        shielded.GetComponent<enemyColeoBowCollision1>().health = 1;
+        Host.Frame();
+        Assert.Equal(1, enemyJellyCollision.liveColeo);
+        Assert.False(enemyColeoBowCollision.OpenGuardE);
+        Assert.Equal(5, enemyColeoBowCollision2Boss.Glive);
+        ShootDown(shielded, 5);
+        Assert.Equal(1, shielded.GetComponent<enemyColeoBowCollision1>().health);
+
+        ShootDown(jelly);
+        Host.Frame();
+        Assert.Equal(0, enemyJellyCollision.liveColeo);
+        Assert.False(shield);
+        Assert.True(enemyColeoBowCollision.OpenGuardE);
+
+        for (int i = 0; i < 5; i++)
+        {
+            GameObject coleo = Spawn("enemyColeoBowCollision", -3);
+            coleo.transform.position = new Vector3(3, 0, -3);
+            ShootDown(coleo);
+        }
+        Assert.Equal(0, enemyColeoBowCollision2Boss.Glive);
+        int kills = GameController.deadEnemy;
+        ShootDown(shielded, 1);
+        Assert.Equal(kills + 1, GameController.deadEnemy);
+    }
+}
