@@ -225,4 +225,138 @@ public class EnemyTests : SceneTest
         ShootDown(shielded, 1);
         Assert.Equal(kills + 1, GameController.deadEnemy);
     }
+
+    [Fact]
+    public void LionFetchesTheFossilFleesFromTheQuestItemAndGivesItBackWhenKilled()
+    {
+        LevelScene.Make("exit", "exit", 0, 0, -12);
+        GameObject lion = LevelScene.Prefab("lion", "lion");
+        LevelScene.Clips(lion, "idle");
+        LevelScene.Body(lion, true);
+        lion.AddComponent<MovingItem>().machineSpeed = 2;
+        lion.GetComponent<MovingItem>().fost = LevelScene.Prefab("carried", "fost");
+        enemylionItemCollision thief = Populate.Fill(lion.AddComponent<enemylionItemCollision>());
+        thief.fost = LevelScene.Prefab("fossilBack", "fossilBack");
+        GameObject groundFossil = LevelScene.Prefab("groundFossil", "fost");
+        LevelScene.Body(groundFossil, true, 0.2f);
+        LevelScene.Make("dropZone", "drop", 0, 0, -6).AddComponent<Collider>().isTrigger = true;
+        GameObject falling = LevelScene.Make("fossil", "Untagged", 0, 2, -6);
+        ItemFoschilCollision fossil = falling.AddComponent<ItemFoschilCollision>();
+        fossil.fost = groundFossil;
+        fossil.icemon = lion;
+        fossil.Lionstar = LevelScene.Make("lionStart", "Untagged", 0, 0, -9).transform;
+        LevelScene.Body(falling, false, 0.2f);
+        falling.AddComponent<Rigidbody>().useGravity = true;
+
+        Assert.True(RunUntil(() => GameObject.FindWithTag("lion") != null, 2));
+        GameObject live = GameObject.FindWithTag("lion");
+        Assert.True(RunUntil(() => live.transform.childCount == 1, 3));
+        Assert.Single(GameObject.FindGameObjectsWithTag("fost"));
+
+        GameObject quest = Trigger("quest", "Untagged", live.transform.position.x, 0, live.transform.position.z);
+        quest.AddComponent<ItemQuestCollision1>().ItemSound = LevelScene.Effect("questSound");
+        Host.Frame();
+        Host.Frame();
+        Assert.Equal(1, live.GetComponent<enemylionItemCollision>().meo);
+        Assert.Equal(0.65f, live.GetComponent<MovingItem>().machineSpeed);
+
+        Trigger("bomb", "BomeBullet", live.transform.position.x, 0, live.transform.position.z);
+        Host.Frame();
+        Host.Frame();
+        Assert.False(live);
+        Assert.NotNull(GameObject.FindWithTag("fossilBack"));
+        Assert.Equal(1, GameController.deadEnemy);
+    }
+
+    [Fact]
+    public void BeamTurretsWalkInChargeFireAndDie()
+    {
+        GameObject turret = Spawn("enemybeam1Collision", -6);
+        turret.GetComponent<enemybeam1Collision>().beamsound = LevelScene.Prefab("beamShot", "beamShot");
+        Host.Run(1.5f);
+        Assert.InRange(turret.transform.position.z, -4.1f, -3.9f);
+        Assert.Null(GameObject.FindWithTag("beamShot"));
+        Host.Run(2);
+        Assert.Equal("at", turret.animation.playing);
+        Assert.Single(GameObject.FindGameObjectsWithTag("beamShot"));
+        Assert.True(ShootDown(turret) <= 5);
+        Assert.Equal(10, GameController.score);
+
+        GameObject spreader = Spawn("enemybeam2Collision", -4);
+        spreader.GetComponent<enemybeam2Collision>().poibeam = LevelScene.Prefab("spread", "spread");
+        spreader.GetComponent<enemybeam2Collision>().poibeam.AddComponent<Rigidbody>();
+        Host.Run(2.5f);
+        Assert.Equal(3, GameObject.FindGameObjectsWithTag("spread").Length);
+    }
+
+    [Fact]
+    public void AngleThrowerThrowsTwoAxesThenWalksToAWall()
+    {
+        GameObject thrower = Spawn("enemyangleCollision", -4);
+        enemyangleCollision angle = thrower.GetComponent<enemyangleCollision>();
+        angle.Axe = LevelScene.Prefab("axe", "axe");
+        angle.health = 5;
+        LevelScene.Make("wall", "blockL", -1.5f, 0, -4).AddComponent<Collider>();
+        Host.Run(4.5f);
+        Assert.Empty(GameObject.FindGameObjectsWithTag("axe"));
+        Assert.True(RunUntil(() => GameObject.FindGameObjectsWithTag("axe").Length == 2, 20));
+        thrower.transform.position = new Vector3(-1, 0, -4);
+        float x = thrower.transform.position.x;
+        Host.Run(0.5f);
+        Assert.True(thrower.transform.position.x > x);
+    }
+
+    [Fact]
+    public void SummonerHidesCallsTwoHelpersAndComesBackThrowing()
+    {
+        ControlSubmon.dontDamage = true;
+        GameObject summoner = Spawn("enemy6Collision", -8);
+        enemy6Collision six = summoner.GetComponent<enemy6Collision>();
+        six.mon2 = LevelScene.Prefab("helper", "helper");
+        six.mon3 = six.mon2;
+        six.Axe = LevelScene.Prefab("axe", "axe");
+        six.Axe.AddComponent<Rigidbody>();
+        Host.Run(1);
+        Assert.False(summoner.collider.enabled);
+        Assert.Equal("hide", summoner.animation.playing);
+        Host.Run(4);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("helper").Length);
+        Assert.True(summoner.collider.enabled);
+        Assert.NotEmpty(GameObject.FindGameObjectsWithTag("axe"));
+        ControlSubmon.dontDamage = false;
+    }
+
+    [Fact]
+    public void FortressTurretDeathsFireTheChargesAndTheWaterCannon()
+    {
+        GameObject gate = LevelScene.Make("gate");
+        bombwood charge = Populate.Fill(gate.AddComponent<bombwood>());
+        charge.gameObjecta = new[] { LevelScene.Make("door0"), LevelScene.Make("door1"), LevelScene.Make("door2") };
+        foreach (GameObject door in charge.gameObjecta) door.active = false;
+        GameObject cannon = LevelScene.Make("cannon");
+        WaterCollsion water = Populate.Fill(cannon.AddComponent<WaterCollsion>());
+        water.water = LevelScene.Prefab("water", "water");
+        GameObject sign = LevelScene.Make("sign");
+        showDefB1 show = sign.AddComponent<showDefB1>();
+        show.bb = LevelScene.Make("signL");
+        show.cc = LevelScene.Make("signR");
+        show.bb.AddComponent<Renderer>().enabled = false;
+        show.cc.AddComponent<Renderer>().enabled = false;
+        GameObject[] turrets = { Spawn("enemy3BowCollision", -5), Spawn("enemy3BowCollision", -5), Spawn("enemy3BowCollision", -5) };
+        turrets[0].name = "bowGubB";
+        turrets[1].name = "bowGubCL";
+        turrets[2].name = "bowGubCR";
+        for (int i = 0; i < 3; i++) turrets[i].transform.position = new Vector3(2 * i - 2, 0, -5);
+        Host.Frame();
+
+        ShootDown(turrets[0], 4);
+        Host.Frame();
+        Assert.False(gate);
+        Assert.All(charge.gameObjecta, door => Assert.True(door.active));
+        ShootDown(turrets[1], 4);
+        ShootDown(turrets[2], 4);
+        Host.Frame();
+        Assert.True(show.bb.renderer.enabled && show.cc.renderer.enabled);
+        Assert.True(RunUntil(() => GameObject.FindWithTag("water") != null, 10));
+    }
 }
