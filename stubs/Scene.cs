@@ -322,10 +322,17 @@ namespace UnityEngine
             contacts.UnionWith(now);
         }
 
+        // As in Unity, a collider on a child of a rigidbody also reports to the rigidbody's object.
         static void Message(Collider target, string name, object arg)
         {
             if (target.destroyed || !target.gameObject.active) return;
             foreach (Component c in target.gameObject.components.ToArray()) Send(c, name, arg);
+            for (Transform t = target.transform.parent; t != null; t = t.parent)
+                if (t.gameObject.rigidbody != null)
+                {
+                    foreach (Component c in t.gameObject.components.ToArray()) Send(c, name, arg);
+                    return;
+                }
         }
     }
 }
