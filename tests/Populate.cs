@@ -20,7 +20,9 @@ public static class Populate
                 spot.transform.position = script.transform.position;
                 f.SetValue(script, spot.transform);
             }
-            else if (f.FieldType == typeof(Texture2D) && value == null) f.SetValue(script, LevelScene.Tex(f.Name));
+            else if ((f.FieldType == typeof(Texture2D) || f.FieldType == typeof(Texture)) && value == null) f.SetValue(script, LevelScene.Tex(f.Name));
+            else if (f.FieldType == typeof(GUISkin) && value == null) f.SetValue(script, LevelScene.Skin());
+            else if (f.FieldType == typeof(GUIStyle) && value == null) f.SetValue(script, new GUIStyle(f.Name));
         }
         return script;
     }

@@ -1,0 +1,378 @@
+// The screens' jobs (M1-M9): each script built as its scene builds it, drawn, clicked or touched.
+using System.Linq;
+using StandIn;
+using UnityEngine;
+using Xunit;
+
+public class MenuTests : SceneTest
+{
+    static T Screen<T>() where T : Component
+    {
+        return Populate.Fill(LevelScene.Make(typeof(T).Name).AddComponent<T>());
+    }
+
+    static GUITexture Picture(Rect inset)
+    {
+        GUITexture picture = LevelScene.Make("picture").AddComponent<GUITexture>();
+        picture.pixelInset = inset;
+        return picture;
+    }
+
+    // Clicks a control of the last frame, runs the frame that takes the click and one that
+    // draws the screen again.
+    static void Press(string control)
+    {
+        Assert.True(Host.ClickButton(control), control);
+        Host.Frame();
+        Host.Frame();
+    }
+
+    static void TouchOn(GUITexture picture)
+    {
+        Host.SetTouches(Host.Touch(picture.pixelInset.center.x, picture.pixelInset.center.y, TouchPhase.Began));
+        Host.Frame();
+        Host.SetTouches();
+    }
+
+    static GUIControl Control(string name) { return Host.Controls.Find(c => c.style == name || c.text == name || c.image == name); }
+
+    [Fact]
+    public void BootCountsItsFramesThenLoadsTheTitle()
+    {
+        Screen<startlogo>().timenext = 3;
+        GUITexture picture = LevelScene.Make("logo").AddComponent<GUITexture>();
+        picture.gameObject.AddComponent<logo>();
+        Host.SetScreen(1920, 1280);
+        Host.Frame();
+        Host.Frame();
+        Assert.Null(Host.SceneAsked);
+        Assert.Equal(new Rect(0, 0, 1920, 840), picture.pixelInset);
+        Host.Frame();
+        Assert.Equal("title", Host.SceneAsked);
+    }
+
+    [Fact]
+    public void PlayGoesToTheTutorialOnlyUntilItWasSeen()
+    {
+        MenuGUI.controlGUINew = 0;
+        Screen<MenuGUI>();
+        Host.Frame();
+        Press("playgame");
+        Assert.Equal("helper", Host.SceneAsked);
+
+        Host.Reset();
+        GameObject tutorial = LevelScene.Make("tutorial");
+        Populate.Fill(tutorial.AddComponent<helpernext>());
+        Host.Frame();
+        Press("nexth");
+        Assert.Equal("helper2", Host.SceneAsked);
+        Assert.Equal(1, PlayerPrefs.GetInt("controlGUINew"));
+
+        Host.Reset();
+        MenuGUI.controlGUINew = 0;
+        Screen<MenuGUI>();
+        Host.Frame();
+        Press("playgame");
+        Assert.Equal("mainlevel", Host.SceneAsked);
+    }
+
+    [Fact]
+    public void TitleMenuButtonsSoundQualityAndReset()
+    {
+        MenuGUI menu = Screen<MenuGUI>();
+        GameObject lamp = LevelScene.Make("lamp");
+        lamp.AddComponent<Light>();
+        GameObject sparks = LevelScene.Make("sparks");
+        sparks.AddComponent<ParticleEmitter>();
+        Host.Frame();
+        Press("facebookz");
+        Assert.Equal("http://www.facebook.com/ExampleGamePage", Host.UrlOpened);
+        Press("speker");
+        Assert.Equal(0, AudioListener.volume);
+        Press("spekeroff");
+        Assert.Equal(1, AudioListener.volume);
+
+        Press("upgrade");
+        Assert.NotNull(Control("LOW GRAPHIC"));
+        Press("low");
+        Assert.Equal(0, QualitySettings.GetQualityLevel());
+        lamp.AddComponent<low>();
+        sparks.AddComponent<lowpa>();
+        Host.Frame();
+        Assert.False(lamp.light.enabled);
+        Assert.False(sparks.particleEmitter.enabled);
+        Press("hi");
+        Assert.Equal(1, QualitySettings.GetQualityLevel());
+        Press("OK");
+        Assert.Null(Control("LOW GRAPHIC"));
+
+        PlayerPrefs.SetInt("save1money", 5);
+        Press("Reset");
+        Press("No");
+        Assert.Null(Control("Yes"));
+        Press("Reset");
+        Press("Yes");
+        Assert.False(PlayerPrefs.HasKey("save1money"));
+        Assert.True(Host.QuitAsked);
+        Press("i");
+        Assert.Equal("credits", Host.SceneAsked);
+    }
+
+    [Fact]
+    public void TutorialScreensLoadTheirPages()
+    {
+        help page = Screen<help>();
+        page.test = Picture(new Rect(100, 100, 200, 200));
+        GUITexture scaled = LevelScene.Make("page").AddComponent<GUITexture>();
+        scaled.gameObject.AddComponent<helperA>();
+        Host.SetScreen(480, 320);
+        Host.Frame();
+        Assert.Equal(new Rect(0, 0, 480, 320), scaled.pixelInset);
+        TouchOn(page.test);
+        Assert.Equal("help", Host.SceneAsked);
+        Host.Reset();
+        Screen<helper>();
+        Host.Frame();
+        Press("helper");
+        Assert.Equal("helper", Host.SceneAsked);
+    }
+
+    [Fact]
+    public void WorldMapOpensItsMapsAsTheyAreUnlocked()
+    {
+        Screen<Level1>();
+        Host.Frame();
+        Assert.True(Control("GUIicon1").enabled);
+        Assert.False(Control("GUIicon2").enabled || Control("GUIicon3").enabled || Control("GUIicon4").enabled);
+        Assert.False(Host.ClickButton("GUIicon2") && SceneAfterFrame() == "Mapblack");
+        PlayerPrefsX.SetBool("M2Enabled", true);
+        Host.Frame();
+        Press("GUIicon2");
+        Assert.Equal("Mapblack", Host.SceneAsked);
+        Host.Reset();
+        Screen<Level1>();
+        Host.Frame();
+        Press("GUIicon1");
+        Assert.Equal("Mapforest", Host.SceneAsked);
+    }
+
+    static string SceneAfterFrame() { Host.Frame(); return Host.SceneAsked; }
+
+    [Fact]
+    public void LevelPickersGreyOutLockedLevelsAndLoadTheirScenes()
+    {
+        PlayerPrefsX.SetBool("level7Enabled", true);
+        SubLevel1 first = Screen<SubLevel1>();
+        Host.Frame();
+        Assert.True(Control("GUIicon7").enabled);
+        Assert.False(Control("GUIicon8").enabled);
+        Press("GUIicon1");
+        Assert.Equal("levelBoss3", Host.SceneAsked);
+
+        Host.Reset();
+        PlayerPrefsX.SetBool("level2_2Enabled", true);
+        Screen<SubLevel2>();
+        Host.Frame();
+        Assert.False(Control("GUIicon3").enabled);
+        Press("GUIicon2");
+        Assert.Equal("Level2-2", Host.SceneAsked);
+
+        Host.Reset();
+        PlayerPrefs.SetInt("SavedLevel", 3);
+        Screen<SubLevel3>();
+        Host.Frame();
+        Assert.NotNull(Control("Level1-3"));
+        Assert.Null(Control("Level1-4"));
+        Press("Level1-3");
+        Assert.Equal("Level1-3", Host.SceneAsked);
+    }
+
+    [Fact]
+    public void SmallScreensReactToTouchesAndClicks()
+    {
+        (System.Type script, string scene)[] touched = { (typeof(Level2), "level2"), (typeof(Option), "option"), (typeof(playgame), "level"), (typeof(back), "menu") };
+        foreach (var (script, scene) in touched)
+        {
+            Host.Reset();
+            Component c = LevelScene.Make(script.Name).AddComponent(script);
+            Populate.Fill(c);
+            GUITexture picture = Picture(new Rect(10, 10, 100, 100));
+            script.GetField("test").SetValue(c, picture);
+            Host.Frame();
+            TouchOn(picture);
+            Assert.True(scene == Host.SceneAsked, script.Name);
+        }
+
+        (System.Type script, string button, string scene)[] clicked = { (typeof(Map), "icon", "gameplay"), (typeof(menu), "icon", "level"),
+            (typeof(backtitle), "back", "title"), (typeof(backMainmain), "backz", "mainlevel") };
+        foreach (var (script, button, scene) in clicked)
+        {
+            Host.Reset();
+            Populate.Fill(LevelScene.Make(script.Name).AddComponent(script));
+            Host.Frame();
+            Press(button);
+            Assert.True(scene == Host.SceneAsked, script.Name);
+        }
+
+        Host.Reset();
+        shop.myMoneytatol = 7;
+        Screen<Level3>();
+        Host.Frame();
+        Host.Frame();
+        Press("ww");
+        Assert.Equal("Map2", Host.SceneAsked);
+        Assert.Equal(7, PlayerPrefs.GetInt("save1money"));
+
+        Host.Reset();
+        PlayerPrefs.SetInt("save1money", 3);
+        Reset wipe = Screen<Reset>();
+        wipe.test = Picture(new Rect(10, 10, 100, 100));
+        Host.Frame();
+        TouchOn(wipe.test);
+        Assert.False(PlayerPrefs.HasKey("save1money"));
+    }
+
+    [Fact]
+    public void SwipePickerPagesThroughTheLevelsAndStartsTheOneInView()
+    {
+        GameObject picker = LevelScene.Make("picker");
+        picker.AddComponent<SwipeControl>();
+        ImageDisplay3 display = picker.AddComponent<ImageDisplay3>();
+        display.img = Enumerable.Range(1, 10).Select(n => LevelScene.Tex("page" + n)).ToArray();
+        display.dot = new[] { LevelScene.Tex("dot"), LevelScene.Tex("dotOn") };
+        display.debug = false;
+        Populate.Fill(display);
+        display.fade = LevelScene.Prefab("loader");
+        display.fade.AddComponent<fadelv11>().fadeOutTexture = new Texture[10];
+        PlayerPrefsX.SetBool("level4_2Enabled", true);
+        Host.Frame();
+        SwipeControl swipe = picker.GetComponent<SwipeControl>();
+        Assert.Equal(9, swipe.maxValue);
+        Assert.Equal("page1", Host.Controls.First(c => c.kind == "DrawTexture").image);
+
+        Host.SetMouse(500, 320, true);
+        Host.Frame();
+        Host.SetMouse(436, 320, true);
+        Host.Frame();
+        Host.SetMouse(436, 320, false);
+        Host.Run(1);
+        Assert.Equal(1, swipe.smoothValue, 2);
+        Assert.True(Control("GUIicon2").enabled);
+        Press("GUIicon2");
+        Assert.Equal(1, fadelv11.kok);
+        Assert.Equal("level4-2", fadelv11.levmap);
+        Assert.Equal(4, fadelv11.i);
+
+        Host.SetMouse(500, 320, true);
+        Host.Frame();
+        Host.SetMouse(436, 320, true);
+        Host.Frame();
+        Host.SetMouse(436, 320, false);
+        Host.Run(1);
+        Assert.False(Control("GUIicon3").enabled);
+    }
+
+    [Fact]
+    public void LoadingScreensShowTheirPictureAndLoadTheLevel()
+    {
+        fadelv11 loader = Populate.Fill(LevelScene.Make("loader").AddComponent<fadelv11>());
+        loader.fadeOutTexture = Enumerable.Range(0, 10).Select(n => (Texture)LevelScene.Tex("loading" + n)).ToArray();
+        Host.Frame();
+        fadelv11.kok = 1;
+        fadelv11.i = 4;
+        fadelv11.levmap = "level4-2";
+        Host.Run(1.5f);
+        Assert.Null(Host.SceneAsked);
+        Assert.Equal("loading4", Host.Controls.Last().image);
+        Host.Run(0.3f);
+        Assert.Equal("level4-2", Host.SceneAsked);
+
+        Host.Reset();
+        Application.loadedLevel = 5;
+        fadelv12 picture = LevelScene.Make("picture").AddComponent<fadelv12>();
+        picture.fadeOutTexture = Enumerable.Range(0, 10).Select(n => (Texture)LevelScene.Tex("loading" + n)).ToArray();
+        Host.Frame();
+        Assert.Equal(5, fadelv12.i);
+        Assert.Equal("loading5", Host.Controls.Last().image);
+    }
+
+    [Fact]
+    public void ShopShowsTheTotalsAndProfileSavesNameAndCharacter()
+    {
+        PlayerPrefs.SetInt("save1score", 4200);
+        Screen<shop>();
+        Host.Frame();
+        Assert.NotNull(Control("TatolScore :  4200"));
+
+        Host.Reset();
+        Screen<ChoosePP>();
+        Host.Frame();
+        Host.Type("Nok");
+        Host.Frame();
+        Press("create2");
+        Press("Next");
+        Assert.Equal("Nok", PlayerPrefs.GetString("playername"));
+        Assert.Equal(1, PlayerPrefs.GetInt("characterChoose"));
+        Assert.Equal("mainlevel", Host.SceneAsked);
+    }
+
+    [Fact]
+    public void OtherScreensPauseResumeLeaveAndShowResults()
+    {
+        pause stopper = Screen<pause>();
+        Host.Frame();
+        Assert.Equal(1, Time.timeScale);
+        Press("Paused");
+        Assert.Equal(0, Time.timeScale);
+
+        Host.Reset();
+        Screen<paused>();
+        Host.Frame();
+        Press("Pause");
+        Assert.True(AudioListener.pause);
+        Press("Resume");
+        Assert.False(AudioListener.pause);
+        Press("Restart");
+        Assert.True(Host.QuitAsked);
+        Press("MainLevel");
+        Assert.Equal("mainlevel", Host.SceneAsked);
+
+        Host.Reset();
+        end result = Screen<end>();
+        Screen<pasurr>();
+        Screen<end1>();
+        result.target = LevelScene.Prefab("level").AddComponent<GameController>();
+        result.target.numLev = "Level1-7";
+        Host.Frame();
+        Assert.True(Control("resmue") != null && Control("restart") != null && Control("exit") != null);
+        Press("Next");
+        Assert.Equal("Level1-7", Host.SceneAsked);
+    }
+
+    [Fact]
+    public void OlderLevelControllerRunsWavesAndWinsOnItsTargets()
+    {
+        LevelScene.Player();
+        nextLevel level = Screen<nextLevel>();
+        level.itemMission = 1;
+        level.killenemy = 2;
+        level.numLev = "Level1-1";
+        level.enemies = Enumerable.Range(0, 7).Select(n => LevelScene.Prefab("enemy" + n, "enemy1")).ToArray();
+        Host.Frame();
+        Assert.NotNull(Control("KILL :  0/2"));
+        Assert.Equal(8, nextLevel.totalEnemies);
+        Host.Run(1.2f);
+        Assert.Single(GameObject.FindGameObjectsWithTag("enemy1"));
+        nextLevel.deadEnemy = 2;
+        playerCollision.star = 1;
+        Host.Frame();
+        Assert.Equal(1, nextLevel.levelInMission);
+        Assert.False(nextLevel.isWin);
+        Host.Frame();
+        Assert.True(nextLevel.isWin && nextLevel.gameOver);
+        Host.Frame();
+        Press("Next");
+        Assert.Equal(1, PlayerPrefs.GetInt("SavedLevel"));
+        Assert.Equal("MainLevel", Host.SceneAsked);
+    }
+}
