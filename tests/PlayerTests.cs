@@ -64,6 +64,35 @@ public class PlayerTests : SceneTest
     }
 
     [Fact]
+    public void SteeringVariantsFollowTheTilt()
+    {
+        GameObject runner = LevelScene.Make("runner");
+        runner.AddComponent<playerMoveing1>().speedPlayer = 1;
+        GameObject turner = LevelScene.Make("turner");
+        turner.AddComponent<playerRotate>();
+        GameObject walker = LevelScene.Make("walker");
+        walker.AddComponent<playermove>();
+        GameObject orbiter = LevelScene.Make("orbiter", "Untagged", 0, 0, 0);
+        LevelScene.Clips(orbiter, "at", "idle");
+        GameObject joint = LevelScene.Make("joint7");
+        joint.transform.parent = LevelScene.Make("gunNor").transform;
+        joint.transform.parent.parent = LevelScene.Make("Root").transform;
+        joint.transform.parent.parent.parent = orbiter.transform;
+        playerMoveingaround around = orbiter.AddComponent<playerMoveingaround>();
+        around.target = LevelScene.Make("pivot", "Untagged", 0, 0, -2).transform;
+        around.Lside = -5;
+        around.Rside = 5;
+        Host.SetAcceleration(new Vector3(0, 0.5f, 0));
+        Host.Run(1);
+        Assert.Equal(1, runner.transform.position.z, 1);
+        Assert.Equal(5, runner.transform.position.x, 1);
+        Assert.Equal(210, turner.transform.eulerAngles.y, 0);
+        Assert.Equal(2, walker.transform.position.z, 1);
+        Assert.Equal(2, Vector3.Distance(orbiter.transform.position, around.target.position), 2);
+        Assert.Equal(2 * System.Math.Sin(10 * Mathf.Deg2Rad), orbiter.transform.position.x, 2);
+    }
+
+    [Fact]
     public void StandingStillWarnsThenBringsTheSharkUnlessTheLevelEnded()
     {
         playerMoveing move = player.GetComponent<playerMoveing>();
