@@ -167,6 +167,31 @@ public class EnemyTests : SceneTest
     }
 
     [Fact]
+    public void WaveCallersDeployTheirMinions()
+    {
+        deployMonDiamon caller = LevelScene.Make("caller").AddComponent<deployMonDiamon>();
+        caller.mon = new[] { LevelScene.Prefab("minion", "minion"), LevelScene.Prefab("leader", "leader") };
+        jellyCall jellies = LevelScene.Make("jellies").AddComponent<jellyCall>();
+        jellies.JellyGP = LevelScene.Prefab("jellyGroup", "jellyGroup");
+        eggstart eggs = LevelScene.Make("eggs").AddComponent<eggstart>();
+        eggs.poi = LevelScene.Prefab("poi", "poi");
+        eggs.deployout = eggs.transform;
+        Host.Frame();
+        Assert.Single(GameObject.FindGameObjectsWithTag("jellyGroup"));
+        Host.Run(2);
+        Assert.Empty(GameObject.FindGameObjectsWithTag("minion"));
+        Assert.Single(GameObject.FindGameObjectsWithTag("poi"));
+        ControlSubmon.dontDamage = true;
+        Host.Run(7);
+        Assert.Equal(5, GameObject.FindGameObjectsWithTag("minion").Length);
+        Assert.Single(GameObject.FindGameObjectsWithTag("leader"));
+        Host.Run(15);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("jellyGroup").Length);
+        Assert.Equal(8, GameObject.FindGameObjectsWithTag("poi").Length);
+        ControlSubmon.dontDamage = false;
+    }
+
+    [Fact]
     public void IceEnemiesDieToHitsOrByFalling()
     {
         string[] family = { "enemyIceItemCollision", "enemyIceItemCollision1", "enemyIcebearCollision1", "enemyIcedemismall", "enemyIcepenguinCollision" };
