@@ -144,6 +144,40 @@ public class EnemyTests : SceneTest
     }
 
     [Fact]
+    public void EnemyShotsFlyAtThePlayerHurtItAndBurst()
+    {
+        GameObject fish = LevelScene.Make("iceFish", "icegp", 0.5f, 0, -4);
+        LevelScene.Body(fish, true, 0.2f);
+        fish.AddComponent<MovingFishAmmoIce>().machineSpeed = 3;
+        GameObject ray = LevelScene.Make("ray", "EnemyMachineBullet", 3, 0.5f, -2);
+        LevelScene.Body(ray, true, 0.2f);
+        bulletRay2 burst = Populate.Fill(ray.AddComponent<bulletRay2>());
+        burst.explosion = LevelScene.Prefab("burst", "burst");
+        Host.Run(2);
+        Assert.False(fish);
+        Assert.Equal(33, playerCollision.health);
+        Assert.True(ray);
+        ray.transform.position = Vector3.zero;
+        controlGun.combo = 4;
+        controlGun.timekill = 5;
+        Host.Frame();
+        Host.Frame();
+        Assert.False(ray);
+        Assert.Equal(32, playerCollision.health);
+        Assert.Equal(0, controlGun.combo);
+        Assert.NotEmpty(GameObject.FindGameObjectsWithTag("burst"));
+
+        spare thrower = LevelScene.Make("thrower", "Untagged", 0, 0, -6).AddComponent<spare>();
+        thrower.iice = LevelScene.Prefab("iceShard", "iceShard");
+        thrower.iice.AddComponent<Rigidbody>();
+        Host.Frame();
+        thrower.spareout();
+        Host.Frame();
+        Assert.Contains(GameObject.FindGameObjectsWithTag("iceShard").Length, new[] { 3, 5 });
+        Assert.All(GameObject.FindGameObjectsWithTag("iceShard"), shard => Assert.True(shard.rigidbody.velocity.magnitude > 100));
+    }
+
+    [Fact]
     public void SpawnersMakeNewEnemies()
     {
         GameObject nest = LevelScene.Make("nest", "Untagged", 0, 0, -8);
