@@ -17,19 +17,14 @@ namespace UnityEngine
         internal static string urlOpened;
         internal static bool quitAsked;
 
+        // The scene asked for becomes the loaded one when the frame ends.
         public static void LoadLevel(string name)
         {
             Scene.levelAsked = name;
-            loadedLevelName = name;
             unloadPending = true;
         }
 
-        public static void LoadLevel(int index)
-        {
-            Scene.levelAsked = index.ToString();
-            loadedLevel = index;
-            unloadPending = true;
-        }
+        public static void LoadLevel(int index) { LoadLevel(index.ToString()); }
 
         public static bool CanStreamedLevelBeLoaded(string levelName) { return true; }
         public static bool CanStreamedLevelBeLoaded(int levelIndex) { return true; }

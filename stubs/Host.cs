@@ -38,9 +38,6 @@ namespace StandIn
             return go;
         }
 
-        // Runs the Awake of what the host built, as a scene load does, without a frame.
-        public static void Load() { Scene.AwakePending(); }
-
         public static void Frame(float deltaTime = 1f / 30) { Scene.Frame(deltaTime); }
 
         public static void Run(float seconds, int framesPerSecond = 30)
@@ -93,6 +90,5 @@ namespace StandIn
         public static string UrlOpened { get { return Application.urlOpened; } }
         public static bool QuitAsked { get { return Application.quitAsked; } }
         public static List<string> Log { get { return Debug.log; } }
-        public static int FrameCount { get { return Scene.frame; } }
     }
 }

@@ -74,8 +74,6 @@ namespace UnityEngine
 
         static bool Running(MonoBehaviour mb) { return Live(mb) && mb.enabled; }
 
-        internal static void AwakePending() { AwakePending(null); }
-
         // Awakes the waiting scripts on live objects (only those of one clone when given).
         static void AwakePending(Dictionary<Object, Object> clone)
         {
@@ -115,7 +113,7 @@ namespace UnityEngine
             Time.deltaTime = Time.smoothDeltaTime = dt * Time.timeScale;
             Time.time += Time.deltaTime;
             Time.realtimeSinceStartup += dt;
-            AwakePending();
+            AwakePending(null);
             List<MonoBehaviour> all = Behaviours();
             foreach (MonoBehaviour mb in all) if (Running(mb)) StartIfNeeded(mb);
             Physics.Step(Time.deltaTime);
@@ -128,9 +126,12 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in Behaviours()) if (Running(mb) && mb.started) Send(mb, "OnGUI");
             GUI.EndFrame();
             RunDestroys();
-            if (levelAsked != null && Application.unloadPending)
+            if (Application.unloadPending)
             {
                 Application.unloadPending = false;
+                int index;
+                if (int.TryParse(levelAsked, out index)) Application.loadedLevel = index;
+                else Application.loadedLevelName = levelAsked;
                 foreach (GameObject go in objects.ToArray()) if (go.InScene) DestroyNow(go);
             }
         }
@@ -144,7 +145,6 @@ namespace UnityEngine
             foreach (KeyValuePair<Object, Object> pair in map)
                 if (pair.Key is Component) CopyFields((Component)pair.Key, (Component)pair.Value, map);
             clone.name = source.name + "(Clone)";
-            if (clone.transform.parent != null) clone.transform.parent = null;
             if (place) { clone.transform.position = position; clone.transform.rotation = rotation; }
             else { clone.transform.position = source.transform.position; clone.transform.rotation = source.transform.rotation; }
             AwakePending(map);

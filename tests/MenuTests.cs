@@ -34,6 +34,16 @@ public class MenuTests : SceneTest
         Host.SetTouches();
     }
 
+    // A fresh start of the screen's scene: the scene that pressing the control asks for.
+    static string SceneFrom<T>(string control) where T : Component
+    {
+        Host.Reset();
+        Screen<T>();
+        Host.Frame();
+        Press(control);
+        return Host.SceneAsked;
+    }
+
     static GUIControl Control(string name) { return Host.Controls.Find(c => c.style == name || c.text == name || c.image == name); }
 
     [Fact]
@@ -130,11 +140,7 @@ public class MenuTests : SceneTest
         Assert.Equal(new Rect(0, 0, 480, 320), scaled.pixelInset);
         TouchOn(page.test);
         Assert.Equal("help", Host.SceneAsked);
-        Host.Reset();
-        Screen<helper>();
-        Host.Frame();
-        Press("helper");
-        Assert.Equal("helper", Host.SceneAsked);
+        Assert.Equal("helper", SceneFrom<helper>("helper"));
     }
 
     [Fact]
@@ -144,19 +150,12 @@ public class MenuTests : SceneTest
         Host.Frame();
         Assert.True(Control("GUIicon1").enabled);
         Assert.False(Control("GUIicon2").enabled || Control("GUIicon3").enabled || Control("GUIicon4").enabled);
-        Assert.False(Host.ClickButton("GUIicon2") && SceneAfterFrame() == "Mapblack");
-        PlayerPrefsX.SetBool("M2Enabled", true);
-        Host.Frame();
         Press("GUIicon2");
-        Assert.Equal("Mapblack", Host.SceneAsked);
-        Host.Reset();
-        Screen<Level1>();
-        Host.Frame();
-        Press("GUIicon1");
-        Assert.Equal("Mapforest", Host.SceneAsked);
+        Assert.Null(Host.SceneAsked);
+        PlayerPrefsX.SetBool("M2Enabled", true);
+        Assert.Equal("Mapblack", SceneFrom<Level1>("GUIicon2"));
+        Assert.Equal("Mapforest", SceneFrom<Level1>("GUIicon1"));
     }
-
-    static string SceneAfterFrame() { Host.Frame(); return Host.SceneAsked; }
 
     [Fact]
     public void LevelPickersGreyOutLockedLevelsAndLoadTheirScenes()
