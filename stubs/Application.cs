@@ -43,8 +43,6 @@ namespace UnityEngine
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
         public static float smoothDeltaTime { get; internal set; }
-        public static float unscaledDeltaTime { get; internal set; }
-        public static float realtimeSinceStartup { get; internal set; }
         public static float fixedDeltaTime = 0.02f;
         public static float timeScale = 1;
     }
@@ -116,10 +114,8 @@ namespace UnityEngine
         }
 
         public static void SetInt(string key, int value) { Set(key, value.ToString()); }
-        public static void SetFloat(string key, float value) { Set(key, value.ToString("R", System.Globalization.CultureInfo.InvariantCulture)); }
         public static void SetString(string key, string value) { Set(key, value); }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { Values.Remove(key); Save(); }
         public static void DeleteAll() { Values.Clear(); Save(); }
 
         public static int GetInt(string key) { return GetInt(key, 0); }
@@ -129,18 +125,10 @@ namespace UnityEngine
             return Values.TryGetValue(key, out s) && int.TryParse(s, out v) ? v : defaultValue;
         }
 
-        public static float GetFloat(string key) { return GetFloat(key, 0); }
-        public static float GetFloat(string key, float defaultValue)
-        {
-            string s; float v;
-            return Values.TryGetValue(key, out s) && float.TryParse(s, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out v) ? v : defaultValue;
-        }
-
-        public static string GetString(string key) { return GetString(key, ""); }
-        public static string GetString(string key, string defaultValue)
+        public static string GetString(string key)
         {
             string s;
-            return Values.TryGetValue(key, out s) ? s : defaultValue;
+            return Values.TryGetValue(key, out s) ? s : "";
         }
     }
 }

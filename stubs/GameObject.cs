@@ -109,8 +109,6 @@ namespace UnityEngine
             return null;
         }
 
-        public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             return Scene.objects.FindAll(go => go.active && go.tag == tag && go.InScene).ToArray();

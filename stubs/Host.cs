@@ -15,7 +15,7 @@ namespace StandIn
             GUI.Reset();
             Input.Reset();
             Debug.log.Clear();
-            Time.time = Time.deltaTime = Time.smoothDeltaTime = Time.unscaledDeltaTime = Time.realtimeSinceStartup = 0;
+            Time.time = Time.deltaTime = Time.smoothDeltaTime = 0;
             Time.timeScale = 1;
             AudioListener.pause = false;
             AudioListener.volume = 1;

@@ -38,8 +38,6 @@ namespace UnityEngine
 
     public enum WrapMode { Default, Once, Loop, PingPong, ClampForever }
 
-    public enum PlayMode { StopSameLayer, StopAll }
-
     public enum QueueMode { CompleteOthers, PlayNow }
 
     public class AnimationClip : Object
@@ -97,7 +95,6 @@ namespace UnityEngine
         void Queue(string name) { if (states.ContainsKey(name)) queued.Add(name); }
         public void Stop() { playing = null; queued.Clear(); }
         public void Stop(string name) { if (playing == name) playing = null; }
-        public bool IsPlaying(string name) { return playing == name; }
         public bool isPlaying { get { return playing != null; } }
         public IEnumerator GetEnumerator() { return states.Values.GetEnumerator(); }
 
@@ -135,10 +132,7 @@ namespace UnityEngine
         public bool emit = true;
     }
 
-    public sealed class Light : Behaviour
-    {
-        public float intensity = 1;
-    }
+    public sealed class Light : Behaviour { }
 
     public sealed class Camera : Behaviour
     {

@@ -65,7 +65,7 @@ namespace UnityEngine
             if (mb == null || mb.destroyed) return false;
             MethodInfo m = Method(mb.GetType(), name, args.Length);
             if (m == null) return false;
-            object result = m.Invoke(mb, args);
+            object result = m.Invoke(mb, BindingFlags.DoNotWrapExceptions, null, args, null);
             if (result is IEnumerator) StartCoroutine(mb, (IEnumerator)result);
             return true;
         }
@@ -109,10 +109,8 @@ namespace UnityEngine
         internal static void Frame(float dt)
         {
             frame++;
-            Time.unscaledDeltaTime = dt;
             Time.deltaTime = Time.smoothDeltaTime = dt * Time.timeScale;
             Time.time += Time.deltaTime;
-            Time.realtimeSinceStartup += dt;
             AwakePending(null);
             List<MonoBehaviour> all = Behaviours();
             foreach (MonoBehaviour mb in all) if (Running(mb)) StartIfNeeded(mb);
