@@ -326,6 +326,29 @@ public class LevelFlowTests : SceneTest
     }
 
     [Fact]
+    public void HudPicturesScaleWithTheScreenAndTheFrameRateShows()
+    {
+        string[] scalers = { "flage", "guard", "home", "hp", "hpbarbg", "nuke", "nukebar", "sclaeammo", "sclaebome", "sclaenuke", "score",
+            "amissin", "ammo", "boss", "bosshp", "diamon", "logo", "helperA" };
+        GUITexture[] pictures = scalers.Select(name =>
+        {
+            GameObject go = LevelScene.Make(name);
+            GUITexture picture = go.AddComponent<GUITexture>();
+            go.AddComponent(typeof(GameController).Assembly.GetType(name));
+            return picture;
+        }).ToArray();
+        GUIText fps = Hud<FPSRate>(true).guiText;
+        Host.Run(0.6f);
+        Rect[] small = pictures.Select(p => p.pixelInset).ToArray();
+        Assert.All(small, r => Assert.True(r.width > 0 && r.height > 0));
+        Assert.Equal(30, float.Parse(fps.text, System.Globalization.CultureInfo.InvariantCulture), 1);
+        Host.SetScreen(1920, 1280);
+        Host.Frame();
+        for (int i = 0; i < pictures.Length; i++)
+            Assert.True(new Rect(small[i].x * 2, small[i].y * 2, small[i].width * 2, small[i].height * 2) == pictures[i].pixelInset, scalers[i]);
+    }
+
+    [Fact]
     public void SceneryScrollsShakesFadesAndRemovesItsEffects()
     {
         GameObject sea = LevelScene.Make("sea");
