@@ -180,14 +180,20 @@ public class LevelFlowTests : SceneTest
         Assert.True(mode.enabled && modeText.enabled);
     }
 
+    // Presses the pause button and runs the frame that opens the menu.
+    static void OpenPause()
+    {
+        Assert.True(Host.ClickButton("PauseM"));
+        Host.Frame();
+        Host.Frame();
+    }
+
     [Fact]
     public void PauseMenuPausesResumesAndLeavesWithSoundOn()
     {
         GameController gc = LevelScene.Wave();
         PressStart();
-        Assert.True(Host.ClickButton("PauseM"));
-        Host.Frame();
-        Host.Frame();
+        OpenPause();
         Assert.True(AudioListener.pause);
         Assert.True(Time.timeScale < 0.001f);
         Assert.True(Host.ClickButton("Resume"));
@@ -196,9 +202,7 @@ public class LevelFlowTests : SceneTest
         Assert.Equal(1, Time.timeScale);
 
         Host.Frame();
-        Assert.True(Host.ClickButton("PauseM"));
-        Host.Frame();
-        Host.Frame();
+        OpenPause();
         Assert.True(Host.ClickButton("Restart"));
         Host.Frame();
         Assert.Equal("Level1-1", Host.SceneAsked);
@@ -211,9 +215,7 @@ public class LevelFlowTests : SceneTest
     {
         LevelScene.Wave();
         PressStart();
-        Host.ClickButton("PauseM");
-        Host.Frame();
-        Host.Frame();
+        OpenPause();
         Assert.True(Host.ClickButton("MainLevel"));
         Host.Frame();
         Assert.Equal("mainlevel", Host.SceneAsked);

@@ -231,6 +231,17 @@ public class MenuTests : SceneTest
         Assert.False(PlayerPrefs.HasKey("save1money"));
     }
 
+    // A mouse drag of one picture width (64) to the left across the middle of the screen.
+    static void SwipeOnePictureLeft()
+    {
+        Host.SetMouse(500, 320, true);
+        Host.Frame();
+        Host.SetMouse(436, 320, true);
+        Host.Frame();
+        Host.SetMouse(436, 320, false);
+        Host.Run(1);
+    }
+
     [Fact]
     public void SwipePickerPagesThroughTheLevelsAndStartsTheOneInView()
     {
@@ -249,12 +260,7 @@ public class MenuTests : SceneTest
         Assert.Equal(9, swipe.maxValue);
         Assert.Equal("page1", Host.Controls.First(c => c.kind == "DrawTexture").image);
 
-        Host.SetMouse(500, 320, true);
-        Host.Frame();
-        Host.SetMouse(436, 320, true);
-        Host.Frame();
-        Host.SetMouse(436, 320, false);
-        Host.Run(1);
+        SwipeOnePictureLeft();
         Assert.Equal(1, swipe.smoothValue, 2);
         Assert.True(Control("GUIicon2").enabled);
         Press("GUIicon2");
@@ -262,12 +268,7 @@ public class MenuTests : SceneTest
         Assert.Equal("level4-2", fadelv11.levmap);
         Assert.Equal(4, fadelv11.i);
 
-        Host.SetMouse(500, 320, true);
-        Host.Frame();
-        Host.SetMouse(436, 320, true);
-        Host.Frame();
-        Host.SetMouse(436, 320, false);
-        Host.Run(1);
+        SwipeOnePictureLeft();
         Assert.False(Control("GUIicon3").enabled);
     }
 
