@@ -61,9 +61,12 @@ namespace UnityEngine
 
         internal static void EndFrame() { lastFrame = drawing; click = null; }
 
+        // As in Unity, each script's OnGUI call starts with the GUI state at its defaults.
+        internal static void ResetState() { skin = null; color = Color.white; enabled = true; matrix = Matrix4x4.identity; }
+
         internal static void Reset()
         {
-            skin = null; color = Color.white; enabled = true; depth = 0; matrix = Matrix4x4.identity;
+            ResetState(); depth = 0;
             drawing = new List<GUIControl>(); lastFrame = drawing; click = null; typed = null;
         }
 

@@ -19,6 +19,7 @@ namespace StandIn
             Time.timeScale = 1;
             AudioListener.pause = false;
             AudioListener.volume = 1;
+            QualitySettings.level = 3;
             Application.loadedLevel = 0;
             Application.loadedLevelName = "";
             Application.unloadPending = Application.quitAsked = false;

@@ -121,7 +121,7 @@ namespace UnityEngine
             RunInvokes();
             RunCoroutines();
             GUI.BeginFrame();
-            foreach (MonoBehaviour mb in Behaviours()) if (Running(mb) && mb.started) Send(mb, "OnGUI");
+            foreach (MonoBehaviour mb in Behaviours()) if (Running(mb) && mb.started) { GUI.ResetState(); Send(mb, "OnGUI"); }
             GUI.EndFrame();
             RunDestroys();
             if (Application.unloadPending)
@@ -182,7 +182,7 @@ namespace UnityEngine
         }
 
         // Scripts get their serialized fields copied (public or [SerializeField], not
-        // [NonSerialized]); engine components get all their state.
+        // [NonSerialized], not delegates); engine components get all their state.
         static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
         {
             bool script = from is MonoBehaviour;
@@ -190,6 +190,7 @@ namespace UnityEngine
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (f.IsInitOnly || f.IsNotSerialized) continue;
+                    if (typeof(Delegate).IsAssignableFrom(f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType)) continue;
                     if (script && !f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
                     if (t == typeof(Transform) && f.Name == "parentTransform") continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));

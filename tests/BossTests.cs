@@ -65,16 +65,28 @@ public class BossTests : SceneTest
     }
 
     [Fact]
-    public void BigDugAttacksRaisesTheShakeAndIsBeaten()
+    public void BigDugSpawnedByItsLevelHidesChargesThrowsAndIsBeatenOnItsOwn()
     {
-        BossBigDugCollision boss = Boss<BossBigDugCollision>("BossDug", -5);
-        boss.aura = boss.gameObject.AddComponent<ParticleEmitter>();
-        boss.wave = LevelScene.Make("wave").AddComponent<ParticleEmitter>();
-        boss.enemies = new[] { LevelScene.Prefab("minion", "minion"), LevelScene.Prefab("minion", "minion"), LevelScene.Prefab("minion", "minion") };
-        boss.Bowl = boss.Axe = LevelScene.Prefab("bowl", "bowl");
+        Host.Reset();
+        GameController gc = LevelScene.Controller("BossMission", "levelBoss1", 11);
+        BossBigDugCollision prefab = Boss<BossBigDugCollision>("BossDug", -5);
+        prefab.aura = prefab.gameObject.AddComponent<ParticleEmitter>();
+        prefab.wave = prefab.gameObject.AddComponent<ParticleEmitter>();
+        prefab.enemies = new[] { LevelScene.Prefab("minion", "minion"), LevelScene.Prefab("minion", "minion"), LevelScene.Prefab("minion", "minion"), LevelScene.Prefab("minion", "minion") };
+        prefab.Bowl = prefab.Axe = LevelScene.Prefab("bowl", "bowl");
+        gc.enemies[9] = gc.enemies[10] = Host.Prefab(prefab.gameObject);
+        LevelScene.Player();
         GUITexture bar = Hud<SentMessageHpBoss>().guiTexture;
-        Assert.True(RunUntil(() => cam.Cam > 0, 60));
+        PressStart();
+        BossBigDugCollision boss = GameObject.FindWithTag("BossDug").GetComponent<BossBigDugCollision>();
+        Assert.NotSame(prefab, boss);
+        Assert.True(RunUntil(() => boss.animation.playing == "hide", 30));
+        Assert.False(boss.GetComponent<Collider>().enabled);
+        Assert.True(RunUntil(() => boss.animation.playing == "eat", 10));
+        Assert.True(boss.transform.position.z > -5);
+        Assert.True(RunUntil(() => cam.Cam > 0, 10));
         Assert.NotEmpty(GameObject.FindGameObjectsWithTag("bowl"));
+        Assert.Equal(new Vector3(0, 0, -5), prefab.transform.position);
 
         int before = boss.health;
         Hit(boss, "beam");

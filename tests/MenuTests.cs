@@ -175,6 +175,7 @@ public class MenuTests : SceneTest
         Assert.False(Control("GUIicon3").enabled);
         Press("GUIicon2");
         Assert.Equal("Level2-2", Host.SceneAsked);
+        Assert.Equal("Level2-1", SceneFrom<SubLevel2>("GUIicon1"));
 
         Host.Reset();
         PlayerPrefs.SetInt("SavedLevel", 3);
