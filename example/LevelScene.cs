@@ -110,6 +110,9 @@ public static class LevelScene
         gc.EggBird = Prefab("EggBird");
         gc.EggBird.AddComponent<MovingBird>();
         gc.guiSkin = Skin();
+        gc.beam = Prefab("beam", "beam");
+        gc.beam.AddComponent<beamMoving>();
+        Body(gc.beam, true);
         foreach (string t in new[] { "Pause", "bg", "Next", "pase", "PauseM", "MainLevel", "Restart", "Resume", "lose", "Win", "bgWin" })
             typeof(GameController).GetField(t).SetValue(gc, Tex(t));
         return gc;

@@ -50,6 +50,8 @@ public class GameController : MonoBehaviour {
 	bool bb = false;
 	endFadeA = false;
 	enemy6Collision.valueRay =  0 ;
+	enemyturtleCollision.valueRay = 0;
+	bird = 0;
 	// These objects start hidden. Each mission mode shows the ones it needs from Update.
 	enemies[18].active = false;
 	enemies[20].active = false;
@@ -1266,6 +1268,12 @@ Wave = true ;
 				AudioListener.pause = true;
 				
 			}	
+			// The beam button shows once LastBomb is set, as on the older controller (nextLevel).
+			if(LastBomb && GUI.Button (new Rect((Screen.width / 2 - 400),(Screen.height / 2 ),50,50),"Fire")) {
+				Instantiate(beam, new Vector3(-0.16f,-0.5f,-0.5f), transform.rotation);
+				Invoke("EnableFiring",0);
+				numLastBomb = 0;
+			}
 			// The combo line is hidden while combo is 0 or below.
 			if(controlGun.combo > 0)
 			GUI.Label(scaledRect(customWidth/2 - 330, customHeight/2 - 310,200,50),"COMBO: :" + controlGun.combo);
@@ -1464,6 +1472,7 @@ Wave = true ;
 					}
 					if (GUI.Button (scaledRect(customWidth/2 +145 , customHeight/2 + 150 , 213 , 66) , MainLevel,"pause")) {
 						Object.Instantiate(fadeIn,transform.position,transform.rotation);
+						Time.timeScale  = 1 ;
 						Application.LoadLevel("MainLevel");
 					}
 					if (GUI.Button (scaledRect(customWidth/2 - 20 , customHeight/2 + 150 , 213 , 66) , Next,"pause")) 
@@ -1476,8 +1485,10 @@ Wave = true ;
 				else if(!isWin)
 				{
 				GUI.Label(scaledRect(customWidth - 800, customHeight - 600, 512,256), lose);
+					Time.timeScale  = 0.0001f ;
 					if (GUI.Button (scaledRect(customWidth/2 +145 , customHeight/2 + 150 , 213 , 66) , MainLevel,"pause")) {
 						Object.Instantiate(fadeIn,transform.position,transform.rotation);
+						Time.timeScale  = 1 ;
 						Application.LoadLevel("MainLevel");
 						// The result screen is only left by loading another scene, so nothing
 						// resets gameOver in this scene.

@@ -46,9 +46,8 @@ public class SentMessageDistantBoat : MonoBehaviour {
 		guiTime = Time.time-startTime;
 		restSeconds= countDownSeconds - guiTime;
 		
-		if(guiTime >= timea){
-		// Icon moves up proportionally, reaching 225.59 at elapsed == timea; applied only once
-		// time has reached timea.
+		if(guiTime <= timea){
+		// Icon moves up proportionally during the trip, reaching 225.59 at elapsed == timea.
 		guiTexture.pixelInset = new Rect(0, 225.59f*guiTime/timea, 59 ,45);
 		}
 	  }

@@ -76,7 +76,7 @@ public class controlGun : MonoBehaviour {
 		OpenAmmo = true;
 		}
 		}
-		if (combo == 0 && machieTimer > 0){
+		if (combo == 0){
 		
 		machieType = 0;
 		}
@@ -180,6 +180,7 @@ public class controlGun : MonoBehaviour {
 	}
 	else combo += 0;
 	machieTimer = 10;
+	timekill = 10;
 	machieType = Mathf.Clamp(machieType,0,2);
 	}
 	

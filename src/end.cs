@@ -21,8 +21,8 @@ public class end : MonoBehaviour {
 		GUI.Label(new Rect(Screen.width-820,Screen.height-600,512,256),Win);
 		
 		
-		// The main level button is drawn but nothing checks for a click on it.
-		GUI.Button (new Rect(Screen.width/2+150,Screen.height/2+150,213,66),MainLevel,GUI.skin.GetStyle("pause"));
+		if (GUI.Button (new Rect(Screen.width/2+150,Screen.height/2+150,213,66),MainLevel,GUI.skin.GetStyle("pause")))
+			Application.LoadLevel("MainLevel");
 		
 		if (GUI.Button (new Rect(Screen.width/2-50,Screen.height/2+150,213,66),Next,GUI.skin.GetStyle("pause"))){
 			

@@ -6,22 +6,16 @@ public class nextLevel : MonoBehaviour
 {
 	[System.NonSerialized]
 	public static int levelInMission= 0;
-	[System.NonSerialized]
-	public static int deadEnemy = 0;
-	[System.NonSerialized]
-	public static int score = 0;
+	// The counts are GameController's: the enemies, items, bosses and the player write those.
+	public static int deadEnemy { get { return GameController.deadEnemy; } set { GameController.deadEnemy = value; } }
+	public static int score { get { return GameController.score; } set { GameController.score = value; } }
 	[System.NonSerialized]
 	public static int endscore;
-	[System.NonSerialized]
-	public static bool gameOver = false;
-	[System.NonSerialized]
-	public static bool isWin = false;
-	[System.NonSerialized]
-	public static int money = 0;
-	[System.NonSerialized]
-	public static int numLastBomb = 0;
-	[System.NonSerialized]
-	public static int totalEnemies = 0;
+	public static bool gameOver { get { return GameController.gameOver; } set { GameController.gameOver = value; } }
+	public static bool isWin { get { return GameController.isWin; } set { GameController.isWin = value; } }
+	public static int money { get { return GameController.money; } set { GameController.money = value; } }
+	public static int numLastBomb { get { return GameController.numLastBomb; } set { GameController.numLastBomb = value; } }
+	public static int totalEnemies { get { return GameController.totalEnemies; } set { GameController.totalEnemies = value; } }
 	public int killenemy;
 	public float randomNum;
 	public GameObject ammoBombItem;

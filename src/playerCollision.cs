@@ -249,13 +249,13 @@ public class playerCollision : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Ggd only becomes 1 from 0, so a second pickup while the shield is up refreshes its timer
-	/// without spawning another guard.
+	/// Ggd is raised only while no shield is up, so a second pickup while the shield is up
+	/// refreshes its timer without spawning another guard.
 	/// </summary>
 	public virtual void guardIn()
 	{
 		GuardCollision.timeguard = 10;
-		Ggd++;
+		if (OpenGuard) Ggd++;
 		Gruade();
 		Ggd = Mathf.Clamp(Ggd, 0, 1);
 	}

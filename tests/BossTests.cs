@@ -216,8 +216,14 @@ public class BossTests : SceneTest
     }
 
     [Fact]
-    public void TurtleHidesSummonsRisesThrowsAndDropsADiamond()
+    public void TurtleOfAReplayedLevelHidesSummonsRisesThrowsAndDropsADiamond()
     {
+        Boss<enemyturtleCollision>("turtle", -4);
+        Host.Frame();
+        Host.Reset();
+        LevelScene.Controller("BossMission", "levelBoss4", 40);
+        LevelScene.Player();
+        PressStart();
         ControlSubmon.dontDamage = true;
         enemyturtleCollision turtle = Boss<enemyturtleCollision>("turtle", -4);
         turtle.mon2 = turtle.mon3 = LevelScene.Prefab("helper", "helper");

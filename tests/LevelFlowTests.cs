@@ -85,6 +85,8 @@ public class LevelFlowTests : SceneTest
 
         playerCollision.health = 10;
         Assert.True(RunUntil(() => boat.flagerGUIon.All(icon => icon.active), 4));
+        Assert.True(boat.guiTime < boat.timea);
+        Assert.Equal(225.59f * boat.guiTime / boat.timea, boat.guiTexture.pixelInset.y, 2);
         Assert.Equal(35, playerCollision.health);
         Assert.False(GameController.isWin);
         Assert.True(RunUntil(() => GameController.isWin, 8));
@@ -265,9 +267,39 @@ public class LevelFlowTests : SceneTest
     }
 
     [Fact]
+    public void ResultScreensHoldTimeAndTheirMainLevelLoadsTheMapRunning()
+    {
+        foreach (bool win in new[] { true, false })
+        {
+            Host.Reset();
+            GameController gc = LevelScene.Wave();
+            PressStart();
+            if (win) gc.PassLevel();
+            else
+            {
+                playerCollision.health = 1;
+                Trigger("shot", "EnemyMachineBullet");
+            }
+            Host.Frame();
+            Host.Frame();
+            Assert.True(Drawn(win ? "Win" : "lose"));
+            Assert.True(Time.timeScale < 0.001f);
+            Assert.True(Host.ClickButton("MainLevel"));
+            Host.Frame();
+            Assert.Equal("MainLevel", Host.SceneAsked);
+            Assert.Equal(1, Time.timeScale);
+        }
+    }
+
+    [Fact]
     public void ShakingReleasesTheEggBirdsEggWhichBreaksIntoAnItem()
     {
         GameController gc = LevelScene.Controller("WaveMission", "Level1-1", 1);
+        Host.Frame();
+        gc.ItemDrop();
+        Host.Frame();
+        Host.Reset();
+        gc = LevelScene.Controller("WaveMission", "Level1-1", 1);
         GameObject item = LevelScene.Prefab("eggItem", "eggItem");
         GameObject egg = LevelScene.Prefab("egg");
         MovingEgg moving = egg.AddComponent<MovingEgg>();
@@ -278,7 +310,6 @@ public class LevelFlowTests : SceneTest
         bird.Egg = egg;
         bird.come = bird.go = bird.sniper = LevelScene.Effect("birdFx");
         LevelScene.Clips(gc.EggBird, "idle", "excite", "flee");
-        GameController.bird = 0;
         Host.Frame();
         gc.ItemDrop();
         Host.Frame();

@@ -348,23 +348,32 @@ public class MenuTests : SceneTest
         Assert.True(Control("resmue") != null && Control("restart") != null && Control("exit") != null);
         Press("Next");
         Assert.Equal("Level1-7", Host.SceneAsked);
+        Assert.Equal("MainLevel", SceneFrom<end>("MainLevel"));
     }
 
     [Fact]
-    public void OlderLevelControllerRunsWavesAndWinsOnItsTargets()
+    public void OlderLevelControllerCountsPlayAndWinsOrLosesWithIt()
     {
         LevelScene.Player();
         nextLevel level = Screen<nextLevel>();
         level.itemMission = 1;
         level.killenemy = 2;
         level.numLev = "Level1-1";
-        level.enemies = Enumerable.Range(0, 7).Select(n => LevelScene.Prefab("enemy" + n, "enemy1")).ToArray();
+        level.enemies = Enumerable.Range(0, 7).Select(n => LevelScene.Enemy("enemy" + n, typeof(enemy1Collision), 0, 10, 0)).ToArray();
         Host.Frame();
         Assert.NotNull(Control("KILL :  0/2"));
         Assert.Equal(8, nextLevel.totalEnemies);
         Host.Run(1.2f);
         Assert.Single(GameObject.FindGameObjectsWithTag("enemy1"));
-        nextLevel.deadEnemy = 2;
+        Assert.True(RunUntil(() => GameObject.FindGameObjectsWithTag("enemy1").Length == 2, 4));
+        foreach (GameObject enemy in GameObject.FindGameObjectsWithTag("enemy1"))
+        {
+            Trigger("shot", "MachineBullet", enemy.transform.position.x, 0, -10, 0.1f);
+            Host.Frame();
+        }
+        Host.Frame();
+        Assert.NotNull(Control("KILL :  2/2"));
+        Assert.Equal(6, nextLevel.totalEnemies);
         playerCollision.star = 1;
         Host.Frame();
         Assert.Equal(1, nextLevel.levelInMission);
@@ -375,5 +384,17 @@ public class MenuTests : SceneTest
         Press("Next");
         Assert.Equal(1, PlayerPrefs.GetInt("SavedLevel"));
         Assert.Equal("MainLevel", Host.SceneAsked);
+
+        Host.Reset();
+        LevelScene.Player();
+        level = Screen<nextLevel>();
+        level.itemMission = 1;
+        level.killenemy = 2;
+        Host.Frame();
+        playerCollision.health = 1;
+        Trigger("shot", "EnemyMachineBullet");
+        Host.Frame();
+        Host.Frame();
+        Assert.Contains(Host.Controls, c => c.text.StartsWith("Fail"));
     }
 }

@@ -149,7 +149,7 @@ public class PlayerTests : SceneTest
     }
 
     [Fact]
-    public void ComboLapsesAfterFiveSecondsWithoutAKill()
+    public void ComboLapsesWithoutAKillAndTheGunDropsBack()
     {
         Host.SetTouches(On(gun.joyButton, TouchPhase.Stationary));
         Target(0, -4);
@@ -159,6 +159,17 @@ public class PlayerTests : SceneTest
         Assert.Equal(1, controlGun.combo);
         Host.Run(1.2f);
         Assert.Equal(0, controlGun.combo);
+
+        Trigger("ammoItem", "Untagged").AddComponent<AmmonormalCollsion>().ItemSound = LevelScene.Effect("itemSound");
+        Host.Run(5.5f);
+        Assert.Equal(15, controlGun.combo);
+        Assert.Equal(2, gun.machieType);
+        Host.Run(5);
+        Assert.Equal(0, controlGun.combo);
+        Assert.Equal(0, gun.machieType);
+        for (int i = 0; i < 5; i++) Target(0, -4);
+        Host.Run(1);
+        Assert.Equal(1, gun.machieType);
     }
 
     [Fact]
@@ -220,8 +231,10 @@ public class PlayerTests : SceneTest
     }
 
     [Fact]
-    public void KillsChargeTheBeamGaugeAndLightAndTheBeamHits()
+    public void KillsChargeTheBeamGaugeAndLightAndTheFireButtonShootsTheBeam()
     {
+        for (int i = 0; i < 6; i++) level.enemies[i] = LevelScene.Prefab("waveEnemy");
+        PressStart();
         GameObject gauge = LevelScene.Make("beamGauge");
         beampower power = gauge.AddComponent<beampower>();
         power.beam = gauge.AddComponent<Renderer>();
@@ -239,10 +252,12 @@ public class PlayerTests : SceneTest
 
         GameObject enemy = Target(0, -4);
         enemy.GetComponent<enemy1Collision>().health = 15;
-        Trigger("beam", "beam", 0, 0, -2).AddComponent<beamMoving>();
-        Host.Run(1);
-        Assert.False(enemy);
-        Assert.Equal(21, GameController.numLastBomb);
+        Assert.True(Host.ClickButton("Fire"));
+        Host.Frame();
+        Host.Frame();
+        Assert.DoesNotContain(Host.Controls, c => c.text == "Fire");
+        Assert.True(RunUntil(() => !enemy, 3));
+        Assert.Equal(1, GameController.numLastBomb);
     }
 
     [Fact]
@@ -296,7 +311,7 @@ public class PlayerTests : SceneTest
     }
 
     [Fact]
-    public void ShieldAbsorbsEnemiesForTenSeconds()
+    public void ShieldAbsorbsEnemiesForTenSecondsAndASecondPickUpRefreshesIt()
     {
         player.GetComponent<playerCollision>().guard = LevelScene.Prefab("guard", "guard");
         GuardCollision guard = player.GetComponent<playerCollision>().guard.AddComponent<GuardCollision>();
@@ -319,7 +334,14 @@ public class PlayerTests : SceneTest
         Assert.False(enemy);
         Assert.Equal(2, GameController.totalEnemies);
         Assert.Equal(35, playerCollision.health);
-        Host.Run(10);
+        Host.Run(5);
+        Trigger("shieldItem", "Untagged").AddComponent<guard1Collsion>().ItemSound = LevelScene.Effect("itemSound");
+        Host.Frame();
+        Host.Frame();
+        Assert.Equal(1, Count("guard"));
+        Host.Run(8);
+        Assert.Equal(1, Count("guard"));
+        Host.Run(2);
         Assert.Equal(0, Count("guard"));
         Assert.True(playerCollision.OpenGuard);
     }
