@@ -272,7 +272,7 @@ public class BossKrakanCollision : MonoBehaviour
 				if (col.gameObject.tag == "BomeBullet")
 				{
 					// A bomb landing between 301 and 319 snaps health to exactly 300 so the phase
-					// gate is not skipped.
+					// gate is not skipped; the snap stands for that hit.
 					if (BossKrakanCollision.health > 300 && BossKrakanCollision.health < 320)
 					{
 						BossKrakanCollision.health -= 20;
@@ -280,6 +280,7 @@ public class BossKrakanCollision : MonoBehaviour
 						Destroy(col.gameObject);
 					}
 					else
+					{
 					BossKrakanCollision.health -= 20;
 					// The same snap for the 150 gate: health between 151 and 169 becomes exactly
 					// 150.
@@ -290,6 +291,7 @@ public class BossKrakanCollision : MonoBehaviour
 					}
 					else
 					BossKrakanCollision.health -= 8;
+					}
 					Instantiate(explosion, transform.position, transform.rotation);
 					Instantiate(explosionSound, transform.position, transform.rotation);
 				}

@@ -48,7 +48,6 @@ public class MovingItem : MonoBehaviour {
             transform.position = pos;
         }
         this.transform.Translate(Vector3.forward * machineSpeed * Time.deltaTime);
-        GameController.totalEnemies--;
 	}
 
     public void OnTriggerEnter(Collider col){
@@ -60,6 +59,7 @@ public class MovingItem : MonoBehaviour {
             Destroy(col.gameObject);
         }
         if (col.gameObject.tag == "exit") {
+            GameController.totalEnemies--;
             Destroy(gameObject);
         }
     }

@@ -33,13 +33,15 @@ public class Wenemy5PBCollisionGP : MonoBehaviour {
 				speed = 10;
 			transform.Translate(Vector3.forward * speed * Time.deltaTime);	
 			if(!(transform.position.z >= (-(1.5f)))){
-				monin[i].animation.CrossFade("idle");
+				if (monin[i] != null)
+					monin[i].animation.CrossFade("idle");
 			}
 			// From z -1.5 on, speed drops to 1.5 and MovingCruve is removed, so the curve no
 			// longer moves it.
 			if(!(transform.position.z < (-(1.5f)))){	
 				speed = 1.5f;
-				monin[i].animation.CrossFade("at");		
+				if (monin[i] != null)
+					monin[i].animation.CrossFade("at");		
 				MovingCruve curve = (MovingCruve) GetComponent(typeof(MovingCruve));
 			Destroy(curve);	
 			}		

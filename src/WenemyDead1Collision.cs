@@ -39,7 +39,6 @@ public class WenemyDead1Collision : MonoBehaviour {
 	public virtual void  Update () {
 	lookplayer();
 		if (health < 0) {
-			GameController.totalEnemies--;
 			collider.enabled = false;
 			Destroy(gameObject);
 		}

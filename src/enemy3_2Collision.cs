@@ -124,16 +124,11 @@ public class enemy3_2Collision : UnityEngine.MonoBehaviour
 				this.starQ = -5;
 			}
 			starQ += 3;
-			// Score and kill counters are updated only on a one-in-three roll, and the object is
-			// destroyed only then.
-			if (UnityEngine.Random.Range(0, 3) == 0)
-			{
-				GameController.score += this.points;
-				GameController.deadEnemy++;
-				GameController.numLastBomb++;
-				GameController.totalEnemies--;
-				UnityEngine.Object.Destroy(this.gameObject, 1f);
-			}
+			GameController.score += this.points;
+			GameController.deadEnemy++;
+			GameController.numLastBomb++;
+			GameController.totalEnemies--;
+			UnityEngine.Object.Destroy(this.gameObject, 1f);
 		}
 	}
 	public virtual void Main()

@@ -45,7 +45,7 @@ public class enemy6Collision1 : MonoBehaviour {
 		animation["idle"].layer = -1;
 		starQ = 0;
 		// Resets the shared rayMon for every instance that wakes.
-		rayMon =1;
+		enemy6Collision.rayMon =1;
 		dontDamageB = 0;
 	}
 
@@ -212,7 +212,7 @@ public class enemy6Collision1 : MonoBehaviour {
 			
 			if (starQ ==3) dropQuest();
 			GameController.score += points;
-			rayMon = rayMon -1;
+			enemy6Collision.rayMon = enemy6Collision.rayMon -1;
 			GameController.MonDimon = GameController.MonDimon - 1;
 			GameController.deadEnemy = GameController.deadEnemy+1;	
 			GameController.numLastBomb = GameController.numLastBomb+1;

@@ -165,9 +165,9 @@ public class enemyColeoBowCollision1 : MonoBehaviour {
 			status = EnemyColeoAIStatusA.Idle;
 		else
 			status = EnemyColeoAIStatusA.Attack;
-		// Checked after the position test so Die overrides Idle and Attack. It needs health
-		// strictly below 0, while OnTriggerEnter treats below 1 as dead.
-		if (health < 0)
+		// Checked after the position test so Die overrides Idle and Attack. Below 1, as
+		// OnTriggerEnter counts the death.
+		if (health < 1)
 		{
 		collider.enabled = false;
 		status = EnemyColeoAIStatusA.Die;

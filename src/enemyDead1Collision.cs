@@ -50,10 +50,8 @@ public class enemyDead1Collision : MonoBehaviour {
 		lookplayer();
 		if (health > 0) {
 		}
-		// This path only lowers totalEnemies and gives no score, combo or drop. OnTriggerEnter
-		// normally destroys the object first, so this rarely runs.
+		// The kill in OnTriggerEnter has already counted this death; this only removes it.
 		if (health < 0) {
-			GameController.totalEnemies--;
 			gameObject.collider.enabled = false;
 			UnityEngine.Object.Destroy(gameObject);
 		}

@@ -106,9 +106,7 @@ public class enemyIceItemCollision3 : MonoBehaviour {
 			{
 				GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 			}
-			// Combo needs health below zero, while death below triggers at zero, so a kill landing
-			// exactly on 0 gives no combo.
-			if(health<0)
+			if(health<=0)
 			{
 				if(col.gameObject.tag!="player")
 				{

@@ -114,9 +114,7 @@ public class enemyIcebearCollision : MonoBehaviour {
 			{
 				GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 			}
-			// Combo needs health below zero, while death below triggers at zero, so a kill landing
-			// exactly on 0 gives no combo.
-			if(health<0)
+			if(health<=0)
 			{
 				if(col.gameObject.tag!="player")
 				{

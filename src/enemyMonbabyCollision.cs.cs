@@ -71,9 +71,9 @@ target = GameObject.FindWithTag("player");
     }
 	
 	void OnTriggerEnter(  Collider col  ){
-	   // Hits before the enemy reaches z = -10 change no health, but the player-contact and kill
-	   // checks below still run.
-	   if(transform.position.z <=-10 )
+	   // Hits count only nearer than z = -10; the player-contact and kill checks below run
+	   // either way.
+	   if(transform.position.z > -10 )
 	   {
     if(col.gameObject.tag == "MachineBullet"){
       health -= 1 ;

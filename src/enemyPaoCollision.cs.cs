@@ -54,7 +54,7 @@ lookplayer();
 
     // Reaching z = -0.5 takes 99 health, but death is handled only in OnTriggerEnter, so another
     // trigger has to follow.
-    if (transform.position.z <= -0.5f) {
+    if (transform.position.z >= -0.5f) {
         health -= 99;
     }
 

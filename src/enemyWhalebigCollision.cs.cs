@@ -55,7 +55,7 @@ if(health < 0)
 }
 
 	void OnTriggerEnter(  Collider col  ){
-	   if(transform.position.z <=-10 )
+	   if(transform.position.z > -10 )
 	   {
     if(col.gameObject.tag == "MachineBullet"){
       health -= 1 ;

@@ -209,9 +209,7 @@ bool a = true ;
     }
 		
 	
-        // Uses health below 1 while the kill below needs health below 0, so reaching exactly 0
-        // updates the combo without scoring the kill.
-        if (health < 1 && col.gameObject.tag != "player")
+        if (health < 0 && col.gameObject.tag != "player")
         {
             GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
             controlGun.combo++;

@@ -56,10 +56,9 @@ public class enemylionItemCollision : MonoBehaviour {
 
 	// Update is called once per frame
 	public void Update () {
-   // A negative health reached outside OnTriggerEnter is cleaned up here; OnTriggerEnter does its
-   // own cleanup too, so a single death can decrement totalEnemies twice in one frame.
+   // A negative health reached outside OnTriggerEnter is cleaned up here; the kill in
+   // OnTriggerEnter has already counted the death.
    if(health < 0) {
-               GameController.totalEnemies--;
              collider.enabled = false;
      	Destroy(gameObject);
 		}

@@ -51,9 +51,8 @@ public class enemyshakeCollision : MonoBehaviour {
 	public void Update () {
 	 	lookplayer();
 
-   // This uses <= 0 while the scoring in OnTriggerEnter needs < 0, so an enemy left at exactly 0
-   // explodes here with no score or combo.
-   if(health <= 0) {
+   // Removed below 0, as the scoring in OnTriggerEnter counts the kill.
+   if(health < 0) {
        health = 0;
                GameController.totalEnemies--;
   			Instantiate( explosion, transform.position, transform.rotation );

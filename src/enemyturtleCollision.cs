@@ -76,7 +76,7 @@ public  bool openStar ;
 		  healthRay = 20;
      starQ = 0;
      // rayMon is static, so a new instance sets it back to 1 for all.
-     rayMon  = 1;
+     enemy6Collision.rayMon  = 1;
      dontDamageB = 0;
 	}
 
@@ -276,7 +276,7 @@ print(valueRay);
         dropQuest();
             }
                        GameController.score +=  points;
-                       rayMon--;
+                       enemy6Collision.rayMon--;
                        GameController.MonDimon--;
                        GameController.deadEnemy++;
                        GameController.numLastBomb++;

@@ -24,6 +24,7 @@ public class hpkrakan : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator OnTriggerEnter( UnityEngine.Collider col )
     {
+        int before = healtharm;
         if( col.gameObject.tag == "MachineBullet" )
         {
             healtharm--;
@@ -45,9 +46,8 @@ public class hpkrakan : UnityEngine.MonoBehaviour
         {
             healtharm -= 5;
         }
-        // This fires only on the trigger that leaves health at exactly zero. Update clamps
-        // negative values back to 0 afterward.
-        if( healtharm == 0 )
+        // The arm breaks once, on the hit that takes its health to 0 or below.
+        if( healtharm <= 0 && before > 0 )
         {
             // Sets the boss arm state to -1 outright rather than decrementing it.
             BossKrakanCollision.armkk = -1;

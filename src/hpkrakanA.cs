@@ -24,6 +24,7 @@ public class hpkrakanA : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter( UnityEngine.Collider col )
     {
+        int before = healtharm;
         if( col.gameObject.tag == "MachineBullet" )
         {
             healtharm--;
@@ -40,9 +41,8 @@ public class hpkrakanA : UnityEngine.MonoBehaviour
         {
             healtharm -= 5;
         }
-        // The arm breaks only when health lands exactly on zero in this handler. The clamp in
-        // Update happens later.
-        if( healtharm == 0 )
+        // The arm breaks once, on the hit that takes its health to 0 or below.
+        if( healtharm <= 0 && before > 0 )
         {
             // Sets armkk to -1 outright, matching hpkrakan, not a decrement.
             BossKrakanCollision.armkk = -1;

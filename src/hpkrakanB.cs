@@ -17,6 +17,7 @@ public class hpkrakanB : UnityEngine.MonoBehaviour
 
     public virtual void OnTriggerEnter( UnityEngine.Collider col )
     {
+        int before = healtharm;
         if( col.gameObject.tag == "MachineBullet" )
         {
             healtharm--;
@@ -33,8 +34,8 @@ public class hpkrakanB : UnityEngine.MonoBehaviour
         {
             healtharm -= 5;
         }
-        // Exact-zero test. Ten bomb or beam hits of 5 from 50 reach it.
-        if( healtharm == 0 )
+        // The arm breaks once, on the hit that takes its health to 0 or below.
+        if( healtharm <= 0 && before > 0 )
         {
             // This arm decrements the boss counter, while the A arms set it to -1.
             BossKrakanCollision.armkk--;

@@ -20,6 +20,7 @@ public class hpkrakanC : UnityEngine.MonoBehaviour
 
     public virtual void OnTriggerEnter( UnityEngine.Collider col )
     {
+        int before = healtharm;
         if( col.gameObject.tag == "MachineBullet" )
         {
             healtharm--;
@@ -36,8 +37,8 @@ public class hpkrakanC : UnityEngine.MonoBehaviour
         {
             healtharm -= 5;
         }
-        // Triggers only at exactly zero. There is no clamp here, so values below zero stay there.
-        if( healtharm == 0 )
+        // The arm breaks once, on the hit that takes its health to 0 or below.
+        if( healtharm <= 0 && before > 0 )
         {
             // Decrements the shared boss arm count, as hpkrakanB does.
             BossKrakanCollision.armkk--;

@@ -17,6 +17,7 @@ public class kamPu1 : UnityEngine.MonoBehaviour
 
     public virtual void OnTriggerEnter( UnityEngine.Collider col )
     {
+        int before = healtharm;
         // Damage is applied only once the boss's health is below 299. Before that, hits are
         // ignored.
         if( BossKrakanCollision.health < 299 )
@@ -35,12 +36,12 @@ public class kamPu1 : UnityEngine.MonoBehaviour
             }
             if( col.gameObject.tag == "beam" )
             {
-                // Beam hits do 30 here. From 50, the second beam hit skips past zero to -10.
+                // Beam hits do 30 here. From 50, the second beam hit takes it to -10.
                 healtharm -= 30;
             }
         }
-        // Checked on every trigger, but it fires only when health is exactly zero.
-        if( healtharm == 0 )
+        // The arm breaks once, on the hit that takes its health to 0 or below.
+        if( healtharm <= 0 && before > 0 )
         {
             turnoffArm1Pu.offarm = 1;
             turnoffArmPu.offarm = 1;

@@ -155,6 +155,33 @@ public class BossTests : SceneTest
     }
 
     [Fact]
+    public void KrakanArmsBreakOnceOnTheHitPastZeroAndABombSnapHoldsThePhaseGate()
+    {
+        BossKrakanCollision krakan = Boss<BossKrakanCollision>("krakan", -6);
+        Host.Frame();
+        BossKrakanCollision.health = 298;
+        turnoffArm.offarm = turnoffArmA.offarm = turnoffArmB.offarm = turnoffArmC.offarm = turnoffArmPu.offarm = 0;
+        (Type script, Func<int> broken)[] arms = { (typeof(hpkrakanB), () => turnoffArmB.offarm), (typeof(hpkrakanC), () => turnoffArmC.offarm),
+            (typeof(kamPu1), () => turnoffArmPu.offarm), (typeof(hpkrakan), () => turnoffArm.offarm), (typeof(hpkrakanA), () => turnoffArmA.offarm) };
+        for (int i = 0; i < arms.Length; i++)
+        {
+            GameObject arm = LevelScene.Make(arms[i].script.Name, "krakanArm", 3 * i - 6, 0, -3);
+            LevelScene.Body(arm, true);
+            Populate.Fill((Component)arm.AddComponent(arms[i].script));
+            Hit(arm.transform, "MachineBullet");
+            for (int hits = 0; arms[i].broken() == 0 && hits < 25; hits++) Hit(arm.transform, "beam");
+            Assert.True(1 == arms[i].broken(), arms[i].script.Name);
+            Hit(arm.transform, "beam");
+            Assert.True(BossKrakanCollision.armkk == (i < 2 ? 3 - i : i < 3 ? 2 : -1), arms[i].script.Name);
+        }
+
+        BossKrakanCollision.health = 310;
+        turnoffArm1.alivearmA = turnoffArmA1.alivearmB = 0;
+        Hit(krakan, "BomeBullet");
+        Assert.Equal(300, BossKrakanCollision.health);
+    }
+
+    [Fact]
     public void IceBossCyclesItsAttacksTakesHitsOnBothVolumesAndPaysItsBonus()
     {
         enemyBossIce1Collision boss = Boss<enemyBossIce1Collision>("BossIce", -6);
@@ -237,9 +264,12 @@ public class BossTests : SceneTest
         Assert.Equal(2, Count("helper"));
         Assert.True(turtle.collider.enabled);
         Assert.NotEmpty(GameObject.FindGameObjectsWithTag("axe"));
+        GameObject waiting = LevelScene.Make("waiting");
+        waiting.AddComponent<TimeDestroy3>();
         Hit(turtle, "beam");
         Hit(turtle, "beam");
         Assert.Equal(1, Count("diamond"));
+        Assert.True(RunUntil(() => !waiting, 1));
         Assert.Equal(1, GameController.deadEnemy);
         ControlSubmon.dontDamage = false;
     }

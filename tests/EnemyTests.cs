@@ -44,18 +44,83 @@ public class EnemyTests : SceneTest
         string[] family = { "enemy1Collision", "enemy1Collision1", "enemy1Collision2", "enemy2Collision",
             "enemy4Collisionshell", "enemy5Collision", "enemy5CollisionSub",
             "enemy5CollisionSub1", "enemy5PBCollision", "enemyDef2Collision", "enemyDead1Collisionbomb", "enemyDeadturtleCollision",
-            "enemyDinoCollision", "WoodCollision", "enemyPaoCollision", "Wenemy2Collision" };
+            "enemyDinoCollision", "WoodCollision", "enemyPaoCollision", "Wenemy2Collision", "enemyWhaleCollision", "enemyWhalebigCollision",
+            "enemyshakeCollision", "enemyDead1Collision", "WenemyDead1Collision" };
         foreach (string name in family)
         {
             GameController.score = GameController.deadEnemy = GameController.numLastBomb = controlGun.combo = controlGunBomb.nukeerint = 0;
             GameController.totalEnemies = 5;
             GameObject enemy = Spawn(name);
+            Script(name).GetField("health").SetValue(enemy.GetComponent(Script(name)), 3);
             Host.Frame();
-            Assert.True(ShootDown(enemy) < 60, name);
+            Assert.True(ShootDown(enemy) is > 1 and < 60, name);
             Assert.True(10 == GameController.score, name);
             Assert.True(1 == GameController.deadEnemy && 1 == GameController.numLastBomb, name);
             Assert.True(4 == GameController.totalEnemies, name);
             Assert.True(1 == controlGun.combo && 1 == controlGunBomb.nukeerint, name);
+        }
+    }
+
+    [Fact]
+    public void KillCreditForTheComboComesWithTheKill()
+    {
+        string[] family = { "enemyIceItemCollision2", "enemyIceItemCollision3", "enemyIceItemCollision4", "enemyIcebearCollision", "enemyangleCollision" };
+        foreach (string name in family)
+        {
+            controlGun.combo = controlGunBomb.nukeerint = 0;
+            GameObject enemy = Spawn(name, -4);
+            Script(name).GetField("health").SetValue(enemy.GetComponent(Script(name)), 3);
+            Host.Frame();
+            Assert.True(ShootDown(enemy) < 60, name);
+            Assert.True(1 == controlGun.combo && 1 == controlGunBomb.nukeerint, name);
+        }
+    }
+
+    [Fact]
+    public void DeepSwimmersTakeHitsOnlyNearerThanZMinusTen()
+    {
+        foreach (string name in new[] { "enemyWhaleCollision", "enemyWhalebigCollision", "enemyMonbabyCollision" })
+        {
+            GameObject near = Spawn(name, -3), far = Spawn(name, -11);
+            Component nearScript = near.GetComponent(Script(name)), farScript = far.GetComponent(Script(name));
+            nearScript.GetType().GetField("health").SetValue(nearScript, 2);
+            farScript.GetType().GetField("health").SetValue(farScript, 2);
+            GameObject nearRound = Trigger("round", "MachineBullet", 0, 0, -3, 0.1f), farRound = Trigger("round", "MachineBullet", 0, 0, -11, 0.1f);
+            Host.Frame();
+            Assert.True(1 == (int)nearScript.GetType().GetField("health").GetValue(nearScript), name);
+            Assert.True(2 == (int)farScript.GetType().GetField("health").GetValue(farScript), name);
+            foreach (GameObject go in new[] { near, far, nearRound, farRound }) UnityEngine.Object.Destroy(go);
+            Host.Frame();
+        }
+    }
+
+    [Fact]
+    public void EveryKillOfTheStandingThrowerCountsAndRemovesIt()
+    {
+        GameController.totalEnemies = 3;
+        for (int i = 0; i < 3; i++) Assert.True(ShootDown(Spawn("enemy3_2Collision", -6)) < 60);
+        Assert.Equal(30, GameController.score);
+        Assert.Equal(3, GameController.deadEnemy);
+        Assert.Equal(0, GameController.totalEnemies);
+    }
+
+    [Fact]
+    public void RiderCarriersGoOnWhenARiderIsShot()
+    {
+        foreach (string name in new[] { "Wenemy5PBCollisionGP", "enemy5PBCollisionGPM" })
+        {
+            GameObject carrier = Spawn(name, -6);
+            GameObject[] riders = new GameObject[3];
+            for (int i = 0; i < 3; i++) LevelScene.Clips(riders[i] = LevelScene.Make("rider"), "idle", "at");
+            Script(name).GetField("monin").SetValue(carrier.GetComponent(Script(name)), riders);
+            Host.Frame();
+            UnityEngine.Object.Destroy(riders[1]);
+            float z = carrier.transform.position.z;
+            Host.Run(0.5f);
+            Assert.True(carrier.transform.position.z > z, name);
+            Assert.True("idle" == riders[0].animation.playing, name);
+            Assert.True(RunUntil(() => "at" == riders[0].animation.playing, 2), name);
+            UnityEngine.Object.Destroy(carrier);
         }
     }
 
@@ -283,12 +348,14 @@ public class EnemyTests : SceneTest
         int kills = GameController.deadEnemy;
         ShootDown(shielded, 1);
         Assert.Equal(kills + 1, GameController.deadEnemy);
+        Assert.True(RunUntil(() => !shielded, 3));
     }
 
     [Fact]
-    public void LionFetchesTheFossilFleesFromTheQuestItemAndGivesItBackWhenKilled()
+    public void LionFetchesTheFossilFleesFromTheQuestItemAndGivesItBackWhenKilledCountingOnce()
     {
-        LevelScene.Make("exit", "exit", 0, 0, -12);
+        LevelScene.Body(LevelScene.Make("exit", "exit", 0, 0, -12), true);
+        GameController.totalEnemies = 5;
         GameObject lion = LevelScene.Prefab("lion", "lion");
         LevelScene.Clips(lion, "idle");
         LevelScene.Body(lion, true);
@@ -325,6 +392,14 @@ public class EnemyTests : SceneTest
         Assert.False(live);
         Assert.NotNull(GameObject.FindWithTag("fossilBack"));
         Assert.Equal(1, GameController.deadEnemy);
+        Assert.Equal(4, GameController.totalEnemies);
+
+        GameObject leaving = Trigger("leaving", "lion", 0, 0, -12);
+        leaving.AddComponent<MovingItem>().valuegame = 5;
+        Host.Frame();
+        Host.Frame();
+        Assert.False(leaving);
+        Assert.Equal(3, GameController.totalEnemies);
     }
 
     [Fact]
@@ -383,6 +458,14 @@ public class EnemyTests : SceneTest
         Assert.True(summoner.collider.enabled);
         Assert.NotEmpty(GameObject.FindGameObjectsWithTag("axe"));
         ControlSubmon.dontDamage = false;
+
+        GameObject waiting = LevelScene.Make("waiting");
+        waiting.AddComponent<TimeDestroy3>();
+        GameObject other = Spawn("enemy6Collision1", -4);
+        other.GetComponent<enemy6Collision1>().healthRay = 20;
+        Host.Frame();
+        Trigger("beam", "beam", other.transform.position.x, 0, other.transform.position.z, 0.1f);
+        Assert.True(RunUntil(() => !other && !waiting, 1));
     }
 
     [Fact]
