@@ -51,6 +51,7 @@ public class GameController : MonoBehaviour {
 	endFadeA = false;
 	enemy6Collision.valueRay =  0 ;
 	enemyturtleCollision.valueRay = 0;
+	enemy6Collision1.valueRay = 0;
 	bird = 0;
 	// These objects start hidden. Each mission mode shows the ones it needs from Update.
 	enemies[18].active = false;

@@ -185,9 +185,7 @@ public class enemy6Collision1 : MonoBehaviour {
 		}
 
 
-		// Strictly below zero, so a hit that lands exactly on 0 health kills without counting
-		// toward the kill timer or combo.
-		if ((healthRay<0)&&(col.gameObject.tag!="player") ){			
+		if ((healthRay<=0)&&(col.gameObject.tag!="player") ){			
 			( (controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
 			controlGun.combo=controlGun.combo+1;
 	

@@ -457,15 +457,30 @@ public class EnemyTests : SceneTest
         Assert.Equal(2, GameObject.FindGameObjectsWithTag("helper").Length);
         Assert.True(summoner.collider.enabled);
         Assert.NotEmpty(GameObject.FindGameObjectsWithTag("axe"));
+
+        // The other summoner, left standing when its level ends, must not count in the next one.
+        Spawn("enemy6Collision1", -4);
+        Host.Frame();
+        Host.Reset();
+        LevelScene.Controller("WaveMission", "Level1-1", 1);
+        LevelScene.Player();
+        Host.Frame();
+        GameObject other = Spawn("enemy6Collision1", -8);
+        enemy6Collision1 one = other.GetComponent<enemy6Collision1>();
+        one.mon2 = one.mon3 = LevelScene.Prefab("helper", "helper");
+        one.Axe = LevelScene.Prefab("axe", "axe");
+        one.Axe.AddComponent<Rigidbody>();
+        Host.Run(5);
+        Assert.NotEmpty(GameObject.FindGameObjectsWithTag("axe"));
         ControlSubmon.dontDamage = false;
 
         GameObject waiting = LevelScene.Make("waiting");
         waiting.AddComponent<TimeDestroy3>();
-        GameObject other = Spawn("enemy6Collision1", -4);
-        other.GetComponent<enemy6Collision1>().healthRay = 20;
-        Host.Frame();
+        one.healthRay = 20;
+        controlGun.combo = 0;
         Trigger("beam", "beam", other.transform.position.x, 0, other.transform.position.z, 0.1f);
         Assert.True(RunUntil(() => !other && !waiting, 1));
+        Assert.Equal(1, controlGun.combo);
     }
 
     [Fact]
