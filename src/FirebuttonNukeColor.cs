@@ -20,7 +20,8 @@ public class FirebuttonNukeColor : MonoBehaviour
 		// num rises 0.3 per second and count() resets it at 0.3, so alpha pulses about once a
 		// second.
 		num+=0.3f *Time.deltaTime;
-		if (num >= 0){soundon.audio.Play();}
+		// num comes in at 1 only when a nuke has just become ready, so the sound plays once then.
+		if (num >= 1){soundon.audio.Play();}
 		if (num >= 0.3f){count();}
  guiTexture.color=new Color(0.5f, 0.5f, 0.5f, num);}
 else{num = 1;}

@@ -221,11 +221,12 @@ public class GameController : MonoBehaviour {
 					if (openGuiSy == 0)
 					guiStyle();
 			
-			// For 10 s after lastShot the game runs at double speed. With lastShot 50, at
-			// Time.time 55.5 boost is (int)4.5 = 4, giving speed 2. At 59.5 it is (int)0.5 = 0,
-			// which goes back to 1.
+			// For 10 s after lastShot, the moment timebb reaches 7, the game runs at double speed.
+			// With lastShot 50, at Time.time 55.5 boost is (int)4.5 = 4, giving speed 2. At 59.5
+			// it is (int)0.5 = 0, which goes back to 1.
 			if(timebb>=7)
 			{
+			if(lastShot == 0) lastShot = Time.time;
 			boost = (int)(lastShot +10-Time.time);
 			if(boost >=1)
 			Time.timeScale  = 2;

@@ -57,7 +57,8 @@ public class GuardCollision : MonoBehaviour
 			Instantiate(explosionSound, transform.position, transform.rotation);
 			// Only enemy tags reduce totalEnemies. Beams destroyed below leave the count
 			// unchanged.
-			GameController.totalEnemies--;
+			if (col.gameObject.tag != "EnemyMachineBullet" && col.gameObject.tag != "woodcut")
+				GameController.totalEnemies--;
 			Destroy(col.gameObject);
 		}
 

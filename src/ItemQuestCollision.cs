@@ -18,8 +18,8 @@ public class ItemQuestCollision : MonoBehaviour {
      }
      // A lion contact also consumes the item but awards no score.
      if (col.gameObject.tag == "lion") {
-       GameObject.FindWithTag("lion").GetComponent<enemylionItemCollision>().meox();
-       GameObject.FindWithTag("lion").GetComponent<MovingItem>().flee();
+       col.gameObject.GetComponent<enemylionItemCollision>().meox();
+       col.gameObject.GetComponent<MovingItem>().flee();
      
        Destroy (gameObject);
      }

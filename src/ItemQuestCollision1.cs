@@ -20,7 +20,7 @@ public class ItemQuestCollision1 : MonoBehaviour {
 			Destroy(gameObject);
 		}
 		if (col.gameObject.tag == "lion") {
-			GameObject gg = GameObject.FindWithTag("lion");
+			GameObject gg = col.gameObject;
 			gg.GetComponent<enemylionItemCollision>().meox();
 			gg.GetComponent<MovingItem>().flee();
 			Destroy(gameObject);

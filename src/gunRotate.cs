@@ -20,8 +20,7 @@ public class gunRotate : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// Each touch is tested against the joystick button. The rotation delta is always read from
-    /// touch 0, whichever touch is being looped over.
+    /// Each touch is tested against the joystick button, and turns the turret by its own delta.
     /// </summary>
     public virtual void Update()
     {
@@ -35,7 +34,7 @@ public class gunRotate : UnityEngine.MonoBehaviour
             // so firing depends on that last touch.
             JoyHitTest = joyButton.HitTest( x.position );
             UnityEngine.Vector2 a;
-            a = UnityEngine.Input.GetTouch( 0 ).deltaPosition;
+            a = x.deltaPosition;
             if( x.phase == UnityEngine.TouchPhase.Moved )
             {
                 if( Boo.Lang.Runtime.RuntimeServices.ToBool( JoyHitTest ) )

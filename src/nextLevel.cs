@@ -167,8 +167,11 @@ public class nextLevel : MonoBehaviour
 		 		PlayerPrefs.SetInt("save1money", money);
 		 		PlayerPrefs.SetInt("save1score", score);	
 				
-				// Resetting level makes the next LevelEnd run wave 1 again.
+				// Resetting level makes the next LevelEnd run wave 1 again; kills and stars count
+				// anew for the mission's next level.
 				level = 0;
+				deadEnemy = 0;
+				playerCollision.star = 0;
 				Pass();
 				num -= 1;
 		 	}
@@ -201,7 +204,7 @@ public class nextLevel : MonoBehaviour
 	 	Instantiate(enemies[2], new Vector3(randomNum, 0, -10), transform.rotation);
 	 	yield return new WaitForSeconds(1);
 	 	Instantiate(enemies[2], new Vector3(randomNum, 0, -10), transform.rotation);
-	
+		yield break;
 		
 		}
 		
@@ -316,9 +319,9 @@ public class nextLevel : MonoBehaviour
 		
 		else if(level > 3)
 	 	{
-	 	// After wave 3 the counter wraps, so the next call runs wave 2.
-	 	yield return new WaitForSeconds(1);
+	 	// After wave 3 the counter wraps at once, so the next call runs wave 2.
 	 	level = 1;
+	 	yield return new WaitForSeconds(1);
 		}
 	
 		}

@@ -111,6 +111,12 @@ public class playerCollision : MonoBehaviour
 			health = 35;
 		// This scales health onto a 0..183 bar; for example health 17.5 gives 91.
 		hpNum = (int)(183 * health / 35);
+		// Poison and collision hits lower health outside the triggers, so death is checked here too.
+		if (health < 1 && GameController.gameOver != aa)
+		{
+			Camera.main.transform.parent = null;
+			Instantiate(explosion, this.transform.position, this.transform.rotation); Instantiate(explosionSound, transform.position, transform.rotation); GameController.gameOver = true; Destroy(gameObject, 0.2f);
+		}
 	}
 
 	public virtual void OnGUI()
@@ -221,8 +227,7 @@ public class playerCollision : MonoBehaviour
 				Instantiate(damageSound, transform.position, transform.rotation);
 			}
 		}
-		// Death is checked only when a trigger fires, so poison alone cannot end the game until
-		// something else is touched.
+		// Death is checked when a trigger fires and, for poison and collision hits, in Update.
 		if (health < 1)
 		{
 			// The camera is detached first so that it survives when the player object is
@@ -261,7 +266,7 @@ public class playerCollision : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Collision hits do not check the game-over flag and never run the death check.
+	/// Collision hits do not check the game-over flag; Update runs the death check for them.
 	/// </summary>
 	public virtual IEnumerator OnCollisionEnter(Collision col)
 	{

@@ -148,7 +148,7 @@ public class playerMoveingaround : MonoBehaviour{
  		// Only x is clamped, so Lside must not be greater than Rside.
  		pos.x = Mathf.Clamp (transform.position.x, Lside, Rside);
  		transform.position = pos;
- 		transform.RotateAround (target.position, Vector3.up, curSpeed * Time.deltaTime );
+ 		transform.RotateAround (target.position, Vector3.up, curSpeed * Time.deltaTime * speedContral / 100);
  		
  		
    }

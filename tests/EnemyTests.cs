@@ -400,6 +400,25 @@ public class EnemyTests : SceneTest
         Host.Frame();
         Assert.False(leaving);
         Assert.Equal(3, GameController.totalEnemies);
+
+        foreach (System.Type item in new[] { typeof(ItemQuestCollision), typeof(ItemQuestCollision1) })
+        {
+            GameObject[] lions = { Trigger("lionA", "lion", -3, 0, -8), Trigger("lionB", "lion", 0, 0, -8) };
+            foreach (GameObject l in lions)
+            {
+                LevelScene.Clips(l, "idle");
+                l.AddComponent<MovingItem>().valuegame = 5;
+                Populate.Fill(l.AddComponent<enemylionItemCollision>());
+            }
+            GameObject touched = Trigger("quest", "Untagged", 0, 0.2f, -8);
+            item.GetField("ItemSound").SetValue(touched.AddComponent(item), LevelScene.Effect("questSound"));
+            Host.Frame();
+            Host.Frame();
+            Assert.Equal(0, lions[0].GetComponent<enemylionItemCollision>().meo);
+            Assert.Equal(1, lions[1].GetComponent<enemylionItemCollision>().meo);
+            UnityEngine.Object.Destroy(lions[0]);
+            UnityEngine.Object.Destroy(lions[1]);
+        }
     }
 
     [Fact]

@@ -11,7 +11,7 @@ public class LevelFlowTests : SceneTest
     [Fact]
     public void TapToStartLetsTheMissionRun()
     {
-        LevelScene.Wave();
+        GameController level = LevelScene.Wave();
         Host.Run(0.5f);
         Assert.True(GameController.fading);
         Assert.True(GameController.OpenGUI);
@@ -25,6 +25,12 @@ public class LevelFlowTests : SceneTest
         Assert.Equal(6, GameController.styleGameon);
         Assert.Equal(8, GameController.totalEnemies);
         Assert.True(Drawn("pause"));
+
+        Host.Run(8);
+        level.timebb = 7;
+        Host.Frame();
+        Assert.Equal(2, Time.timeScale);
+        Assert.True(RunUntil(() => Time.timeScale == 1, 6));
     }
 
     [Fact]

@@ -374,10 +374,26 @@ public class MenuTests : SceneTest
         Host.Frame();
         Assert.NotNull(Control("KILL :  2/2"));
         Assert.Equal(6, nextLevel.totalEnemies);
+        foreach (int wave in new[] { 6, 12 })
+        {
+            nextLevel.totalEnemies = 0;
+            Host.Run(0.1f);
+            Assert.Equal(wave, nextLevel.totalEnemies);
+        }
+        nextLevel.totalEnemies = 0;
+        Host.Run(1.5f);
+        Assert.Equal(6, nextLevel.totalEnemies);
+        nextLevel.totalEnemies = 0;
+        Host.Run(0.1f);
+        Assert.Equal(12, nextLevel.totalEnemies);
         playerCollision.star = 1;
         Host.Frame();
         Assert.Equal(1, nextLevel.levelInMission);
+        Host.Frame();
         Assert.False(nextLevel.isWin);
+        Assert.NotNull(Control("KILL :  0/2"));
+        nextLevel.deadEnemy = 2;
+        playerCollision.star = 1;
         Host.Frame();
         Assert.True(nextLevel.isWin && nextLevel.gameOver);
         Host.Frame();

@@ -90,6 +90,11 @@ public class PlayerTests : SceneTest
         Assert.Equal(2, walker.transform.position.z, 1);
         Assert.Equal(2, Vector3.Distance(orbiter.transform.position, around.target.position), 2);
         Assert.Equal(2 * System.Math.Sin(10 * Mathf.Deg2Rad), orbiter.transform.position.x, 2);
+        around.dontMove();
+        Host.Run(0.9f);
+        Assert.Equal(2 * System.Math.Sin(10 * Mathf.Deg2Rad), orbiter.transform.position.x, 2);
+        Host.Run(0.2f);
+        Assert.True(orbiter.transform.position.x > 2 * System.Math.Sin(10 * Mathf.Deg2Rad) + 0.01f);
     }
 
     [Fact]
@@ -211,6 +216,9 @@ public class PlayerTests : SceneTest
         nuke.gunNuke = Tagged("nuke", "nuke");
         GUIText count = Hud<SentMessageNuke>(true).guiText;
         GUITexture bar = Hud<SentMessagenukebar1>().guiTexture;
+        GameObject ready = LevelScene.Make("nukeReady");
+        ready.AddComponent<AudioSource>();
+        Hud<FirebuttonNukeColor>().soundon = ready;
         Animation shake = GameObject.FindWithTag("MainCamera").animation;
         Host.Frame();
         for (int i = 0; i < 10; i++) gun.timekillcount();
@@ -221,6 +229,8 @@ public class PlayerTests : SceneTest
         Host.Frame();
         Host.Frame();
         Assert.Equal("1", count.text);
+        Host.Run(1);
+        Assert.Equal(1, ready.audio.timesPlayed);
         Host.SetTouches(On(nuke.joyButton, TouchPhase.Began));
         Host.Frame();
         Host.SetTouches();
@@ -289,6 +299,18 @@ public class PlayerTests : SceneTest
     }
 
     [Fact]
+    public void PoisonAloneEndsTheGameWhenHealthRunsOut()
+    {
+        Host.Frame();
+        playerCollision.health = 1.1f;
+        player.GetComponent<playerCollision>().poison();
+        Host.Run(1);
+        Assert.True(GameController.gameOver);
+        Host.Run(0.3f);
+        Assert.False(player);
+    }
+
+    [Fact]
     public void PickUpsPayCoinsHealAndCountStars()
     {
         level.itemMission = 5;
@@ -334,6 +356,10 @@ public class PlayerTests : SceneTest
         Assert.False(enemy);
         Assert.Equal(2, GameController.totalEnemies);
         Assert.Equal(35, playerCollision.health);
+        Trigger("shot", "EnemyMachineBullet", 0, -1.2f, 0, 0.1f);
+        Host.Frame();
+        Assert.Equal(0, Count("EnemyMachineBullet"));
+        Assert.Equal(2, GameController.totalEnemies);
         Host.Run(5);
         Trigger("shieldItem", "Untagged").AddComponent<guard1Collsion>().ItemSound = LevelScene.Effect("itemSound");
         Host.Frame();
@@ -365,6 +391,9 @@ public class PlayerTests : SceneTest
         Host.SetTouches(Host.Touch(100, 100, TouchPhase.Moved, 10, 0));
         Host.Frame();
         Assert.Equal(10, turret.transform.eulerAngles.y, 1);
+        Host.SetTouches(Host.Touch(300, 300, TouchPhase.Moved, 30, 0), Host.Touch(100, 100, TouchPhase.Moved, 10, 0));
+        Host.Frame();
+        Assert.Equal(20, turret.transform.eulerAngles.y, 1);
         Host.SetTouches(Host.Touch(100, 100, TouchPhase.Ended));
         Host.Frame();
         Assert.Equal(0, turret.transform.eulerAngles.y, 1);
