@@ -6,6 +6,7 @@ public class Boss4Collision :MonoBehaviour {
 
 	private boss4AIStatus status = boss4AIStatus.Idle;
 	public  bool at ;
+	public bool dieboolean;
 	private float randomRange;
 	
 	private int starQ;
@@ -170,10 +171,12 @@ public class Boss4Collision :MonoBehaviour {
 	
 	public void  Update (){
 
-		// Update runs every frame, so dead() is started again on each frame while health stays
-		// below zero.
-		if(health <0)
+		// dieboolean lets dead() start once, on the first frame health is below zero.
+		if(health <0 && !dieboolean)
+		{
+			dieboolean = true;
 			StartCoroutine(dead());
+		}
 		
 		// Scales health to a bar width of at most 180.5, taking 700 as full health. For example,
 		// 350 health gives 90.25.

@@ -11,6 +11,7 @@ public class BossBigDugCollision : MonoBehaviour
 	}
 	private BossDugAIStatus status = BossDugAIStatus.Idle;
 	public bool at = false;
+	public bool dieboolean;
 	public Action[] functions;
 	public GameObject Bowl;
 	public ParticleEmitter aura;
@@ -350,10 +351,12 @@ public class BossBigDugCollision : MonoBehaviour
 		// randomNum is rolled again every frame. Each wave spawn uses the value from the frame it
 		// happens in, an x between -0.9 and 0.9.
 		randomNum = UnityEngine.Random.Range (-0.9f, 0.9f);
-		// Health of exactly 0 does not count as dead. The check is strictly below zero, and it
-		// runs every frame while it holds.
-		if (health < 0)
+		// Health of exactly 0 does not count as dead. The check is strictly below zero, and
+		// dieboolean lets dead() start once.
+		if (health < 0 && !dieboolean) {
+			dieboolean = true;
 			StartCoroutine (dead ());
+		}
 		// This scales health into a bar width of 0 to 180.5. At 500 health it is 180.5, and at 250
 		// it is 90.25. The field is static, so every instance writes to the same value.
 		hpbar = 180.5f * (float)health / 500f;

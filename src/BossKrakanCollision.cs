@@ -213,10 +213,12 @@ public class BossKrakanCollision : MonoBehaviour
 		var fwd = transform.TransformDirection(Vector3.forward);
 		if (Physics.Raycast(transform.position, fwd, 10))
 		print("There is something in front of the object!" + gameObject.name);
-		// StartCoroutine runs every frame while health is negative, so dead1 is restarted each
-		// frame.
-		if (health < 0)
+		// dieboolean lets dead1 start once, on the first frame health is negative.
+		if (health < 0 && !dieboolean)
+		{
+		dieboolean = true;
 		StartCoroutine(dead1());
+		}
 		if (eat == 1)
 		eat = 0;
 		if (bb && health >= 490)
@@ -356,6 +358,7 @@ public class BossKrakanCollision : MonoBehaviour
 	}
 	
 	public bool at;
+	public bool dieboolean;
 	public GameObject Pu;
 	public float randomNum;
 	public GameObject[] enemies;

@@ -8,6 +8,7 @@ public class SharkhammerCollision : MonoBehaviour
    public string ko;
    HammerAIStatus status = HammerAIStatus.Idle;
    public  bool at=false  ;
+   public bool dieboolean;
    private float randomRange;
    private int starQ;
    public GameObject Bowl;
@@ -115,7 +116,8 @@ public class SharkhammerCollision : MonoBehaviour
 	 		ko="R";
 			 animation.Play(ko);
 	 		StartCoroutine( resetnum( ) );}
-		if (health<0) {
+		if (health<0 && !dieboolean) {
+			dieboolean = true;
 	 		StartCoroutine( dead( ) );}
 		// A throw starts once timedelay seconds have passed since the last one; styleOne sets it
 		// to 5 and resetnum sets it to 10.

@@ -26,6 +26,7 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
   public int timew;
   public UnityEngine.GameObject bowl;
   public int ffo;
+  public bool dieboolean;
   /// <summary>
   /// Awake hides all six emitters and resets health to 500 each time a boss instance wakes, because
   /// the static health would otherwise carry over from an earlier boss.
@@ -209,8 +210,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
   }
   /// <summary>
   /// ffo acts as a one-shot latch. The first call moves it from 0 to 1 and then to 10, and later
-  /// calls only raise it further. The 1,500,000 bonus is therefore paid once even though dead() may
-  /// be started on many frames.
+  /// calls only raise it further. The 1,500,000 bonus is therefore paid once, and Update starts
+  /// dead() only while ffo is 0.
   /// </summary>
   public virtual void pointz()
   {
@@ -245,9 +246,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     timew = (int) (timew - 1 * UnityEngine.Time.time);
     if (vas == 1) ATI();
     if (vas == 3) StartCoroutine_Auto(anim5());
-    // The check is strictly below zero, and nothing stops it while health stays negative. A new
-    // dead() coroutine starts on every such frame, which is why pointz needs its latch.
-    if (health < 0) StartCoroutine_Auto(dead());
+    // The check is strictly below zero; pointz's latch ffo lets dead() start once.
+    if (health < 0 && ffo == 0) StartCoroutine_Auto(dead());
   }
   public virtual System.Collections.IEnumerator OnTriggerEnter(UnityEngine.Collider col)
   {
@@ -269,10 +269,11 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     }
     if (((UnityEngine.Component) col).gameObject.tag == "beam")
       UnityEngine.Object.Destroy(((UnityEngine.Component) col).gameObject);
-    // This runs on each trigger entry while health is at or below zero, so repeated hits after
-    // death spawn the explosions again and increment deadEnemy and numLastBomb again.
-    if (health <= 0)
+    // This runs on the first trigger entry with health at or below zero; dieboolean keeps later
+    // hits from spawning the explosions and counting the kill again.
+    if (health <= 0 && !dieboolean)
     {
+      dieboolean = true;
       UnityEngine.Object.Instantiate(explosion, bomeRoot.position, ((UnityEngine.Component) this).transform.rotation);
       UnityEngine.Object.Instantiate(explosionSound, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
       UnityEngine.Object.Instantiate(explosion, bomeRoot1.position, ((UnityEngine.Component) this).transform.rotation);

@@ -58,10 +58,11 @@ public class enemyColeoBowCollision2Boss : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-		// dead() is started on every frame health stays below 1 (the death OnTriggerEnter counts),
-		// so several copies can run at once.
-		if(health < 1)
+		// dead() is started once, on the first frame health is below 1 (the death OnTriggerEnter
+		// counts).
+		if(health < 1 && !dieboolean)
 		{
+			dieboolean = true;
 			StartCoroutine(dead());
 		}
 		health = health;

@@ -36,6 +36,18 @@ public class BossTests : SceneTest
 
     static int Count(string tag) { return GameObject.FindGameObjectsWithTag(tag).Length; }
 
+    // The slow-motion death starts once: half speed for a second, then 0.3 that holds to the win.
+    static void SlowDeathEndsInAWin()
+    {
+        Assert.True(RunUntil(() => Time.timeScale == 0.3f, 3));
+        for (int i = 0; i < 20; i++)
+        {
+            Host.Frame();
+            Assert.Equal(0.3f, Time.timeScale);
+        }
+        Assert.True(RunUntil(() => GameController.isWin, 10));
+    }
+
     [Fact]
     public void Boss4ThrowsAxesCallsMinionsShakesTheCameraAndIsBeaten()
     {
@@ -60,7 +72,7 @@ public class BossTests : SceneTest
         Host.Run(3);
         Assert.False(GameController.isWin);
         Hit(boss, "beam");
-        Assert.True(RunUntil(() => GameController.isWin, 10));
+        SlowDeathEndsInAWin();
         Assert.True(GameController.gameOver);
     }
 
@@ -94,7 +106,7 @@ public class BossTests : SceneTest
         Host.Frame();
         Assert.Equal((int)(180.5f * boss.health / 500), (int)bar.pixelInset.height);
         while (boss.health >= 0) Hit(boss, "beam");
-        Assert.True(RunUntil(() => GameController.isWin, 10));
+        SlowDeathEndsInAWin();
     }
 
     static GameObject Arm<T>(Transform body, float x) where T : Component
@@ -151,7 +163,7 @@ public class BossTests : SceneTest
         Assert.True(RunUntil(() => BossKrakanCollision.health == 149, 5));
         Host.Run(3.2f);
         while (BossKrakanCollision.health >= 0) Hit(pu.transform, "MachineBullet");
-        Assert.True(RunUntil(() => GameController.isWin, 10));
+        SlowDeathEndsInAWin();
     }
 
     [Fact]
@@ -202,7 +214,9 @@ public class BossTests : SceneTest
         Host.Frame();
         Assert.Equal((int)(180.5f * 473 / 500), (int)bar.pixelInset.height);
         while (enemyBossIce1Collision.health >= 0) Hit(boss, "BomeBullet");
-        Assert.True(RunUntil(() => GameController.isWin, 10));
+        Hit(boss, "BomeBullet");
+        Assert.Equal(1, GameController.deadEnemy);
+        SlowDeathEndsInAWin();
         Assert.Equal(1500000, GameController.score);
     }
 
@@ -222,7 +236,7 @@ public class BossTests : SceneTest
         Assert.Equal(0, shark.health);
         Assert.False(GameController.isWin);
         Hit(shark, "MachineBullet");
-        Assert.True(RunUntil(() => GameController.isWin, 10));
+        SlowDeathEndsInAWin();
     }
 
     [Fact]
