@@ -183,8 +183,8 @@ public class enemy3BowCollision : MonoBehaviour
 				bullet10.rigidbody.AddForce(((bullet10.transform.forward * 10000)));
 				animation.Play("idle0");
 				yield return new WaitForSeconds(0.3f);
-				// This second projectile is created with no force added.
 				bullet10 = (GameObject) Instantiate(Axe, hand.position, transform.rotation);
+				bullet10.rigidbody.AddForce(((bullet10.transform.forward * 10000)));
 			}
 			// bowgunBig2 fires only once bombwood.mm is 1, which a dying bowGubB sets.
 			if (bombwood.mm == 1 && ((GameObject)gameObject).name == "bowgunBig2")

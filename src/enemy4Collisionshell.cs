@@ -85,12 +85,14 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 			if (this.attack == 1)
 			{
 				this.status = EnemyAIshellStatus1.Hide;
+				// 2 holds the hide, so the CheckStatus calls of the next frames start no other wait.
+				this.attack = 2;
 				yield return new UnityEngine.WaitForSeconds((float)5);
 				this.attack = 0;
 			}
 			else
 			{
-				// Reached only outside attack and hide; the Update clamp holds health at 0 or
+				// Reached outside attack and during a hide; the Update clamp holds health at 0 or
 				// above, so this check rarely sees a negative value.
 				if (this.health < 0)
 				{

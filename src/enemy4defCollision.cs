@@ -95,6 +95,8 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 				// Both PingPong arguments are randomRange, so x is a function of that random value
 				// alone. The z value comes from Time.time folded into -2.
 				this.transform.position = new UnityEngine.Vector3(UnityEngine.Mathf.PingPong(this.randomRange, this.randomRange), this.transform.position.y, UnityEngine.Mathf.PingPong(UnityEngine.Time.time, -2f));
+				// 2 holds the hide, so the CheckStatus calls of the next frames neither warp nor wait.
+				this.attack = 2;
 				yield return new UnityEngine.WaitForSeconds((float)5);
 				this.attack = 0;
 			}

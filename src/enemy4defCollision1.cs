@@ -93,8 +93,8 @@ public class enemy4defCollision1 : MonoBehaviour
 
 	}
 	public IEnumerator CheckStatus(){
-		// A new CheckStatus coroutine starts every frame. Several can overlap their 5 s waits,
-		// each resetting attack to 0 when it ends.
+		// A new CheckStatus coroutine starts every frame; only the first one of a hide waits and
+		// resets attack to 0.
 		if (health >0 && attack <1){
 			status = EnemyAIDefStatus1.Attack;
 			yield return new WaitForSeconds(5.0f);
@@ -102,6 +102,8 @@ public class enemy4defCollision1 : MonoBehaviour
 		else if(attack==1){
 			print("warp");
 			status = EnemyAIDefStatus1.Hide;
+			// 2 holds the hide, so the CheckStatus calls of the next frames start no other wait.
+			attack = 2;
 			yield return new WaitForSeconds(5);
 			// After the hide wait, attack is 0 again, so the next CheckStatus goes back to Attack.
 			attack=0;	

@@ -92,8 +92,8 @@ public class enemy4defCollision2 : MonoBehaviour
 
 	}
 	public IEnumerator CheckStatus(){
-		// A new CheckStatus coroutine starts every frame. Several can overlap their 5 s waits,
-		// each resetting attack to 0 when it ends.
+		// A new CheckStatus coroutine starts every frame; only the first one of a hide waits and
+		// resets attack to 0.
 		if (health >0 && attack <1){
 			status = EnemyAIDef2Status1.Attack;
 			yield return new WaitForSeconds(5.0f);
@@ -101,6 +101,8 @@ public class enemy4defCollision2 : MonoBehaviour
 		else if(attack==1){
 			print("warp");
 			status = EnemyAIDef2Status1.Hide;
+			// 2 holds the hide, so the CheckStatus calls of the next frames start no other wait.
+			attack = 2;
 			yield return new WaitForSeconds(5);
 			attack=0;	
 		}

@@ -102,7 +102,8 @@ public class enemy5Collision : MonoBehaviour
 
 	
 	public void OnTriggerEnter(Collider col){
- 
+		// A kill turns the collider off, so later triggers of the same step count nothing.
+		if(!collider.enabled) return;
 		if(col.gameObject.tag=="MachineBullet"){
  			health = health - 1;
 		}
@@ -152,6 +153,7 @@ public class enemy5Collision : MonoBehaviour
 			GameController.deadEnemy=GameController.deadEnemy+1;
 			GameController.numLastBomb=GameController.numLastBomb+1;
  			GameController.totalEnemies = GameController.totalEnemies-1;
+ 			collider.enabled = false;
  			// Destroyed at once, so the "die" animation in Update does not play after a trigger
  			// kill.
  			Destroy(gameObject);

@@ -94,7 +94,8 @@ public class enemy5CollisionSub : MonoBehaviour
 
 	
 	public void OnTriggerEnter(Collider col){
- 
+		// A kill turns the collider off, so later triggers of the same step count nothing.
+		if(!collider.enabled) return;
 		if(col.gameObject.tag=="MachineBullet"){
  			health = health - 1;
 		}
@@ -143,7 +144,9 @@ public class enemy5CollisionSub : MonoBehaviour
 			GameController.deadEnemy=GameController.deadEnemy+1;
 			GameController.numLastBomb=GameController.numLastBomb+1;
  			GameController.totalEnemies = GameController.totalEnemies-1;
- 			// Destroyed immediately, so the scoring above runs once per enemy.
+ 			// Destroy waits for the frame's end; the collider, turned off here, keeps the scoring
+ 			// above to once per enemy.
+ 			collider.enabled = false;
  			Destroy(gameObject);
 		}
 	}

@@ -171,8 +171,8 @@ public class enemy6Collision : MonoBehaviour {
 		if (transform.position.x > 11)
 		{	
 			MovingMoninDiamon.mmon = 6;	
-			// Resets the shared counter when the enemy leaves at x above 11.
-			valueRay = 1 ;
+			// Leaving at x above 11 takes this enemy off the shared count, as a death does.
+			valueRay-- ;
 			Destroy(this.gameObject);			
 		}
 		if (healthRay > 0  )  {

@@ -134,11 +134,11 @@ public class enemy6Collision1 : MonoBehaviour {
 			atBome();
 
 		}
-		// Past x 11 the enemy is removed without scoring and resets the shared valueRay to 1.
+		// Past x 11 the enemy is removed without scoring and leaves the shared valueRay count.
 		if (!(transform.position.x<=11)) {
 
 			MovingMoninDiamon.mmon = 6;
-			valueRay = 1;
+			valueRay--;
 			Destroy(gameObject);
 			}
 		if (healthRay>0) if (!(transform.position.z<-5)){

@@ -60,6 +60,8 @@ public class enemyDead1Collision : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter (Collider col) {
+		// A kill turns the collider off, so later triggers of the same step count nothing.
+		if (!gameObject.collider.enabled) return;
 		// Hits only count once the enemy is past z -10. Further back, bullets, beams and bombs
 		// pass through without damage.
 		if (gameObject.transform.position.z > -10) {
@@ -108,6 +110,7 @@ public class enemyDead1Collision : MonoBehaviour {
 			GameController.deadEnemy++;
 			GameController.numLastBomb++;
 			GameController.totalEnemies--;
+			gameObject.collider.enabled = false;
 			UnityEngine.Object.Destroy(gameObject);
 		}
 	}

@@ -59,6 +59,8 @@ public class enemyDead1Collisionbomb : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter (Collider col) {
+		// A kill turns the collider off, so later triggers of the same step count nothing.
+		if (!gameObject.collider.enabled) return;
 		// The damage window still opens at z -10, so the enemy can be hit between -10 and -3.5
 		// while it is still idle and facing the player.
 		if (gameObject.transform.position.z > -10) {
@@ -110,6 +112,7 @@ public class enemyDead1Collisionbomb : MonoBehaviour {
 			z = a.y = z;
 			gameObject.transform.position = a;
 			GameController.totalEnemies--;
+			gameObject.collider.enabled = false;
 			UnityEngine.Object.Destroy(gameObject);
 		}
 	}

@@ -61,8 +61,8 @@ public class enemyDeadturtleCollision : MonoBehaviour {
 		if (gameObject.transform.position.z > -13) {
 			StartCoroutine_Auto(Attack());
 		}
-		if (health > 0) {
-			// This is reissued every frame and can cut the queued at2 and idle animations short.
+		// Idle is faded in only while no throw is pending; a throw ends in its queued idle.
+		if (health > 0 && Time.time > nextFire) {
 			gameObject.animation.CrossFade("idle");
 		}
 		if (health < 0) {

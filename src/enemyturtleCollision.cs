@@ -67,7 +67,7 @@ public  bool openStar ;
   animation["hide"].wrapMode = WrapMode.Once;
   animation["up"].wrapMode = WrapMode.Once;
  // valueRay is static and shared by every instance; each Awake adds one, each death removes one,
- // and Update resets it to 1 at the x limit.
+ // and leaving past the x limit removes one too.
  valueRay++;
 
 		animation["at"].layer = 1;
@@ -187,7 +187,7 @@ public void  Update (){
     // score.
     if(transform.position.x  > 11  ) {
       MovingMoninDiamon.mmon = 6;
-       valueRay = 1;
+       valueRay--;
          Destroy(gameObject);
      
   }

@@ -62,6 +62,48 @@ public class EnemyTests : SceneTest
     }
 
     [Fact]
+    public void TwoHitsInOneStepCountTheKillOnce()
+    {
+        foreach (string name in new[] { "enemyDead1Collision", "enemy5Collision", "enemyDead1Collisionbomb", "enemy5CollisionSub" })
+        {
+            GameController.score = GameController.deadEnemy = controlGun.combo = 0;
+            GameController.totalEnemies = 5;
+            GameObject enemy = Spawn(name);
+            Script(name).GetField("health").SetValue(enemy.GetComponent(Script(name)), 0);
+            Host.Frame();
+            Vector3 p = enemy.transform.position;
+            GameObject[] rounds = { Trigger("round", "MachineBullet", p.x, p.y, p.z, 0.1f), Trigger("round", "MachineBullet", p.x, p.y, p.z, 0.1f) };
+            Host.Frame();
+            Assert.False(enemy, name);
+            Assert.True(10 == GameController.score && 1 == GameController.deadEnemy && 4 == GameController.totalEnemies && 1 == controlGun.combo, name);
+            foreach (GameObject round in rounds) UnityEngine.Object.Destroy(round);
+        }
+    }
+
+    [Fact]
+    public void AxeThrowersHideFiveSecondsBetweenVolleysAndPlayTheirThrowThrough()
+    {
+        foreach (string name in new[] { "enemy4Collisionshell", "enemy4defCollision", "enemy4defCollision1", "enemy4defCollision2" })
+        {
+            GameObject thrower = Spawn(name);
+            Component script = thrower.GetComponent(Script(name));
+            Script(name).GetField("fireRate").SetValue(script, 3f);
+            Script(name).GetField("Axe").SetValue(script, LevelScene.Prefab("axe", "axe"));
+            Host.Run(13);
+            Assert.True(4 == GameObject.FindGameObjectsWithTag("axe").Length, name);
+            UnityEngine.Object.Destroy(thrower);
+            foreach (GameObject axe in GameObject.FindGameObjectsWithTag("axe")) UnityEngine.Object.Destroy(axe);
+            Host.Frame();
+        }
+
+        GameObject turtle = Spawn("enemyDeadturtleCollision");
+        Assert.True(RunUntil(() => "at" == turtle.animation.playing, 4));
+        Host.Run(0.5f);
+        Assert.Equal("at", turtle.animation.playing);
+        Assert.Equal(new[] { "at2", "idle" }, turtle.animation.queued);
+    }
+
+    [Fact]
     public void KillCreditForTheComboComesWithTheKill()
     {
         string[] family = { "enemyIceItemCollision2", "enemyIceItemCollision3", "enemyIceItemCollision4", "enemyIcebearCollision", "enemyangleCollision" };
@@ -476,6 +518,13 @@ public class EnemyTests : SceneTest
         Assert.Equal(2, GameObject.FindGameObjectsWithTag("helper").Length);
         Assert.True(summoner.collider.enabled);
         Assert.NotEmpty(GameObject.FindGameObjectsWithTag("axe"));
+        summoner.transform.position = new Vector3(12, 0, -8);
+        Host.Frame();
+        Assert.False(summoner);
+        GameObject next = Spawn("enemy6Collision", -8);
+        next.GetComponent<enemy6Collision>().mon2 = next.GetComponent<enemy6Collision>().mon3 = six.mon2;
+        Host.Run(1);
+        Assert.Equal("hide", next.animation.playing);
 
         // The other summoner, left standing when its level ends, must not count in the next one.
         Spawn("enemy6Collision1", -4);
