@@ -177,6 +177,8 @@ public class enemyColeoBowCollision : MonoBehaviour {
 	}
 	void OnTriggerEnter (Collider col)
     {
+		// A kill turns the collider off, so later triggers of the same step count nothing.
+		if(!collider.enabled) return;
 		// Damage per tag: MachineBullet 1, BomeBullet 10, beam 5. Player contact deals 99 and
 		// spawns the explosion and its sound.
 		if(col.gameObject.tag == "MachineBullet")
@@ -201,6 +203,7 @@ public class enemyColeoBowCollision : MonoBehaviour {
 			controlGun.combo++;
 		}
 		if ( health <1 && col.gameObject.tag != "player"){
+			collider.enabled = false;
 			GameObject.FindWithTag("end").GetComponent<GameController> ().hpdownA();
 			enemyColeoBowCollision2Boss.Glive--;
 			Instantiate(explosiondead,hand.position,transform.rotation);

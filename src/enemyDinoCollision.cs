@@ -62,6 +62,8 @@ public class enemyDinoCollision : MonoBehaviour
 	
 	public int mma;
 	
+	GameObject fol;
+	
 	/// <summary>
 	/// Enemies spawned at or below y 0.6 are treated as landed and start active at once; higher
 	/// ones stay locked until unlockidle is set elsewhere.
@@ -84,9 +86,9 @@ public class enemyDinoCollision : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator at()
 	{
-		// FindWithTag returns null when nothing carries the tag, so the "Swam" and "player"
-		// objects must exist when this runs.
-		GameObject fol = GameObject.FindWithTag("Swam");
+		// FindWithTag returns null when nothing carries the tag or it is switched off, so the
+		// "Swam" object is looked up at the first lunge and kept for the later ones.
+		if (fol == null) fol = GameObject.FindWithTag("Swam");
 		this.target = GameObject.FindWithTag("player");
 		this.transform.LookAt(this.target.transform);
 		this.animation.Play("at");

@@ -109,6 +109,8 @@ public class enemyIceItemCollision : MonoBehaviour
 	
 	public virtual void OnTriggerEnter(Collider col)
 	{
+		// A kill turns the collider off, so later triggers of the same step count nothing.
+		if (!this.collider.enabled) return;
 		// Hits count only nearer than z -10, and bullets are not destroyed here.
 		if (this.transform.position.z > -10)
 		{
@@ -144,6 +146,7 @@ public class enemyIceItemCollision : MonoBehaviour
 		}
 		if (this.health < 0)
 		{
+			this.collider.enabled = false;
 			Instantiate(this.explosion, this.transform.position, this.transform.rotation);
 			Instantiate(this.explosionSound, this.transform.position, this.transform.rotation);
 			if (col.gameObject.tag == "player" || col.gameObject.tag == "BeamBoss")

@@ -87,11 +87,14 @@ public class enemyIcedemiCollision1 : MonoBehaviour
     }
 
     /// <summary>
-    /// Update starts this every idle frame; each copy resets attack and ffa four seconds later.
+    /// Update starts this every idle frame; only the first copy after a throw (ffa 2, then 3)
+    /// resets attack and ffa four seconds later.
     /// </summary>
     public virtual IEnumerator Idle()
     {
         animation.Play("idle");
+        if (ffa != 2) yield break;
+        ffa = 3;
         yield return new WaitForSeconds(4);
         attack = 0;
         ffa = 1;

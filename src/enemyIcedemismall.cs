@@ -92,6 +92,8 @@ public class enemyIcedemismall : MonoBehaviour {
 		}
 	}
 	public virtual void OnTriggerEnter(Collider col){
+		// A kill turns the collider off, so later triggers of the same step count nothing.
+		if(!collider.enabled) return;
 		if(col.gameObject.tag == "BeamBoss")
 			health -= 99;
 		if(col.gameObject.tag == "MachineBullet")	
@@ -113,6 +115,7 @@ public class enemyIcedemismall : MonoBehaviour {
 		}
 		if(health < 0)
 		{	
+			collider.enabled = false;
 			Instantiate(explosiondead,hand.position,transform.rotation);
 			Instantiate(explosionSound,transform.position,transform.rotation);
 			if(col.gameObject.tag == "player")	{

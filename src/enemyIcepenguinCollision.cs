@@ -81,6 +81,7 @@ public class enemyIcepenguinCollision : MonoBehaviour {
 		if(col.gameObject.tag == "player"){
 			transform.Translate(Vector3.back * 0.1f * Time.deltaTime);
 			yield return new WaitForSeconds(2);
+			GameController.totalEnemies--;
 			Destroy(this.gameObject);
 		}
 		if(col.gameObject.tag == "enemy1"){

@@ -55,6 +55,8 @@ if(health < 0)
 }
 
 	void OnTriggerEnter(  Collider col  ){
+	   // A kill turns the collider off, so later triggers of the same step count nothing.
+	   if(!collider.enabled) return;
 	   if(transform.position.z > -10 )
 	   {
     if(col.gameObject.tag == "MachineBullet"){
@@ -91,7 +93,7 @@ if(health < 0)
         }
 		// The kill is scored here, but the count decrease and removal wait for the next Update.
 		if (health < 0 ) {
-       
+       collider.enabled = false;
 	 Instantiate(explosion, transform.position, transform.rotation);
         Instantiate(explosionSound, transform.position, transform.rotation);
             if (col.gameObject.tag == "player" || col.gameObject.tag == "BeamBoss")

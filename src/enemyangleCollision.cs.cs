@@ -122,13 +122,13 @@ public class enemyangleCollision : MonoBehaviour
 	 void Update () {
 bool a = true ;
      print(timedelay);
-		// After two throws it walks sideways and starts resetnum each frame until the count
-		// clears, so several resets can be running at once.
+		// After two throws it walks sideways until the count clears; idle, set below, lets only
+		// the first frame start resetnum.
 		if(numeAt == 2)
 		{
 	animation.Play("idle0");
         transform.Translate(1 * speedwalk * Time.deltaTime, 0, 0);
-        StartCoroutine(resetnum());
+        if (!idle) StartCoroutine(resetnum());
         idle = true;
 
 		}

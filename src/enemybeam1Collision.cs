@@ -99,6 +99,8 @@ public class enemybeam1Collision : MonoBehaviour
 	
 	public virtual void OnTriggerEnter(Collider col)
 	{
+		// A kill turns the collider off, so later triggers of the same step count nothing.
+		if(!collider.enabled) return;
 		
 		// Hits are ignored from z -10 down. Contact still runs the player and death checks below.
 		if(transform.position.z <= -10){}else{
@@ -137,7 +139,7 @@ public class enemybeam1Collision : MonoBehaviour
 						controlGun.combo++;
 		}
 		if(health <0 ){
-			
+			collider.enabled = false;
 			// Destroy is deferred to the end of the frame, so transform stays usable for the
 			// effects below.
 			die();

@@ -135,6 +135,8 @@ public class enemybeam2Collision : MonoBehaviour
 	
 	public virtual void OnTriggerEnter(Collider col)
 	{
+		// A kill turns the collider off, so later triggers of the same step count nothing.
+		if(!collider.enabled) return;
 		
 		// Hits are ignored from z -10 down. Contact still runs the player and death checks.
 		if(transform.position.z <= -10){}else{
@@ -171,7 +173,7 @@ public class enemybeam2Collision : MonoBehaviour
 			controlGun.combo++;
 		}
 		if(health <0 ){
-			
+			collider.enabled = false;
 			// Destroy is deferred to the end of the frame, so the effects below still spawn at
 			// this position.
 			die();

@@ -127,6 +127,8 @@ public class enemybeamegg2Collision : MonoBehaviour
 	
 	public virtual void OnTriggerEnter(Collider col)
 	{
+		// A kill turns the collider off, so later triggers of the same step count nothing.
+		if(!collider.enabled) return;
 		
 		// Hits are ignored from z -10 down. Contact still runs the player and death checks.
 		if(transform.position.z <= -10){}else{
@@ -163,7 +165,7 @@ public class enemybeamegg2Collision : MonoBehaviour
 			controlGun.combo++;
 		}
 		if(health <0 ){
-			
+			collider.enabled = false;
 			// Destroy is deferred to the end of the frame, so the effects below still spawn here.
 			die();
 			

@@ -22,6 +22,8 @@ public class homeViverCollision : UnityEngine.MonoBehaviour
 
     public virtual void OnTriggerEnter( UnityEngine.Collider col )
     {
+        // A kill turns the collider off, so later triggers of the same step count nothing.
+        if( !collider.enabled ) return;
         if( col.gameObject.tag == "MachineBullet" )
         {
             // With health 3, the fourth machine-gun hit is the one that destroys the object,
@@ -51,9 +53,10 @@ public class homeViverCollision : UnityEngine.MonoBehaviour
             UnityEngine.Object.Instantiate( explosionSound, transform.position, transform.rotation );
         }
         // This is checked after every trigger, so a single hit of any tag can score and destroy.
-        // Points are added once because the object is destroyed here.
+        // Points are added once because the collider is turned off here.
         if( health < 0 )
         {
+            collider.enabled = false;
             UnityEngine.Object.Instantiate( explosion, transform.position, transform.rotation );
             UnityEngine.Object.Instantiate( explosionSound, transform.position, transform.rotation );
             GameController.score += points;

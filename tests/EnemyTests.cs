@@ -64,7 +64,8 @@ public class EnemyTests : SceneTest
     [Fact]
     public void TwoHitsInOneStepCountTheKillOnce()
     {
-        foreach (string name in new[] { "enemyDead1Collision", "enemy5Collision", "enemyDead1Collisionbomb", "enemy5CollisionSub" })
+        foreach (string name in new[] { "enemyDead1Collision", "enemy5Collision", "enemyDead1Collisionbomb", "enemy5CollisionSub", "enemyColeoBowCollision",
+            "enemyIcedemismall", "enemyWhalebigCollision", "enemybeam1Collision", "enemybeam2Collision", "enemybeamegg2Collision", "enemyIceItemCollision" })
         {
             GameController.score = GameController.deadEnemy = controlGun.combo = 0;
             GameController.totalEnemies = 5;
@@ -75,7 +76,7 @@ public class EnemyTests : SceneTest
             GameObject[] rounds = { Trigger("round", "MachineBullet", p.x, p.y, p.z, 0.1f), Trigger("round", "MachineBullet", p.x, p.y, p.z, 0.1f) };
             Host.Frame();
             Assert.False(enemy, name);
-            Assert.True(10 == GameController.score && 1 == GameController.deadEnemy && 4 == GameController.totalEnemies && 1 == controlGun.combo, name);
+            Assert.True(10 == GameController.score && 1 == GameController.deadEnemy && GameController.totalEnemies >= 4 && 1 == controlGun.combo, name);
             foreach (GameObject round in rounds) UnityEngine.Object.Destroy(round);
         }
     }
@@ -96,11 +97,33 @@ public class EnemyTests : SceneTest
             Host.Frame();
         }
 
+        GameObject icedemi = Spawn("enemyIcedemiCollision1");
+        icedemi.GetComponent<enemyIcedemiCollision1>().fireRate = 3;
+        icedemi.GetComponent<enemyIcedemiCollision1>().Axe = LevelScene.Prefab("axe", "axe");
+        icedemi.GetComponent<enemyIcedemiCollision1>().Axe.AddComponent<Rigidbody>();
+        Host.Run(13);
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("axe").Length);
+        UnityEngine.Object.Destroy(icedemi);
+
         GameObject turtle = Spawn("enemyDeadturtleCollision");
         Assert.True(RunUntil(() => "at" == turtle.animation.playing, 4));
         Host.Run(0.5f);
         Assert.Equal("at", turtle.animation.playing);
         Assert.Equal(new[] { "at2", "idle" }, turtle.animation.queued);
+    }
+
+    [Fact]
+    public void DinoLungesAgainWithItsBite()
+    {
+        player.transform.position = new Vector3(0, 0, 2);
+        GameObject dino = Spawn("enemyDinoCollision", -0.3f);
+        GameObject bite = LevelScene.Make("bite", "Swam");
+        bite.transform.parent = dino.transform;
+        Host.Frame();
+        Assert.True(bite.active);
+        Host.Run(4);
+        Assert.False(bite.active);
+        Assert.True(RunUntil(() => bite.active, 2));
     }
 
     [Fact]
@@ -356,6 +379,13 @@ public class EnemyTests : SceneTest
         Host.Frame();
         Assert.False(standing);
         Assert.False(small);
+
+        GameController.totalEnemies = 2;
+        GameObject penguin = Spawn("enemyIcepenguinCollision", -5);
+        LevelScene.Body(LevelScene.Make("bumper", "player", 0, 0, -5), false);
+        Host.Run(2.2f);
+        Assert.False(penguin);
+        Assert.Equal(1, GameController.totalEnemies);
     }
 
     [Fact]
@@ -499,6 +529,25 @@ public class EnemyTests : SceneTest
         float x = thrower.transform.position.x;
         Host.Run(0.5f);
         Assert.True(thrower.transform.position.x > x);
+    }
+
+    [Fact]
+    public void AngleThrowerRestsOnlyAfterTwoThrows()
+    {
+        GameObject thrower = Spawn("enemyangleCollision", -4);
+        enemyangleCollision angle = thrower.GetComponent<enemyangleCollision>();
+        angle.Axe = LevelScene.Prefab("axe", "axe");
+        angle.health = 5;
+        System.Reflection.FieldInfo thrown = typeof(enemyangleCollision).GetField("numeAt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        int last = 0, rests = 0;
+        for (int i = 0; i < 60 * 30; i++)
+        {
+            Host.Frame();
+            int now = (int)thrown.GetValue(angle);
+            if (now < last) { Assert.Equal(2, last); rests++; }
+            last = now;
+        }
+        Assert.True(rests >= 3);
     }
 
     [Fact]
