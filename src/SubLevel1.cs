@@ -147,14 +147,14 @@ public virtual void OnGUI() {
 		}
 		
 		GUI.enabled = PlayerPrefsX.GetBool("level11Enabled");	
-		// Levels 11 and 12 share the same rect, so they overlap on screen.
 		if(GUI.Button(new Rect(100,450,80 , 100),GUIicon11)){
 		soundFx.audio.Play();
 		Application.LoadLevel("Level1-11");
 		}
 		
 		GUI.enabled = PlayerPrefsX.GetBool("level12Enabled");	
-		if(GUI.Button(new Rect(100,450,80 , 100),GUIicon12)){
+		// Level 12 takes the row's free slot at 500.
+		if(GUI.Button(new Rect(500,450,80 , 100),GUIicon12)){
 			soundFx.audio.Play();
 		Application.LoadLevel("Level1-12");
 		}

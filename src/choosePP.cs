@@ -24,7 +24,9 @@ public class ChoosePP : MonoBehaviour {
              // Capped at 25 characters; the static field keeps the typed text between GUI calls.
              namepp = GUI.TextField(new Rect(10, 10, 200, 20), namepp, 25);
 
-             playerCharacter = new GameObject(namepp);
+             // One object carries the typed name; it is made once, not on every GUI call.
+             if (playerCharacter == null) playerCharacter = new GameObject(namepp);
+             playerCharacter.name = namepp;
       if(GUI.Button(new Rect(30,200,50,50),"create1")) {
 			characterChosen = 0;
 		

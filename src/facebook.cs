@@ -35,8 +35,8 @@ public class facebook : MonoBehaviour
             {
                 guiTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
-            // Same test as above, so the page is opened on every frame the touch is held.
-            if (((i[a].phase != TouchPhase.Ended) && RuntimeServices.ToBool(JoyHitTest)))
+            // Only the touch's first frame opens the page, however long it is held.
+            if (((i[a].phase == TouchPhase.Began) && RuntimeServices.ToBool(JoyHitTest)))
             {
                 soundFx.audio.Play();
                 UnityEngine.Application.OpenURL("http://facebook.com/sample.studio");

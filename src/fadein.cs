@@ -26,9 +26,8 @@ public class fadein : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        // This subtracts, unlike fade1, so with fadeDir at -1 alpha rises. It starts at 1 and is
-        // clamped, so the overlay stays opaque.
-        alpha -= ((fadeDir * fadeSpeed) * Time.deltaTime);
+        // As in fade1, fadeDir -1 lowers alpha from 1, so the overlay fades in.
+        alpha += ((fadeDir * fadeSpeed) * Time.deltaTime);
         alpha = Mathf.Clamp01(alpha);
         float a = alpha;
         Color i = GUI.color;

@@ -179,26 +179,26 @@ public GUIStyle blacks3;
 			
 		GUI.Box(new Rect(0, 0, Screen.width, Screen.height), "", blacks);
 			
-			// These rects mix real screen pixels with scaledRect, so they get scaled a second
-			// time.
-			if (GUI.Button(scaledRect(Screen.width/2-256+80,Screen.height/2-80,512,171), "", low)) {
+			// These rects are in the 960x640 layout, like the rest, and scaledRect fits them to the
+			// screen.
+			if (GUI.Button(scaledRect(customWidth/2-256+80,customHeight/2-80,512,171), "", low)) {
 			soundFx.audio.Play();
 			// Levels 0 and 1 are the first two entries in QualitySettings.names; the low and lowpa
 			// scripts treat 0 as low.
 			QualitySettings.SetQualityLevel(0, true);
 			}
 			
-			if (GUI.Button(scaledRect(Screen.width/2-256+80,Screen.height/2+120 ,512,171), "", hi))
+			if (GUI.Button(scaledRect(customWidth/2-256+80,customHeight/2+120 ,512,171), "", hi))
 			{
 			QualitySettings.SetQualityLevel(1, true);
 			soundFx.audio.Play();
 			}
 			
-			GUI.Box(scaledRect(Screen.width/2-256+100,0 ,512,171), Gra);
+			GUI.Box(scaledRect(customWidth/2-256+100,0 ,512,171), Gra);
 			
-			GUI.Box(scaledRect(Screen.width/2+128-150,Screen.height/2-50 ,256,128), "LOW GRAPHIC", blacks3);
+			GUI.Box(scaledRect(customWidth/2+128-150,customHeight/2-50 ,256,128), "LOW GRAPHIC", blacks3);
 			
-			GUI.Box(scaledRect(Screen.width/2+128-150,Screen.height/2+150 ,256,128), "HIGH GRAPHIC", blacks3);
+			GUI.Box(scaledRect(customWidth/2+128-150,customHeight/2+150 ,256,128), "HIGH GRAPHIC", blacks3);
 
 			if(GUI.Button(scaledRect(customWidth/2+350,customHeight/2+200,128,128), "OK")) 
 	   			{	

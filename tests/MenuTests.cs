@@ -102,8 +102,10 @@ public class MenuTests : SceneTest
         Press("spekeroff");
         Assert.Equal(1, AudioListener.volume);
 
+        Host.SetScreen(1920, 1280);
+        Host.Frame();
         Press("upgrade");
-        Assert.NotNull(Control("LOW GRAPHIC"));
+        Assert.Equal(new Rect(916, 540, 512, 256), Control("LOW GRAPHIC").rect);
         Press("low");
         Assert.Equal(0, QualitySettings.GetQualityLevel());
         lamp.AddComponent<low>();
@@ -167,6 +169,10 @@ public class MenuTests : SceneTest
         Assert.False(Control("GUIicon8").enabled);
         Press("GUIicon1");
         Assert.Equal("levelBoss3", Host.SceneAsked);
+        PlayerPrefsX.SetBool("level11Enabled", true);
+        PlayerPrefsX.SetBool("level12Enabled", true);
+        Assert.Equal("Level1-11", SceneFrom<SubLevel1>("GUIicon11"));
+        Assert.Equal("Level1-12", SceneFrom<SubLevel1>("GUIicon12"));
 
         Host.Reset();
         PlayerPrefsX.SetBool("level2_2Enabled", true);
@@ -230,6 +236,18 @@ public class MenuTests : SceneTest
         Host.Frame();
         TouchOn(wipe.test);
         Assert.False(PlayerPrefs.HasKey("save1money"));
+
+        Host.Reset();
+        facebook page = Screen<facebook>();
+        page.gameObject.AddComponent<GUITexture>();
+        page.touchFB = Picture(new Rect(10, 10, 100, 100));
+        Host.Frame();
+        Host.SetTouches(Host.Touch(60, 60, TouchPhase.Began));
+        Host.Frame();
+        Host.SetTouches(Host.Touch(60, 60, TouchPhase.Stationary));
+        Host.Run(0.5f);
+        Assert.Equal(1, page.soundFx.audio.timesPlayed);
+        Assert.Equal("http://facebook.com/sample.studio", Host.UrlOpened);
     }
 
     // A mouse drag of one picture width (64) to the left across the middle of the screen.
@@ -295,6 +313,11 @@ public class MenuTests : SceneTest
         Host.Frame();
         Assert.Equal(5, fadelv12.i);
         Assert.Equal("loading5", Host.Controls.Last().image);
+
+        Host.Reset();
+        fadein overlay = Screen<fadein>();
+        Host.Run(2);
+        Assert.InRange((float)typeof(fadein).GetField("alpha", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(overlay), 0.3f, 0.5f);
     }
 
     [Fact]
@@ -309,7 +332,8 @@ public class MenuTests : SceneTest
         Screen<ChoosePP>();
         Host.Frame();
         Host.Type("Nok");
-        Host.Frame();
+        Host.Run(1);
+        Assert.Single(GameObject.FindGameObjectsWithTag("Untagged"), go => go.name == "Nok");
         Press("create2");
         Press("Next");
         Assert.Equal("Nok", PlayerPrefs.GetString("playername"));
