@@ -273,9 +273,9 @@ public class BossKrakanCollision : MonoBehaviour
 				}
 				if (col.gameObject.tag == "BomeBullet")
 				{
-					// A bomb landing between 301 and 319 snaps health to exactly 300 so the phase
-					// gate is not skipped; the snap stands for that hit.
-					if (BossKrakanCollision.health > 300 && BossKrakanCollision.health < 320)
+					// A bomb takes 20 and then 8, so one landing between 301 and 327 snaps health to
+					// exactly 300 and the phase gate is not skipped; the snap stands for that hit.
+					if (BossKrakanCollision.health > 300 && BossKrakanCollision.health < 328)
 					{
 						BossKrakanCollision.health -= 20;
 						BossKrakanCollision.health = 300;

@@ -187,10 +187,14 @@ public class BossTests : SceneTest
             Assert.True(BossKrakanCollision.armkk == (i < 2 ? 3 - i : i < 3 ? 2 : -1), arms[i].script.Name);
         }
 
-        BossKrakanCollision.health = 310;
         turnoffArm1.alivearmA = turnoffArmA1.alivearmB = 0;
-        Hit(krakan, "BomeBullet");
-        Assert.Equal(300, BossKrakanCollision.health);
+        foreach (int before in new[] { 310, 325 })
+        {
+            BossKrakanCollision.health = before;
+            krakan.collider.enabled = true;
+            Hit(krakan, "BomeBullet");
+            Assert.Equal(300, BossKrakanCollision.health);
+        }
     }
 
     [Fact]
