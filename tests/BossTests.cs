@@ -106,7 +106,7 @@ public class BossTests : SceneTest
         Host.Frame();
         Assert.Equal((int)(180.5f * boss.health / 500), (int)bar.pixelInset.height);
         while (boss.health >= 0) Hit(boss, "beam");
-        SlowDeathEndsInAWin();
+        Assert.True(RunUntil(() => GameController.isWin, 10));
     }
 
     static GameObject Arm<T>(Transform body, float x) where T : Component
@@ -220,7 +220,7 @@ public class BossTests : SceneTest
         while (enemyBossIce1Collision.health >= 0) Hit(boss, "BomeBullet");
         Hit(boss, "BomeBullet");
         Assert.Equal(1, GameController.deadEnemy);
-        SlowDeathEndsInAWin();
+        Assert.True(RunUntil(() => GameController.isWin, 10));
         Assert.Equal(1500000, GameController.score);
     }
 
