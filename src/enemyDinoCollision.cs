@@ -86,6 +86,9 @@ public class enemyDinoCollision : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator at()
 	{
+		// While the bite shows, a lunge is already winding up; the calls Update makes in those
+		// frames start no other.
+		if (fol != null && fol.active) yield break;
 		// FindWithTag returns null when nothing carries the tag or it is switched off, so the
 		// "Swam" object is looked up at the first lunge and kept for the later ones.
 		if (fol == null) fol = GameObject.FindWithTag("Swam");
@@ -143,7 +146,7 @@ public class enemyDinoCollision : MonoBehaviour
 				this.transform.LookAt(this.target.transform);
 			}
 			// The lunge window is z between -0.6 and 0. mma is only set after the 0.6 s wait, so
-			// this check can pass on several frames before it takes effect.
+			// this check can pass on several frames; at() starts only the first.
 			if (this.transform.position.z > -0.6f)
 			{
 				if (this.transform.position.z < 0)

@@ -39,12 +39,16 @@ while (i < 1.0f)
     yield return null;
 
 
-    // i goes from 0 to 1 over length seconds; the loop exits before setting i to 1, so alpha stops
-    // just short of end.
+    // i goes from 0 to 1 over length seconds; the loop exits before setting i to 1, so the end
+    // alpha is set after it.
     i += Time.deltaTime * (1.0f / length);
 
 
 }
+
+    Color last = GetComponent<GUITexture>().color;
+    last.a = end;
+    GetComponent<GUITexture>().color = last;
 
 
 }

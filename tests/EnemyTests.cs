@@ -121,9 +121,11 @@ public class EnemyTests : SceneTest
         bite.transform.parent = dino.transform;
         Host.Frame();
         Assert.True(bite.active);
-        Host.Run(4);
+        Host.Run(5);
         Assert.False(bite.active);
-        Assert.True(RunUntil(() => bite.active, 2));
+        dino.transform.position = new Vector3(0, 0, -0.3f);
+        Host.Frame();
+        Assert.True(bite.active);
     }
 
     [Fact]
