@@ -516,13 +516,19 @@ public class EnemyTests : SceneTest
         Assert.Equal(3, GameObject.FindGameObjectsWithTag("spread").Length);
     }
 
+    // The angle thrower with its axe and five health.
+    static enemyangleCollision AngleThrower()
+    {
+        enemyangleCollision angle = Spawn("enemyangleCollision", -4).GetComponent<enemyangleCollision>();
+        angle.Axe = LevelScene.Prefab("axe", "axe");
+        angle.health = 5;
+        return angle;
+    }
+
     [Fact]
     public void AngleThrowerThrowsTwoAxesThenWalksToAWall()
     {
-        GameObject thrower = Spawn("enemyangleCollision", -4);
-        enemyangleCollision angle = thrower.GetComponent<enemyangleCollision>();
-        angle.Axe = LevelScene.Prefab("axe", "axe");
-        angle.health = 5;
+        GameObject thrower = AngleThrower().gameObject;
         LevelScene.Make("wall", "blockL", -1.5f, 0, -4).AddComponent<Collider>();
         Host.Run(4.5f);
         Assert.Empty(GameObject.FindGameObjectsWithTag("axe"));
@@ -536,10 +542,7 @@ public class EnemyTests : SceneTest
     [Fact]
     public void AngleThrowerRestsOnlyAfterTwoThrows()
     {
-        GameObject thrower = Spawn("enemyangleCollision", -4);
-        enemyangleCollision angle = thrower.GetComponent<enemyangleCollision>();
-        angle.Axe = LevelScene.Prefab("axe", "axe");
-        angle.health = 5;
+        enemyangleCollision angle = AngleThrower();
         System.Reflection.FieldInfo thrown = typeof(enemyangleCollision).GetField("numeAt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
         int last = 0, rests = 0;
         for (int i = 0; i < 60 * 30; i++)
