@@ -17,7 +17,7 @@ public class FPSRate : MonoBehaviour
 
 	public virtual void Start ()
 	{
-		if (!(bool)guiText) {
+		if (!guiText) {
 			print("FameCounter");
 			enabled = false;
 			return;

@@ -162,12 +162,12 @@ public GameObject fade;
 		if(img[0] == img[Mathf.RoundToInt(swipeCtrl.smoothValue)]){
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon1)){
 	
-        // Every button sets the same three fadelv11 statics. Only i and levmap differ between
+        // Every button sets the same three fadelv11 statics. Only textureIndex and levmap differ between
         // levels.
         Instantiate (fade, transform.position, transform.rotation); 
 		soundFx.audio.Play();
-		fadelv11.kok=1;
-		fadelv11.i=4;
+		fadelv11.loadStarted=1;
+		fadelv11.textureIndex=4;
 		fadelv11.levmap="level4-1";
 				}	
 		}
@@ -178,8 +178,8 @@ public GameObject fade;
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon2)){
         Instantiate (fade, transform.position, transform.rotation); 
 		soundFx.audio.Play();
-		fadelv11.kok=1;
-		fadelv11.i=4;
+		fadelv11.loadStarted=1;
+		fadelv11.textureIndex=4;
 		fadelv11.levmap="level4-2";
 				}	
 		}
@@ -189,8 +189,8 @@ public GameObject fade;
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon3)){
         soundFx.audio.Play();
 		Instantiate (fade, transform.position, transform.rotation);
-		fadelv11.kok=1;
-		fadelv11.i=9;
+		fadelv11.loadStarted=1;
+		fadelv11.textureIndex=9;
 		fadelv11.levmap="level4-3";
 				}	
 		}
@@ -199,8 +199,8 @@ public GameObject fade;
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon4)){
         soundFx.audio.Play();
 		Instantiate (fade, transform.position, transform.rotation); 
-		fadelv11.kok=1;
-		fadelv11.i=8;
+		fadelv11.loadStarted=1;
+		fadelv11.textureIndex=8;
 		fadelv11.levmap="level4-4";
 				}	
 		}
@@ -211,8 +211,8 @@ public GameObject fade;
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon5)){
         Instantiate (fade, transform.position, transform.rotation);
 		soundFx.audio.Play();
-		fadelv11.kok=1;
-		fadelv11.i=4;
+		fadelv11.loadStarted=1;
+		fadelv11.textureIndex=4;
 		fadelv11.levmap="level4-5";
 				}	
 		}
@@ -222,8 +222,8 @@ public GameObject fade;
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon6)){
 		soundFx.audio.Play();
         Instantiate (fade, transform.position, transform.rotation); 
-		fadelv11.kok=1;
-		fadelv11.i=9;
+		fadelv11.loadStarted=1;
+		fadelv11.textureIndex=9;
 		fadelv11.levmap="level4-6";
 				}	
 		}
@@ -233,8 +233,8 @@ public GameObject fade;
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon7)){
 		soundFx.audio.Play();
         Instantiate (fade, transform.position, transform.rotation);
-		fadelv11.kok=1;
-		fadelv11.i=8;
+		fadelv11.loadStarted=1;
+		fadelv11.textureIndex=8;
 		fadelv11.levmap="level4-7";
 				}	
 		}
@@ -244,8 +244,8 @@ public GameObject fade;
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon8)){
         soundFx.audio.Play();
 		Instantiate (fade, transform.position, transform.rotation); 
-		fadelv11.kok=1;
-		fadelv11.i=9;
+		fadelv11.loadStarted=1;
+		fadelv11.textureIndex=9;
 		fadelv11.levmap="level4-8";
 				}	
 		}
@@ -256,8 +256,8 @@ public GameObject fade;
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon9)){
        Instantiate (fade, transform.position, transform.rotation);
 		soundFx.audio.Play();
-		fadelv11.kok=1;
-		fadelv11.i=4;
+		fadelv11.loadStarted=1;
+		fadelv11.textureIndex=4;
 		fadelv11.levmap="level4-9";
 				}	
 		}
@@ -267,8 +267,8 @@ public GameObject fade;
 	    if (GUI.Button (new Rect (200, 117, 128, 128), GUIicon10)){
         Instantiate (fade, transform.position, transform.rotation); 
 		soundFx.audio.Play();
-		fadelv11.kok=1;
-		fadelv11.i=3;
+		fadelv11.loadStarted=1;
+		fadelv11.textureIndex=3;
 		fadelv11.levmap="levelBoss4";
 				}	
 		}

@@ -1,13 +1,8 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class Level3 : MonoBehaviour
 {
-
-    private object JoyHitTest;
 
     public GUITexture test;
 
@@ -37,8 +32,7 @@ public class Level3 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool a = true;
-        if ((((level2 == a) && GUI.Button(new Rect(200f, 100f, 50f, 50f), ww)) && UnityEngine.Application.CanStreamedLevelBeLoaded("gameplay")))
+        if (level2 && GUI.Button(new Rect(200f, 100f, 50f, 50f), ww) && UnityEngine.Application.CanStreamedLevelBeLoaded("gameplay"))
         {
             // Stores the current money total before the scene changes.
             PlayerPrefs.SetInt("save1money", shop.myMoneytatol);

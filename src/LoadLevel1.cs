@@ -1,13 +1,10 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class LoadLevel1 : MonoBehaviour
 {
 
-    private object spawnGrid;
+    private UnityScript.Lang.Array spawnGrid;
 
     public GUITexture[] level;
 
@@ -19,8 +16,7 @@ public class LoadLevel1 : MonoBehaviour
 
     public virtual void Awake()
     {
-        // Creates an empty UnityScript array on wake. It is held as object, so any use needs a
-        // cast.
+        // Creates an empty UnityScript array on wake.
         spawnGrid = new UnityScript.Lang.Array();
     }
 

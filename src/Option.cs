@@ -1,28 +1,23 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class Option : MonoBehaviour
 {
 
-    private object JoyHitTest;
+    private bool JoyHitTest;
 
     public GUITexture test;
 
     public virtual void Update()
     {
 
-        Touch uaa;
-        int a = 0;
-        Touch[] i = Input.touches;
-        for (int t = i.Length; (a < t); a++)
+        Touch[] touches = Input.touches;
+        for (int index = 0; index < touches.Length; index++)
         {
-            JoyHitTest = test.HitTest(i[a].position);
+            JoyHitTest = test.HitTest(touches[index].position);
             // Any touch on the texture that is not in its Ended phase loads the option scene at
             // once.
-            if (((i[a].phase != TouchPhase.Ended) && RuntimeServices.ToBool(JoyHitTest)))
+            if (touches[index].phase != TouchPhase.Ended && JoyHitTest)
             {
                 UnityEngine.Application.LoadLevel("option");
             }

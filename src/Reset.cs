@@ -1,27 +1,22 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class Reset : MonoBehaviour
 {
 
-    private object JoyHitTest;
+    private bool JoyHitTest;
 
     public GUITexture test;
 
     public virtual void Update()
     {
-        Touch uaa;
-        int a = 0;
-        Touch[] i = Input.touches;
-        for (int t = i.Length; (a < t); a++)
+        Touch[] touches = Input.touches;
+        for (int index = 0; index < touches.Length; index++)
         {
-            JoyHitTest = test.HitTest(i[a].position);
+            JoyHitTest = test.HitTest(touches[index].position);
             // Any touch on the texture that is not ending wipes every saved PlayerPrefs key,
             // including map unlocks. This repeats every frame while the touch is held.
-            if (((i[a].phase != TouchPhase.Ended) && RuntimeServices.ToBool(JoyHitTest)))
+            if (touches[index].phase != TouchPhase.Ended && JoyHitTest)
             {
                 PlayerPrefs.DeleteAll();
             }

@@ -1,13 +1,10 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class back : MonoBehaviour
 {
 
-    private object JoyHitTest;
+    private bool JoyHitTest;
 
     public GUITexture test;
 
@@ -15,15 +12,13 @@ public class back : MonoBehaviour
 
     public virtual void Update()
     {
-        Touch uaa;
-        int a = 0;
-        Touch[] i = Input.touches;
-        for (int t = i.Length; (a < t); a++)
+        Touch[] touches = Input.touches;
+        for (int index = 0; index < touches.Length; index++)
         {
-            JoyHitTest = test.HitTest(i[a].position);
+            JoyHitTest = test.HitTest(touches[index].position);
             // This fires for any touch phase except Ended, so the click plays and the menu scene
             // loads on the first frame a finger lands on the texture.
-            if (((i[a].phase != TouchPhase.Ended) && RuntimeServices.ToBool(JoyHitTest)))
+            if (touches[index].phase != TouchPhase.Ended && JoyHitTest)
             {
                 soundFx.audio.Play();
                 UnityEngine.Application.LoadLevel("menu");

@@ -1,8 +1,5 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class backtitle : MonoBehaviour
 {
@@ -23,14 +20,11 @@ public class backtitle : MonoBehaviour
     /// </summary>
     public static Rect scaledRect(float x, float y, float width, float height)
     {
-        Rect a;
-        a = default(Rect);
         x = ((x * Screen.width) / customWidth);
         y = ((y * Screen.height) / customHeight);
         width = ((width * Screen.width) / customWidth);
         height = ((height * Screen.height) / customHeight);
-        a = new Rect(x, y, width, height);
-        return a;
+        return new Rect(x, y, width, height);
     }
 
     public virtual void Update()

@@ -1,13 +1,10 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class facebook : MonoBehaviour
 {
 
-    private object JoyHitTest;
+    private bool JoyHitTest;
 
     public GUITexture touchFB;
 
@@ -19,13 +16,11 @@ public class facebook : MonoBehaviour
 
     public virtual void Update()
     {
-        Touch uaa;
-        int a = 0;
-        Touch[] i = Input.touches;
-        for (int t = i.Length; (a < t); a++)
+        Touch[] touches = Input.touches;
+        for (int index = 0; index < touches.Length; index++)
         {
-            JoyHitTest = touchFB.HitTest(i[a].position);
-            if (((i[a].phase != TouchPhase.Ended) && RuntimeServices.ToBool(JoyHitTest)))
+            JoyHitTest = touchFB.HitTest(touches[index].position);
+            if (touches[index].phase != TouchPhase.Ended && JoyHitTest)
             {
                 // Tints the texture while it is touched and restores grey otherwise. With several
                 // touches, the last touch processed decides the colour.
@@ -36,7 +31,7 @@ public class facebook : MonoBehaviour
                 guiTexture.color = new Color(0.5f, 0.5f, 0.5f, 1f);
             }
             // Only the touch's first frame opens the page, however long it is held.
-            if (((i[a].phase == TouchPhase.Began) && RuntimeServices.ToBool(JoyHitTest)))
+            if (touches[index].phase == TouchPhase.Began && JoyHitTest)
             {
                 soundFx.audio.Play();
                 UnityEngine.Application.OpenURL("http://facebook.com/sample.studio");

@@ -1,8 +1,5 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class fade1 : MonoBehaviour
 {
@@ -32,12 +29,9 @@ public class fade1 : MonoBehaviour
         // opaque to clear in about 3.3 seconds.
         alpha += ((fadeDir * fadeSpeed) * Time.deltaTime);
         alpha = Mathf.Clamp01(alpha);
-        float a = alpha;
-        Color i = GUI.color;
-        float t;
-        i.a = t = a;
-        Color w;
-        GUI.color = w = i;
+        Color color = GUI.color;
+        color.a = alpha;
+        GUI.color = color;
         GUI.depth = drawDepth;
         // Draws a fixed 1024x768 image anchored to the bottom-right corner of the screen.
         GUI.DrawTexture(new Rect((Screen.width - 1024), (Screen.height - 768), 1024f, 768f), fadeOutTexture);

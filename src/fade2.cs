@@ -1,8 +1,5 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class fade2 : MonoBehaviour
 {
@@ -27,14 +24,11 @@ public class fade2 : MonoBehaviour
 
     public static Rect scaledRect(float x, float y, float width, float height)
     {
-        Rect a;
-        a = default(Rect);
         x = ((x * Screen.width) / customWidth);
         y = ((y * Screen.height) / customHeight);
         width = ((width * Screen.width) / customWidth);
         height = ((height * Screen.height) / customHeight);
-        a = new Rect(x, y, width, height);
-        return a;
+        return new Rect(x, y, width, height);
     }
 
     /// <summary>
@@ -58,12 +52,9 @@ public class fade2 : MonoBehaviour
             UnityEngine.Application.LoadLevel("title");
         }
         alpha = Mathf.Clamp01(alpha);
-        float a = alpha;
-        Color i = GUI.color;
-        float t;
-        i.a = t = a;
-        Color w;
-        GUI.color = w = i;
+        Color color = GUI.color;
+        color.a = alpha;
+        GUI.color = color;
         GUI.depth = drawDepth;
         // Covers the whole screen, because the 960x640 design rect scales to exactly Screen.width
         // by Screen.height.

@@ -1,8 +1,5 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class fadein : MonoBehaviour
 {
@@ -29,12 +26,9 @@ public class fadein : MonoBehaviour
         // As in fade1, fadeDir -1 lowers alpha from 1, so the overlay fades in.
         alpha += ((fadeDir * fadeSpeed) * Time.deltaTime);
         alpha = Mathf.Clamp01(alpha);
-        float a = alpha;
-        Color i = GUI.color;
-        float t;
-        i.a = t = a;
-        Color w;
-        GUI.color = w = i;
+        Color color = GUI.color;
+        color.a = alpha;
+        GUI.color = color;
         GUI.depth = drawDepth;
         GUI.DrawTexture(new Rect((Screen.width - 1024), (Screen.height - 768), 1024f, 768f), fadeOutTexture);
     }

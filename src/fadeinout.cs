@@ -18,20 +18,16 @@ public class fadeinout : UnityEngine.MonoBehaviour
         }
         // Only alpha changes; white tint keeps the texture's own colours.
         this.targer.material.color = new UnityEngine.Color(1, 1, 1, this.num);
-        return;
     }
     public virtual void Awake()
     {
         this.num = 1;
-        return;
     }
     public virtual void count()
     {
         this.num = 1;
-        return;
     }
     public virtual void Main()
     {
-        return;
     }
 }

@@ -1,14 +1,11 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 [Serializable]
 public class fadelv11 : MonoBehaviour
 {
 
     [NonSerialized]
-    public static int kok;
+    public static int loadStarted;
 
     public Texture[] fadeOutTexture;
 
@@ -25,7 +22,7 @@ public class fadelv11 : MonoBehaviour
     private int fadeDir;
 
     [NonSerialized]
-    public static int i;
+    public static int textureIndex;
 
     [NonSerialized]
     public static float customWidth = 960f;
@@ -38,14 +35,11 @@ public class fadelv11 : MonoBehaviour
 
     public static Rect scaledRect(float x, float y, float width, float height)
     {
-        Rect a;
-        a = default(Rect);
         x = ((x * Screen.width) / customWidth);
         y = ((y * Screen.height) / customHeight);
         width = ((width * Screen.width) / customWidth);
         height = ((height * Screen.height) / customHeight);
-        a = new Rect(x, y, width, height);
-        return a;
+        return new Rect(x, y, width, height);
     }
 
     public fadelv11()
@@ -58,7 +52,7 @@ public class fadelv11 : MonoBehaviour
     public virtual void OnGUI()
     {
 
-        // tt grows only while kok is 1. After more than 50 such frames, the scene named by levmap
+        // tt grows only while loadStarted is 1. After more than 50 such frames, the scene named by levmap
         // is loaded and the counter is reset.
         if ((tt > 50))
         {
@@ -67,16 +61,13 @@ public class fadelv11 : MonoBehaviour
             UnityEngine.Application.LoadLevel(levmap);
         }
         alpha = Mathf.Clamp01(alpha);
-        float a = alpha;
-        Color t = GUI.color;
-        float w;
-        t.a = w = a;
-        Color x;
-        GUI.color = x = t;
+        Color color = GUI.color;
+        color.a = alpha;
+        GUI.color = color;
         GUI.depth = drawDepth;
-        // The texture is chosen by the static i, which is shared by every instance. i must stay
+        // The texture is chosen by the static textureIndex, which is shared by every instance. textureIndex must stay
         // within the length of fadeOutTexture.
-        GUI.DrawTexture(scaledRect(0f, 0f, customWidth, customHeight), fadeOutTexture[i]);
+        GUI.DrawTexture(scaledRect(0f, 0f, customWidth, customHeight), fadeOutTexture[textureIndex]);
     }
 
     public virtual void fadeIn()
@@ -97,19 +88,18 @@ public class fadelv11 : MonoBehaviour
 
     public virtual void Awake()
     {
-        // Awake also zeroes kok, so the first Update resets tt to 0 unless kok is set to 1 in
+        // Awake also zeroes loadStarted, so the first Update resets tt to 0 unless loadStarted is set to 1 in
         // between.
         tt = ((int)Time.time);
-        kok = 0;
+        loadStarted = 0;
     }
 
     public virtual void Update()
     {
 
-        i = i;
-        // kok must be set to 1 from elsewhere. Otherwise tt is zeroed every frame and the load
+        // loadStarted must be set to 1 from elsewhere. Otherwise tt is zeroed every frame and the load
         // never triggers.
-        if ((kok == 1))
+        if ((loadStarted == 1))
         {
             tt++;
         }
@@ -122,7 +112,7 @@ public class fadelv11 : MonoBehaviour
     public virtual void retime()
     {
         tt = 0;
-        kok = 0;
+        loadStarted = 0;
     }
     public virtual void Main()
     {

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class help : MonoBehaviour {
 
-	private object JoyHitTest;
+	private bool JoyHitTest;
 	public GUITexture test;
 
 	public help () {
@@ -26,7 +26,7 @@ public class help : MonoBehaviour {
 		foreach (Touch touch in Input.touches) {
 				JoyHitTest = test.HitTest(touch.position);
 				
-				if(touch.phase != TouchPhase.Ended && (bool)JoyHitTest){
+				if(touch.phase != TouchPhase.Ended && JoyHitTest){
 				Application.LoadLevel("help");
 				}
 			}

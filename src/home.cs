@@ -10,14 +10,12 @@ public class home : UnityEngine.MonoBehaviour
     // Returns a scaled rect based on customWidth and customHeight
     public static UnityEngine.Rect scaledRect( float x, float y, float width, float height )
     {
-        UnityEngine.Rect result = default(UnityEngine.Rect);
         // Design units are scaled per axis. On a 1920x1280 screen the 64x72 icon becomes 128x144.
         x = ((x * UnityEngine.Screen.width) / customWidth);
         y = ((y * UnityEngine.Screen.height) / customHeight);
         width = ((width * UnityEngine.Screen.width) / customWidth);
         height = ((height * UnityEngine.Screen.height) / customHeight);
-        result = new UnityEngine.Rect(x,y,width,height);
-        return result;
+        return new UnityEngine.Rect(x,y,width,height);
     }
 
     // Call scaledRect whenever you need to set the position/size of your GUITexture or guiText

@@ -10,7 +10,6 @@ public class logo : MonoBehaviour
 
 	public static Rect scaledRect (float x, float y, float width, float height)
 	{
-    Rect adjustedRect= new Rect ();
     // Positions are authored for a 960x640 screen and scaled per axis. For example, on a 1920x1280
     // screen x=100 becomes 200.
     x *= Screen.width / customWidth;
@@ -18,9 +17,7 @@ public class logo : MonoBehaviour
     width *= Screen.width / customWidth;
     height *= Screen.height / customHeight;
     
-    adjustedRect = new Rect (x, y, width, height);
-    
-    return adjustedRect;
+    return new Rect (x, y, width, height);
     
 }
 

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class playgame : MonoBehaviour {
 
-	private object JoyHitTest;
+	private bool JoyHitTest;
 	public GUITexture test;
 
 	public playgame () {
@@ -17,7 +17,7 @@ public class playgame : MonoBehaviour {
 		foreach (Touch touch in Input.touches) {
 				JoyHitTest = test.HitTest(touch.position);
 				
-				if(touch.phase != TouchPhase.Ended && (bool)JoyHitTest){
+				if(touch.phase != TouchPhase.Ended && JoyHitTest){
 				Application.LoadLevel("level");
 				}
 			}

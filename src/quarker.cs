@@ -8,11 +8,9 @@ public class quarker : UnityEngine.MonoBehaviour
     }
     public virtual void Awake()
     {
-        return;
     }
     public virtual void Update()
     {
-        return;
     }
     public virtual void OnTriggerEnter(UnityEngine.Collider col)
     {
@@ -20,16 +18,13 @@ public class quarker : UnityEngine.MonoBehaviour
         if (col.gameObject.tag == "player" || col.gameObject.tag == "floor")
         {
             UnityEngine.Object.Instantiate(this.soundeat, this.transform.position, this.transform.rotation);
-            cam shaker;
             // Requires an object tagged MainCamera that has a cam component.
-            shaker = (cam)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(cam));
+            cam shaker = (cam)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(cam));
             // The shake runs on the camera's own component.
             shaker.StartCoroutine_Auto(shaker.CamShanke2());
         }
-        return;
     }
     public virtual void Main()
     {
-        return;
     }
 }

@@ -283,9 +283,9 @@ public class MenuTests : SceneTest
         Assert.Equal(1, swipe.smoothValue, 2);
         Assert.True(Control("GUIicon2").enabled);
         Press("GUIicon2");
-        Assert.Equal(1, fadelv11.kok);
+        Assert.Equal(1, fadelv11.loadStarted);
         Assert.Equal("level4-2", fadelv11.levmap);
-        Assert.Equal(4, fadelv11.i);
+        Assert.Equal(4, fadelv11.textureIndex);
 
         SwipeOnePictureLeft();
         Assert.False(Control("GUIicon3").enabled);
@@ -297,8 +297,8 @@ public class MenuTests : SceneTest
         fadelv11 loader = Populate.Fill(LevelScene.Make("loader").AddComponent<fadelv11>());
         loader.fadeOutTexture = Enumerable.Range(0, 10).Select(n => (Texture)LevelScene.Tex("loading" + n)).ToArray();
         Host.Frame();
-        fadelv11.kok = 1;
-        fadelv11.i = 4;
+        fadelv11.loadStarted = 1;
+        fadelv11.textureIndex = 4;
         fadelv11.levmap = "level4-2";
         Host.Run(1.5f);
         Assert.Null(Host.SceneAsked);
@@ -311,7 +311,7 @@ public class MenuTests : SceneTest
         fadelv12 picture = LevelScene.Make("picture").AddComponent<fadelv12>();
         picture.fadeOutTexture = Enumerable.Range(0, 10).Select(n => (Texture)LevelScene.Tex("loading" + n)).ToArray();
         Host.Frame();
-        Assert.Equal(5, fadelv12.i);
+        Assert.Equal(5, fadelv12.textureIndex);
         Assert.Equal("loading5", Host.Controls.Last().image);
 
         Host.Reset();

@@ -4,7 +4,6 @@ using UnityEngine;
 public class MenuGUI : MonoBehaviour {
 	public bool ControlQuality = false;
 
-private object JoyHitTest;	
 public GameObject soundFx;
 public bool muted;
 public GUITexture joyButton;
@@ -57,17 +56,12 @@ public GUIStyle blacks3;
 	public static Rect scaledRect(float x, float y, float width, float height)
 	{
 		
-	{
-    Rect rect;
-    
     x = x * Screen.width / customWidth;
     y = y * Screen.height / customHeight;
     width = width * Screen.width / customWidth;
     height = height * Screen.height / customHeight;
 
-    rect = new Rect(x, y, width, height);
-    return rect;
-} 
+    return new Rect(x, y, width, height);
 	
 }
 
@@ -84,7 +78,6 @@ public GUIStyle blacks3;
 }
 
 	public virtual void OnGUI () {
-	bool timetrue = true;
 	GUI.skin = customSkin;
 	
 		if (!ControlQuality)  {
@@ -147,7 +140,7 @@ public GUIStyle blacks3;
 			AudioListener.volume = 0;
 			muted = true;
 		}
-		else if (muted == timetrue && GUI.Button(scaledRect(880,20,64,64), spekeroff))
+		else if (muted && GUI.Button(scaledRect(880,20,64,64), spekeroff))
 			{
 			soundFx.audio.Play();
 			AudioListener.volume = 1;
@@ -173,9 +166,9 @@ public GUIStyle blacks3;
 		
 		if(ControlQuality == true)  {
 			string[] graphic = QualitySettings.names;
-			int Quailty = QualitySettings.GetQualityLevel();
+			int quality = QualitySettings.GetQualityLevel();
 			
-			print(Quailty);
+			print(quality);
 			
 		GUI.Box(new Rect(0, 0, Screen.width, Screen.height), "", blacks);
 			
