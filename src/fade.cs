@@ -19,8 +19,7 @@ public class fade : MonoBehaviour {
 	public bool mma;
 	public void Update (){
 		// After four seconds of game time, fadefrist is set.
-		if(Time.time - 0 <= 4){
-		}else{
+		if(Time.time > 4){
 			fadefrist = true;
 		}
 		GameController.fading = true;

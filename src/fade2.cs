@@ -46,7 +46,7 @@ public class fade2 : MonoBehaviour
 
         // Once more than 3 seconds have passed since startup, the title scene is requested. Before
         // that, alpha stays at 1 because it only changes inside this branch.
-        if (!(Time.time <= 3))
+        if (Time.time > 3)
         {
             alpha += ((fadeDir * fadeSpeed) * Time.deltaTime);
             UnityEngine.Application.LoadLevel("title");

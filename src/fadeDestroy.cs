@@ -14,12 +14,12 @@ public class fadeDestroy : MonoBehaviour
     {
         // When either static counter reaches 1, this object is destroyed. The counter is reset to
         // 0 first, so the same signal does not also destroy later objects.
-        if (!(sentClose < 1f))
+        if (sentClose >= 1f)
         {
             sentClose = 0;
             UnityEngine.Object.Destroy(gameObject);
         }
-        if (!(sentClose2 < 1f))
+        if (sentClose2 >= 1f)
         {
             sentClose2 = 0;
             UnityEngine.Object.Destroy(gameObject);

@@ -54,7 +54,7 @@ public class fadelv11 : MonoBehaviour
 
         // tt grows only while loadStarted is 1. After more than 50 such frames, the scene named by levmap
         // is loaded and the counter is reset.
-        if ((tt > 50))
+        if (tt > 50)
         {
             retime();
             alpha += ((fadeDir * fadeSpeed) * Time.deltaTime);
@@ -99,7 +99,7 @@ public class fadelv11 : MonoBehaviour
 
         // loadStarted must be set to 1 from elsewhere. Otherwise tt is zeroed every frame and the load
         // never triggers.
-        if ((loadStarted == 1))
+        if (loadStarted == 1)
         {
             tt++;
         }

@@ -55,7 +55,7 @@ public class fadelv12 : MonoBehaviour
 
         // Once tt exceeds 1, it is reset and alpha moves by fadeDir*fadeSpeed*deltaTime. With
         // fadeSpeed 1 and fadeDir 1, alpha rises toward 1, which is already its starting value.
-        if ((tt > 1))
+        if (tt > 1)
         {
             retime();
             alpha += ((fadeDir * fadeSpeed) * Time.deltaTime);
