@@ -12,13 +12,11 @@ public class Distant_flag : MonoBehaviour
 	/// </summary>
 	public static Rect scaledRect(float x,float y,float width,float height)
 	{
-		var rect=new Rect();
 		x=x*Screen.width/customWidth;
 		y=y*Screen.height/customHeight;
 		width=width*Screen.width/customWidth;
 		height=height*Screen.height/customHeight;
-		rect=new Rect(x,y,width,height);
-		return rect;
+		return new Rect(x,y,width,height);
 	}
 
 	public virtual void Update ()

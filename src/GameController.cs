@@ -25,13 +25,11 @@ public class GameController : MonoBehaviour {
 	/// </summary>
 	public static Rect scaledRect(float x, float y, float width, float height)
 	{
-		Rect rrr = new Rect(x,y,width,height);
         x = x * Screen.width / customWidth;
         y = y * Screen.height / customHeight;
         width = width * Screen.width / customWidth;
         height = height * Screen.height / customHeight;
-		rrr = new Rect(x,y,width,height);
-        return rrr;
+		return new Rect(x,y,width,height);
     }
 	/// <summary>
 	/// Static fields and Time.timeScale keep their values across scene loads, so every static used

@@ -9,13 +9,11 @@ public class SentMessageHpbar : MonoBehaviour {
 	
 	public static Rect scaledRect(float x, float y, float width, float height)
 	{
-		Rect rect = new Rect();
 		x *= Screen.width / customWidth;
 		y *= Screen.height / customHeight;
 		width *= Screen.width / customWidth;
 		height *= Screen.height / customHeight;
-		rect = new Rect(x, y, width, height);
-		return rect;
+		return new Rect(x, y, width, height);
 	}
 	public virtual void Update ()
 	{

@@ -9,15 +9,12 @@ public static float customWidth = 960;
 public static float customHeight = 640;
 
 	public static Rect scaledRect (float x, float y, float width, float height){
-		Rect rect;
-		rect = new Rect();
 		// Same 960x640 scaling as the other scaled elements; negative offsets scale too.
 		x = x*Screen.width/customWidth;
 		y = y*Screen.height/customHeight;
 		width = width*Screen.width/customWidth;
 		height = height*Screen.height/customHeight;
-		rect = new Rect(x,y,width,height);
-		return rect;
+		return new Rect(x,y,width,height);
 	}
 	
 	public virtual void Update (){

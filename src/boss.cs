@@ -11,15 +11,13 @@ public class boss : MonoBehaviour
 	
 	static public Rect scaledRect (float x, float y, float width, float height)
 	{
-		var rect = new Rect();
 		// Scales from the 960×640 design space; at a 1920-pixel-wide screen x = -50 becomes -100,
 		// keeping the image proportional.
 		x = x * Screen.width / customWidth;
 		y = y * Screen.height / customHeight;
 		width = width * Screen.width / customWidth;
 		height = height * Screen.height / customHeight;
-		rect = new Rect(x, y, width, height);
-		return rect;
+		return new Rect(x, y, width, height);
     }
 	
 	public virtual void Update()

@@ -12,7 +12,6 @@ public class diamon : MonoBehaviour {
 	/// </summary>
 	public static Rect scaledRect (float x, float y, float width, float height) {
    
-    Rect myRect;
     
     x *= Screen.width/customWidth;
     y *= Screen.height/customHeight;
@@ -20,9 +19,7 @@ public class diamon : MonoBehaviour {
     height *= Screen.height/customHeight;
     
     
-    myRect = new Rect(x, y, width, height);
-    
-    return myRect;
+    return new Rect(x, y, width, height);
 
 	}
 

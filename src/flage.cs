@@ -10,15 +10,13 @@ public class flage : UnityEngine.MonoBehaviour
     // Returns a scaled rect based on customWidth and customHeight
     public static UnityEngine.Rect scaledRect( float x, float y, float width, float height )
     {
-        UnityEngine.Rect result = default(UnityEngine.Rect);
         // Each value is rescaled from the 960x640 design space to the real screen. For example, on
         // a 1920x1280 screen the 128 width becomes 256 and the -23.05 y becomes -46.1.
         x = ((x * UnityEngine.Screen.width) / customWidth);
         y = ((y * UnityEngine.Screen.height) / customHeight);
         width = ((width * UnityEngine.Screen.width) / customWidth);
         height = ((height * UnityEngine.Screen.height) / customHeight);
-        result = new UnityEngine.Rect(x,y,width,height);
-        return result;
+        return new UnityEngine.Rect(x,y,width,height);
     }
 
     // Call scaledRect whenever you need to set the position/size of your GUITexture or guiText

@@ -10,15 +10,13 @@ public class guard : UnityEngine.MonoBehaviour
     // Returns a scaled rect based on customWidth and customHeight
     public static UnityEngine.Rect scaledRect( float x, float y, float width, float height )
     {
-        UnityEngine.Rect result = default(UnityEngine.Rect);
         // Each axis is scaled on its own, so on a screen with a different aspect ratio the rect
         // stretches instead of keeping its shape.
         x = ((x * UnityEngine.Screen.width) / customWidth);
         y = ((y * UnityEngine.Screen.height) / customHeight);
         width = ((width * UnityEngine.Screen.width) / customWidth);
         height = ((height * UnityEngine.Screen.height) / customHeight);
-        result = new UnityEngine.Rect(x,y,width,height);
-        return result;
+        return new UnityEngine.Rect(x,y,width,height);
     }
 
     // Call scaledRect whenever you need to set the position/size of your GUITexture or guiText

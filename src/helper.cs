@@ -23,14 +23,11 @@ public class helper : MonoBehaviour
     /// </summary>
     public static Rect scaledRect(float x, float y, float width, float height)
     {
-        Rect a;
-        a = default(Rect);
         x = ((x * Screen.width) / customWidth);
         y = ((y * Screen.height) / customHeight);
         width = ((width * Screen.width) / customWidth);
         height = ((height * Screen.height) / customHeight);
-        a = new Rect(x, y, width, height);
-        return a;
+        return new Rect(x, y, width, height);
     }
 
     public virtual void Update()

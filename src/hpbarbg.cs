@@ -10,14 +10,12 @@ public class hpbarbg : UnityEngine.MonoBehaviour
     // Returns a scaled rect based on customWidth and customHeight
     public static UnityEngine.Rect scaledRect( float x, float y, float width, float height )
     {
-        UnityEngine.Rect result = default(UnityEngine.Rect);
         // Scaled per axis from the 960x640 design size.
         x = ((x * UnityEngine.Screen.width) / customWidth);
         y = ((y * UnityEngine.Screen.height) / customHeight);
         width = ((width * UnityEngine.Screen.width) / customWidth);
         height = ((height * UnityEngine.Screen.height) / customHeight);
-        result = new UnityEngine.Rect(x,y,width,height);
-        return result;
+        return new UnityEngine.Rect(x,y,width,height);
     }
 
     // Call scaledRect whenever you need to set the position/size of your GUITexture or guiText

@@ -11,15 +11,12 @@ public class nuke : MonoBehaviour
 
 	public static Rect scaledRect (float x, float y, float width, float height)
 	{
-    Rect adjustedRect= new Rect ();
     x *= Screen.width / customWidth;
     y *= Screen.height / customHeight;
     width *= Screen.width / customWidth;
     height *= Screen.height / customHeight;
     
-    adjustedRect = new Rect (x, y, width, height);
-    
-    return adjustedRect;
+    return new Rect (x, y, width, height);
     
 }
 

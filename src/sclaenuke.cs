@@ -9,13 +9,11 @@ public class sclaenuke : MonoBehaviour{
  /// becomes 290.
  /// </summary>
  static   public Rect scaledRect(float x, float y, float width, float height) {
-		var inst = new Rect();
 		x *= Screen.width/customWidth;
 		y *= Screen.height/customHeight;
 		width *= Screen.width/customWidth;
 		height *= Screen.height/customHeight;
-		inst = new Rect(x,y,width,height);
-		return inst;
+		return new Rect(x,y,width,height);
 	}//end scaledRect
  
   public virtual void Update (){
