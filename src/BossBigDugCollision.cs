@@ -359,7 +359,7 @@ public class BossBigDugCollision : MonoBehaviour
 		}
 		// This scales health into a bar width of 0 to 180.5. At 500 health it is 180.5, and at 250
 		// it is 90.25. The field is static, so every instance writes to the same value.
-		hpbar = 180.5f * (float)health / 500f;
+		hpbar = 180.5f * health / 500f;
 		if (eat == 1) {
 			// During the charge the boss moves forward at 5 units per second until z reaches -0.5.
 			// Then eat returns to 0.

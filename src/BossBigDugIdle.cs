@@ -16,7 +16,6 @@ public class BossBigDugIdle : MonoBehaviour
 
 	public virtual void Main()
 	{
-		return;
 	}
 	
 }

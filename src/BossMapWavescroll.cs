@@ -17,7 +17,6 @@ public class BossMapWavescroll : MonoBehaviour
 
 	public virtual void Main()
 	{
-		return;
 	}
 	
 }

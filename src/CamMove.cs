@@ -22,7 +22,6 @@ public class CamMove : MonoBehaviour
 
 	public virtual void Main()
 	{
-		return;
 	}
 	
 	public Transform target;

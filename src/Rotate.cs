@@ -7,7 +7,7 @@ public class Rotate : UnityEngine.MonoBehaviour {
 	
 	public virtual void  Update () {
 		// No deltaTime here, so speed is degrees per frame about Y.
-		this.transform.Rotate(( (float)0), speed, ((float)0));
+		this.transform.Rotate(0, speed, 0);
 	}
 	public virtual void Main () {
 	}

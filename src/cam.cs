@@ -59,7 +59,6 @@ public class cam : MonoBehaviour
 
 	public virtual void Main()
 	{
-		return;
 	}
 	
 	[System.NonSerialized]

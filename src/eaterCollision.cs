@@ -13,7 +13,6 @@ public class eaterCollision : UnityEngine.MonoBehaviour
     public virtual void Awake()
     {
         this.atWork = 0;
-        return;
     }
     public virtual void Update()
     {
@@ -22,7 +21,6 @@ public class eaterCollision : UnityEngine.MonoBehaviour
         {
             this.animation.Play("idle");
         }
-        return;
     }
     /// <summary>
     /// Unity runs this as a coroutine; only player or enemy2 tags start it.
@@ -47,6 +45,5 @@ public class eaterCollision : UnityEngine.MonoBehaviour
     }
     public virtual void Main()
     {
-        return;
     }
 }

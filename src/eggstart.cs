@@ -15,7 +15,6 @@ public class eggstart : UnityEngine.MonoBehaviour
         this.timedz = (int)UnityEngine.Time.deltaTime;
         // The first cycle counts down from 10; later cycles from 100.
         this.deployPoi = 10;
-        return;
     }
     public virtual void Update()
     {
@@ -30,17 +29,14 @@ public class eggstart : UnityEngine.MonoBehaviour
         {
             this.Reset();
         }
-        return;
     }
     public virtual void Reset()
     {
         this.timedz = (int)UnityEngine.Time.deltaTime;
         // Later cycles last about 100 frames.
         this.deployPoi = 100;
-        return;
     }
     public virtual void Main()
     {
-        return;
     }
 }

@@ -48,27 +48,27 @@ public class enemy3BowCollision : MonoBehaviour
 	{
 		// Behaviour is chosen by the exact object name; renaming a scene object silently changes
 		// which branch runs.
-		if (((GameObject)gameObject).name == "bowgunBig2")
+		if (gameObject.name == "bowgunBig2")
 		{
 			valueMon = 6;
 		}
-		if (((GameObject)gameObject).name == "bowGubAL")
+		if (gameObject.name == "bowGubAL")
 		{
 			valueMon = 3;
 		}
-		if (((GameObject)gameObject).name == "bowGubAR")
+		if (gameObject.name == "bowGubAR")
 		{
 			valueMon = 2;
 		}
-		if (((GameObject)gameObject).name == "bowGubB")
+		if (gameObject.name == "bowGubB")
 		{
 			valueMon = 4;
 		}
-		if (((GameObject)gameObject).name == "bowGubCL")
+		if (gameObject.name == "bowGubCL")
 		{
 			valueMon = 5;
 		}
-		if (((GameObject)gameObject).name == "bowGubCR")
+		if (gameObject.name == "bowGubCR")
 		{
 			valueMon = 1;
 		}
@@ -85,42 +85,42 @@ public class enemy3BowCollision : MonoBehaviour
 	public virtual void Die()
 	{
 		animation.Stop("idle");
-		if (((GameObject)gameObject).name == "bowGubCL")
+		if (gameObject.name == "bowGubCL")
 		{
 			collider.enabled = false;
 			animation.Play("dead");
 			// Only bowGubCL and bowGubCR set these flags; bowGubCR keeps its collider on here.
 			WaterCollsion.defBoss = 1;
 		}
-		if (((GameObject)gameObject).name == "bowGubCR")
+		if (gameObject.name == "bowGubCR")
 		{
 			 WaterCollsion .defBossA = 1;
 			animation.Play("dead");
 		}
-		if (((GameObject)gameObject).name == "bowGubAL")
+		if (gameObject.name == "bowGubAL")
 		{
 			collider.enabled = false;
 			bombwood2.mm = 3;
 			animation.Play("dead");
 		}
-		if (((GameObject)gameObject).name == "bowGubAR")
+		if (gameObject.name == "bowGubAR")
 		{
 			collider.enabled = false;
 			bombwood1.mm = 2;
 			animation.Play("dead");
 		}
-		if (((GameObject)gameObject).name == "bowGubARz")
+		if (gameObject.name == "bowGubARz")
 		{
 			collider.enabled = false;
 			animation.Play("dead");
 		}
-		if (((GameObject)gameObject).name == "bowGubB")
+		if (gameObject.name == "bowGubB")
 		{
 			collider.enabled = false;
 			bombwood.mm = 1;
 			animation.Play("dead");
 		}
-		if (((GameObject)gameObject).name == "bowgunBig2")
+		if (gameObject.name == "bowgunBig2")
 		{
 			collider.enabled = false;
 			animation.Play("dead");
@@ -143,7 +143,7 @@ public class enemy3BowCollision : MonoBehaviour
 			nextFire = Time.time + fireRate;
 			// The default pattern fires three projectiles: straight, then 10 degrees left and
 			// right.
-			if (((GameObject)gameObject).name != "bowgunBig2" && ((GameObject)gameObject).name != "bowGubB" && ((GameObject)gameObject).name != "bowGubAL" && ((GameObject)gameObject).name != "bowGubAR")
+			if (gameObject.name != "bowgunBig2" && gameObject.name != "bowGubB" && gameObject.name != "bowGubAL" && gameObject.name != "bowGubAR")
 			{
 				animation.Play("at");
 				// Waits 0.6 s so the projectile appears during the attack animation.
@@ -162,7 +162,7 @@ public class enemy3BowCollision : MonoBehaviour
 				bullet3.rigidbody.AddForce(((bullet3.transform.forward * 10000)));
 			}
 			GameObject bullet10;
-			if (((GameObject)gameObject).name == "bowGubB")
+			if (gameObject.name == "bowGubB")
 			{
 				animation.Play("at");
 				yield return new WaitForSeconds(0.6f);
@@ -173,7 +173,7 @@ public class enemy3BowCollision : MonoBehaviour
 				animation.Play("idle0");
 				yield return new WaitForSeconds(0.1f);
 			}
-			if ((((GameObject)gameObject).name == "bowGubAL" || ((GameObject)gameObject).name == "bowGubAR"))
+			if ((gameObject.name == "bowGubAL" || gameObject.name == "bowGubAR"))
 			{
 				animation.Play("at");
 				yield return new WaitForSeconds(0.6f);
@@ -187,7 +187,7 @@ public class enemy3BowCollision : MonoBehaviour
 				bullet10.rigidbody.AddForce(((bullet10.transform.forward * 10000)));
 			}
 			// bowgunBig2 fires only once bombwood.mm is 1, which a dying bowGubB sets.
-			if (bombwood.mm == 1 && ((GameObject)gameObject).name == "bowgunBig2")
+			if (bombwood.mm == 1 && gameObject.name == "bowgunBig2")
 			{
 				animation.Play("at");
 				yield return new WaitForSeconds(0.6f);

@@ -49,7 +49,7 @@ public class enemy3_2Collision : UnityEngine.MonoBehaviour
 			// Delay before the projectile appears, so the spawn falls partway through the "at"
 			// animation.
 			yield return new UnityEngine.WaitForSeconds(0.39f);
-			UnityEngine.GameObject clone = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(this.Axe, this.hand.position, this.transform.rotation)));
+			UnityEngine.GameObject clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.Axe, this.hand.position, this.transform.rotation);
 			// nextFire was already pushed fireRate ahead, so this branch runs only when fireRate
 			// exceeds the 0.39 s wait.
 			if (!(UnityEngine.Time.time >= this.nextFire))

@@ -120,7 +120,7 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 					// into -1.5 gives z.
 					this.transform.position = new UnityEngine.Vector3(UnityEngine.Mathf.PingPong(UnityEngine.Time.time, this.randomRange), this.transform.position.y, UnityEngine.Mathf.PingPong(UnityEngine.Time.time, -1.5f));
 				}
-				yield return new UnityEngine.WaitForSeconds((float)5);
+				yield return new UnityEngine.WaitForSeconds(5);
 				// Coroutines started on each Hide frame all reset this counter five seconds later,
 				// so attacks resume after the earliest one finishes.
 				this.attack = 0;
@@ -255,7 +255,7 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 		// Item must hold at least three entries; Range(0, 3) returns 0, 1 or 2.
 		int index = UnityEngine.Random.Range(0, 3);
 		// This object is never yielded, so it has no effect and the item spawns at once.
-		new UnityEngine.WaitForSeconds((float)1);
+		new UnityEngine.WaitForSeconds(1);
 		UnityEngine.Object.Instantiate(this.Item[index], this.transform.position, this.transform.rotation);
 	}
 	public virtual void OnCollisionExit(UnityEngine.Collision collisionInfo)

@@ -87,7 +87,7 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 				this.status = EnemyAIshellStatus1.Hide;
 				// 2 holds the hide, so the CheckStatus calls of the next frames start no other wait.
 				this.attack = 2;
-				yield return new UnityEngine.WaitForSeconds((float)5);
+				yield return new UnityEngine.WaitForSeconds(5);
 				this.attack = 0;
 			}
 			else
@@ -217,7 +217,7 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 	public virtual void dropQuest()
 	{
 		int index = UnityEngine.Random.Range(0, 3);
-		new UnityEngine.WaitForSeconds((float)1);
+		new UnityEngine.WaitForSeconds(1);
 		UnityEngine.Object.Instantiate(this.Item[index], this.transform.position, this.transform.rotation);
 	}
 	public virtual void OnCollisionExit(UnityEngine.Collision collisionInfo)

@@ -61,7 +61,7 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 			UnityEngine.Object.Instantiate(this.Axe, this.hand.position, this.transform.rotation);
 			yield return new UnityEngine.WaitForSeconds(0.7f);
 			UnityEngine.Object.Instantiate(this.Axe, this.hand2.position, this.transform.rotation);
-			yield return new UnityEngine.WaitForSeconds((float)1);
+			yield return new UnityEngine.WaitForSeconds(1);
 			// Prints an empty line to the console after each attack.
 			UnityEngine.MonoBehaviour.print(string.Empty);
 			attack += 1;
@@ -97,7 +97,7 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 				this.transform.position = new UnityEngine.Vector3(UnityEngine.Mathf.PingPong(this.randomRange, this.randomRange), this.transform.position.y, UnityEngine.Mathf.PingPong(UnityEngine.Time.time, -2f));
 				// 2 holds the hide, so the CheckStatus calls of the next frames neither warp nor wait.
 				this.attack = 2;
-				yield return new UnityEngine.WaitForSeconds((float)5);
+				yield return new UnityEngine.WaitForSeconds(5);
 				this.attack = 0;
 			}
 		}
@@ -221,7 +221,7 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 	public virtual void dropQuest()
 	{
 		int index = UnityEngine.Random.Range(0, 3);
-		new UnityEngine.WaitForSeconds((float)1);
+		new UnityEngine.WaitForSeconds(1);
 		UnityEngine.Object.Instantiate(this.Item[index], this.transform.position, this.transform.rotation);
 	}
 	public virtual void Main()

@@ -42,7 +42,7 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[5].active = false;
     vas = 0;
     health = 500;
-    ((UnityEngine.Component) this).animation.Play("start");
+    animation.Play("start");
     // animstart runs here while timew still holds its default, so vas only advances if timew is
     // zero at that moment. That happens before the assignment of 10 below.
     animstart();
@@ -65,10 +65,10 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[3].active = false;
     fireout[4].active = false;
     fireout[5].active = false;
-    ((UnityEngine.Component) this).animation.PlayQueued("idle");
+    animation.PlayQueued("idle");
     yield return new UnityEngine.WaitForSeconds(5.6f);
-    UnityEngine.Object.Instantiate(bowl, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
-    yield return new UnityEngine.WaitForSeconds((float) 5);
+    UnityEngine.Object.Instantiate(bowl, transform.position, transform.rotation);
+    yield return new UnityEngine.WaitForSeconds(5);
     StartCoroutine_Auto(anim2());
   }
   public virtual System.Collections.IEnumerator anim2()
@@ -79,8 +79,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[3].active = false;
     fireout[4].active = false;
     fireout[5].active = false;
-    ((UnityEngine.Component) this).animation.Play("atL");
-    yield return new UnityEngine.WaitForSeconds((float) 5);
+    animation.Play("atL");
+    yield return new UnityEngine.WaitForSeconds(5);
     StartCoroutine_Auto(anim3());
   }
   public virtual System.Collections.IEnumerator anim3()
@@ -91,8 +91,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[3].active = false;
     fireout[4].active = false;
     fireout[5].active = false;
-    ((UnityEngine.Component) this).animation.Play("atR");
-    yield return new UnityEngine.WaitForSeconds((float) 8);
+    animation.Play("atR");
+    yield return new UnityEngine.WaitForSeconds(8);
     StartCoroutine_Auto(anim4());
   }
   public virtual System.Collections.IEnumerator anim4()
@@ -103,8 +103,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[3].active = true;
     fireout[4].active = false;
     fireout[5].active = false;
-    ((UnityEngine.Component) this).animation.Play("atdown");
-    yield return new UnityEngine.WaitForSeconds((float) 5);
+    animation.Play("atdown");
+    yield return new UnityEngine.WaitForSeconds(5);
     StartCoroutine_Auto(anim5());
   }
   public virtual System.Collections.IEnumerator anim5()
@@ -117,12 +117,12 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[3].active = false;
     fireout[4].active = false;
     fireout[5].active = false;
-    ((UnityEngine.Component) this).animation.Play("idle2");
-    yield return new UnityEngine.WaitForSeconds((float) 2);
-    UnityEngine.Object.Instantiate(bowl, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
-    yield return new UnityEngine.WaitForSeconds((float) 3);
-    UnityEngine.Object.Instantiate(bowl, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
-    yield return new UnityEngine.WaitForSeconds((float) 6);
+    animation.Play("idle2");
+    yield return new UnityEngine.WaitForSeconds(2);
+    UnityEngine.Object.Instantiate(bowl, transform.position, transform.rotation);
+    yield return new UnityEngine.WaitForSeconds(3);
+    UnityEngine.Object.Instantiate(bowl, transform.position, transform.rotation);
+    yield return new UnityEngine.WaitForSeconds(6);
     StartCoroutine_Auto(anim6());
   }
   /// <summary>
@@ -135,15 +135,15 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[1].active = false;
     fireout[2].active = false;
     fireout[3].active = false;
-    ((UnityEngine.Component) this).animation.Play("tail");
-    yield return new UnityEngine.WaitForSeconds((float) 2);
+    animation.Play("tail");
+    yield return new UnityEngine.WaitForSeconds(2);
     fireout[4].active = true;
     yield return new UnityEngine.WaitForSeconds(0.8f);
     fireout[5].active = true;
-    yield return new UnityEngine.WaitForSeconds((float) 2);
+    yield return new UnityEngine.WaitForSeconds(2);
     fireout[5].active = false;
     fireout[4].active = false;
-    yield return new UnityEngine.WaitForSeconds((float) 2);
+    yield return new UnityEngine.WaitForSeconds(2);
     StartCoroutine_Auto(anim7());
   }
   public virtual System.Collections.IEnumerator anim7()
@@ -154,8 +154,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[3].active = false;
     fireout[4].active = false;
     fireout[5].active = false;
-    ((UnityEngine.Component) this).animation.Play("around");
-    yield return new UnityEngine.WaitForSeconds((float) 5);
+    animation.Play("around");
+    yield return new UnityEngine.WaitForSeconds(5);
     StartCoroutine_Auto(anim8());
   }
   public virtual System.Collections.IEnumerator anim8()
@@ -166,8 +166,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[3].active = false;
     fireout[4].active = false;
     fireout[5].active = false;
-    ((UnityEngine.Component) this).animation.Play("atup1");
-    yield return new UnityEngine.WaitForSeconds((float) 5);
+    animation.Play("atup1");
+    yield return new UnityEngine.WaitForSeconds(5);
     StartCoroutine_Auto(anim9());
   }
   public virtual System.Collections.IEnumerator anim9()
@@ -178,8 +178,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[3].active = true;
     fireout[4].active = false;
     fireout[5].active = false;
-    ((UnityEngine.Component) this).animation.Play("atdown2");
-    yield return new UnityEngine.WaitForSeconds((float) 5);
+    animation.Play("atdown2");
+    yield return new UnityEngine.WaitForSeconds(5);
     StartCoroutine_Auto(anim10());
   }
   public virtual System.Collections.IEnumerator anim10()
@@ -190,8 +190,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[3].active = false;
     fireout[4].active = false;
     fireout[5].active = false;
-    ((UnityEngine.Component) this).animation.Play("roll");
-    yield return new UnityEngine.WaitForSeconds((float) 13);
+    animation.Play("roll");
+    yield return new UnityEngine.WaitForSeconds(13);
     // Setting vas to 3 makes Update start anim5 again, so the attack loop repeats from anim5 and
     // anim1 is not reached again.
     vas = 3;
@@ -225,14 +225,14 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
   public virtual System.Collections.IEnumerator dead()
   {
     pointz();
-    ((UnityEngine.Component) this).animation["dead"].speed = 0.97f;
-    ((UnityEngine.Component) this).animation.CrossFade("dead");
+    animation["dead"].speed = 0.97f;
+    animation.CrossFade("dead");
     // Time scale drops to 0.5 and then 0.3 for a slow-motion death. WaitForSeconds uses scaled
     // time, so the 1 s and 2 s waits last about 2 s and 6.7 s in real time.
     UnityEngine.Time.timeScale = 0.5f;
-    yield return new UnityEngine.WaitForSeconds((float) 1);
+    yield return new UnityEngine.WaitForSeconds(1);
     UnityEngine.Time.timeScale = 0.3f;
-    yield return new UnityEngine.WaitForSeconds((float) 2);
+    yield return new UnityEngine.WaitForSeconds(2);
     GameController.isWin = true;
     GameController.gameOver = true;
   }
@@ -253,35 +253,35 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
   {
     UnityEngine.MonoBehaviour.print("hit");
     // A machine bullet costs 1 health and is not destroyed here.
-    if (((UnityEngine.Component) col).gameObject.tag == "MachineBullet") health--;
-    if (((UnityEngine.Component) col).gameObject.tag == "player" || ((UnityEngine.Component) col).gameObject.tag == "BeamBoss")
+    if (col.gameObject.tag == "MachineBullet") health--;
+    if (col.gameObject.tag == "player" || col.gameObject.tag == "BeamBoss")
     {
-      UnityEngine.Object.Instantiate(explosion, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
-      UnityEngine.Object.Instantiate(explosionSound, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
+      UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
+      UnityEngine.Object.Instantiate(explosionSound, transform.position, transform.rotation);
     }
     // Bomb hits cost 20 health and the bomb object is consumed.
-    if (((UnityEngine.Component) col).gameObject.tag == "BomeBullet" || ((UnityEngine.Component) col).gameObject.tag == "radiusBome")
+    if (col.gameObject.tag == "BomeBullet" || col.gameObject.tag == "radiusBome")
     {
       health -= 20;
-      UnityEngine.Object.Destroy(((UnityEngine.Component) col).gameObject);
-      UnityEngine.Object.Instantiate(explosion, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
-      UnityEngine.Object.Instantiate(explosionSound, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
+      UnityEngine.Object.Destroy(col.gameObject);
+      UnityEngine.Object.Instantiate(explosion, transform.position, transform.rotation);
+      UnityEngine.Object.Instantiate(explosionSound, transform.position, transform.rotation);
     }
-    if (((UnityEngine.Component) col).gameObject.tag == "beam")
-      UnityEngine.Object.Destroy(((UnityEngine.Component) col).gameObject);
+    if (col.gameObject.tag == "beam")
+      UnityEngine.Object.Destroy(col.gameObject);
     // This runs on the first trigger entry with health at or below zero; dieboolean keeps later
     // hits from spawning the explosions and counting the kill again.
     if (health <= 0 && !dieboolean)
     {
       dieboolean = true;
-      UnityEngine.Object.Instantiate(explosion, bomeRoot.position, ((UnityEngine.Component) this).transform.rotation);
-      UnityEngine.Object.Instantiate(explosionSound, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
-      UnityEngine.Object.Instantiate(explosion, bomeRoot1.position, ((UnityEngine.Component) this).transform.rotation);
-      UnityEngine.Object.Instantiate(explosion, bomeRoot2.position, ((UnityEngine.Component) this).transform.rotation);
-      UnityEngine.Object.Instantiate(explosion, bomeRoot3.position, ((UnityEngine.Component) this).transform.rotation);
+      UnityEngine.Object.Instantiate(explosion, bomeRoot.position, transform.rotation);
+      UnityEngine.Object.Instantiate(explosionSound, transform.position, transform.rotation);
+      UnityEngine.Object.Instantiate(explosion, bomeRoot1.position, transform.rotation);
+      UnityEngine.Object.Instantiate(explosion, bomeRoot2.position, transform.rotation);
+      UnityEngine.Object.Instantiate(explosion, bomeRoot3.position, transform.rotation);
       GameController.deadEnemy++;
       GameController.numLastBomb++;
-      yield return new UnityEngine.WaitForSeconds((float) 10);
+      yield return new UnityEngine.WaitForSeconds(10);
     }
   }
   public virtual void dropQuest()

@@ -13,11 +13,11 @@ public class enemyBossIceCollisionFIre : UnityEngine.MonoBehaviour
     // FindWithTag is called twice per launcher, and each lookup returns the first match, so extra
     // objects with the same tag are ignored. If either tag is missing, the lookup is null and
     // throws.
-    if (((UnityEngine.Component) col).gameObject.tag == "BossIce")
+    if (col.gameObject.tag == "BossIce")
     {
-      ((enemyBossIceFIre) ((UnityEngine.Component) UnityEngine.GameObject.FindWithTag("icemissile").GetComponent(typeof(enemyBossIceFIre)))).StartCoroutine_Auto(((enemyBossIceFIre) ((UnityEngine.Component) UnityEngine.GameObject.FindWithTag("icemissile").GetComponent(typeof(enemyBossIceFIre)))).Fire());
+      ((enemyBossIceFIre) UnityEngine.GameObject.FindWithTag("icemissile").GetComponent(typeof(enemyBossIceFIre))).StartCoroutine_Auto(((enemyBossIceFIre) UnityEngine.GameObject.FindWithTag("icemissile").GetComponent(typeof(enemyBossIceFIre))).Fire());
       yield return new UnityEngine.WaitForSeconds(0.5f);
-      ((enemyBossIceFIre) ((UnityEngine.Component) UnityEngine.GameObject.FindWithTag("icemissile5").GetComponent(typeof(enemyBossIceFIre)))).StartCoroutine_Auto(((enemyBossIceFIre) ((UnityEngine.Component) UnityEngine.GameObject.FindWithTag("icemissile5").GetComponent(typeof(enemyBossIceFIre)))).Fire());
+      ((enemyBossIceFIre) UnityEngine.GameObject.FindWithTag("icemissile5").GetComponent(typeof(enemyBossIceFIre))).StartCoroutine_Auto(((enemyBossIceFIre) UnityEngine.GameObject.FindWithTag("icemissile5").GetComponent(typeof(enemyBossIceFIre))).Fire());
     }
   }
   public virtual void Main()

@@ -15,9 +15,9 @@ public class enemyBossIceFIre : UnityEngine.MonoBehaviour
   }
   public virtual System.Collections.IEnumerator Fire()
   {
-    UnityEngine.Object.Instantiate(IceMM, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
+    UnityEngine.Object.Instantiate(IceMM, transform.position, transform.rotation);
     yield return new UnityEngine.WaitForSeconds(0.5f);
-    UnityEngine.Object.Instantiate(IceMM, ((UnityEngine.Component) this).transform.position, ((UnityEngine.Component) this).transform.rotation);
+    UnityEngine.Object.Instantiate(IceMM, transform.position, transform.rotation);
   }
   public virtual void Main()
   {

@@ -12,7 +12,6 @@ public class swomCollision : UnityEngine.MonoBehaviour
     {
         // The first countdown starts at 30, reduced by one each frame.
         this.deployPoi = 30;
-        return;
     }
     public virtual void Update()
     {
@@ -32,16 +31,13 @@ public class swomCollision : UnityEngine.MonoBehaviour
         {
             UnityEngine.Object.Destroy(this.gameObject);
         }
-        return;
     }
     public virtual void Reset()
     {
         // With integer bounds the result is 25 to 49; 50 is excluded.
         this.deployPoi = UnityEngine.Random.Range(25, 50);
-        return;
     }
     public virtual void Main()
     {
-        return;
     }
 }

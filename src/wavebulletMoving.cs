@@ -19,7 +19,7 @@ public class wavebulletMoving : MonoBehaviour {
 	public virtual void  Update () {
 		// Spinning about local z leaves the forward axis unchanged, so the flight line stays
 		// straight.
-		transform.Rotate((( (float)0)), (((float)0)), (500) * Time.deltaTime);
+		transform.Rotate(0, 0, 500 * Time.deltaTime);
 		// Moves along local back at speedBulleta, 50 units per second by default.
 		transform.Translate(Vector3.forward * -speedBulleta * Time.deltaTime);
 	}

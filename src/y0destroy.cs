@@ -7,7 +7,6 @@ public class y0destroy : UnityEngine.MonoBehaviour
     }
     public virtual void Start()
     {
-        return;
     }
     public virtual void Update()
     {
@@ -19,10 +18,8 @@ public class y0destroy : UnityEngine.MonoBehaviour
         {
             UnityEngine.Object.Destroy(this.gameObject);
         }
-        return;
     }
     public virtual void Main()
     {
-        return;
     }
 }
