@@ -1,11 +1,10 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
 public class FirebuttonColor : MonoBehaviour
 {
-	private object JoyHitTest;
+	private bool JoyHitTest;
 	public GUITexture test;
 
 	public FirebuttonColor ()
@@ -16,10 +15,10 @@ public class FirebuttonColor : MonoBehaviour
 	{
 		// Each touch overwrites the tint, so the last touch decides; with no touches the colour is
 		// kept.
-		foreach (var uaa in Input.touches)
+		foreach (var touch in Input.touches)
 		{
-			JoyHitTest = test.HitTest(uaa.position);
-			if((uaa.phase !=TouchPhase.Ended && RuntimeServices.ToBool(JoyHitTest)))
+			JoyHitTest = test.HitTest(touch.position);
+			if(touch.phase !=TouchPhase.Ended && JoyHitTest)
 			{
 				guiTexture.color=new Color(0.1f, 0.0f, 0.5f, 0.6f);
 			}

@@ -1,11 +1,10 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
 public class FirebuttonL : MonoBehaviour
 {
-	private object JoyHitTest;
+	private bool JoyHitTest;
 	public GUITexture test;
 
 	public FirebuttonL ()
@@ -14,11 +13,11 @@ public class FirebuttonL : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		foreach (var uaa in Input.touches)
+		foreach (var touch in Input.touches)
 		{
-			JoyHitTest = test.HitTest(uaa.position);
+			JoyHitTest = test.HitTest(touch.position);
 			// A touch still held on the test texture tints red; an ended one resets grey.
-			if((uaa.phase !=TouchPhase.Ended && RuntimeServices.ToBool(JoyHitTest)))
+			if(touch.phase !=TouchPhase.Ended && JoyHitTest)
 			{
 				guiTexture.color=new Color(0.6f, 0.0f, 0.0f, 0.6f);
 			}

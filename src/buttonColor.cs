@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class buttonColor : MonoBehaviour{
 	[System.NonSerialized]
-	private object JoyHitTest;
+	private bool JoyHitTest;
 	[SerializeField]
 	public GUITexture test;
 	public virtual void Update (){
@@ -11,11 +11,11 @@ public class buttonColor : MonoBehaviour{
 		int index = 0;
 		// Each touch overwrites the colour, so the last touch in the list decides it.
 		while (index < touches.Length) {
-			Touch t = touches[index++];
-			JoyHitTest = test.HitTest(t.position);
+			Touch touch = touches[index++];
+			JoyHitTest = test.HitTest(touch.position);
 			// A touch on the button that has not ended gives the highlighted tint; otherwise it
 			// returns to grey.
-			if (t.phase != TouchPhase.Ended && Boo.Lang.Runtime.RuntimeServices.ToBool(JoyHitTest)) {
+			if (touch.phase != TouchPhase.Ended && JoyHitTest) {
 				guiTexture.color = new Color(0.8f,0.8f,0,0.5f);
 			}
 			else {

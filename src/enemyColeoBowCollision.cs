@@ -228,10 +228,7 @@ public class enemyColeoBowCollision : MonoBehaviour {
         // Integer Random.Range excludes the max, so i is always 0 and only Item[0] can drop. Item
         // needs at least one entry.
         int i = Random.Range(0,1);
-        if(i == null)
-            return;
-        if(i !=null)
-            Instantiate(Item[i],transform.position,transform.rotation);
+        Instantiate(Item[i],transform.position,transform.rotation);
 	}
 	/// <summary>
 	/// Spawns guardE at rootparent and parents it to this enemy, so it follows the enemy and is

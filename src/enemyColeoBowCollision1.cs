@@ -232,10 +232,7 @@ public class enemyColeoBowCollision1 : MonoBehaviour {
     {
         // The max of 1 is exclusive, so only Item[0] is ever instantiated.
         int i = Random.Range(0,1);
-        if(i == null)
-            return;
-        if(i !=null)
-            Instantiate(Item[i],transform.position,transform.rotation);
+        Instantiate(Item[i],transform.position,transform.rotation);
 	}
 	public void guardEIn(){
 		OpenGuardE = true;

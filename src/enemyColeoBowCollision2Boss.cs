@@ -239,10 +239,7 @@ public class enemyColeoBowCollision2Boss : MonoBehaviour {
     {
         // Random.Range(0,1) always returns 0, so the drop is always Item[0].
         int i = Random.Range(0,1);
-        if(i == null)
-            return;
-        if(i !=null)
-            Instantiate(Item[i],transform.position,transform.rotation);
+        Instantiate(Item[i],transform.position,transform.rotation);
 	}
 	/// <summary>
 	/// The spawned guard is parented to the boss, so Destroy on the boss also removes it.

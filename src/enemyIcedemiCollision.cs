@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang;
 using UnityEngine;
 using Random = UnityEngine.Random;
 using UnityObject = UnityEngine.Object;

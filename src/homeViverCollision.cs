@@ -80,7 +80,7 @@ public class homeViverCollision : UnityEngine.MonoBehaviour
     {
         // This runs on any physical collision, separate from the trigger damage. It plays effects
         // but does not change health.
-        UnityEngine.MonoBehaviour.print( Boo.Lang.Runtime.RuntimeServices.op_Addition( "No longer in contact with ", collisionInfo.transform.name ) );
+        UnityEngine.MonoBehaviour.print( "No longer in contact with " + collisionInfo.transform.name );
         UnityEngine.Object.Instantiate( explosion, transform.position, transform.rotation );
         UnityEngine.Object.Instantiate( explosionSound, transform.position, transform.rotation );
     }
