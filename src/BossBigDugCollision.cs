@@ -127,7 +127,6 @@ public class BossBigDugCollision : MonoBehaviour
 	}
 	public virtual System.Collections.IEnumerator styleOne ()
 	{
-		bool lockMonstar = true;
 		lastShot = Time.time;
 		hiding = false;
 		idle = true;
@@ -213,11 +212,11 @@ public class BossBigDugCollision : MonoBehaviour
 			at = true;
 			idle = false;
 			lockMon1 = true;
-			if (lockMon1 == lockMonstar)
+			if (lockMon1)
 				StartCoroutine (enemydeploythree ());
-			else if (lockMon1 == lockMonstar)
+			else if (lockMon1)
 				StartCoroutine (enemydeployOne ());
-			else if (lockMon1 == lockMonstar)
+			else if (lockMon1)
 				StartCoroutine (enemydeploy ());
 		}
 	}
@@ -347,7 +346,6 @@ public class BossBigDugCollision : MonoBehaviour
 	}
 	public virtual void Update ()
 	{
-		bool lockMonstar = true;
 		// randomNum is rolled again every frame. Each wave spawn uses the value from the frame it
 		// happens in, an x between -0.9 and 0.9.
 		randomNum = UnityEngine.Random.Range (-0.9f, 0.9f);
@@ -394,11 +392,11 @@ public class BossBigDugCollision : MonoBehaviour
 			animation.CrossFade ("bowl");
 			animation.CrossFade ("bowl");
 			Instantiate (Bowl, hand2.position, transform.rotation);
-			if (lockMon1 == lockMonstar)
+			if (lockMon1)
 				StartCoroutine (enemydeploythree ());
-			else if (lockMon1 == lockMonstar)
+			else if (lockMon1)
 				StartCoroutine (enemydeployOne ());
-			else if (lockMon1 == lockMonstar)
+			else if (lockMon1)
 				StartCoroutine (enemydeploy ());
 			cam.Cam += 1;
 			animation.CrossFade ("walkaround");

@@ -45,7 +45,6 @@ public class GameController : MonoBehaviour {
 	// The pause and win screens leave timeScale at 0.0001, so it must be set back to 1 on entry.
 	Time.timeScale  = 1 ;
 	enemyJellyCollision.liveColeo =  0;
-	bool bb = false;
 	endFadeA = false;
 	enemy6Collision.valueRay =  0 ;
 	enemyturtleCollision.valueRay = 0;
@@ -85,9 +84,9 @@ public class GameController : MonoBehaviour {
 	timeNow = 0 ;
 	totalBoss = 0;
 	totalEnemies = 0 ;
-	LastBomb = bb;
-	gameOver = bb;
-	isWin = bb;		
+	LastBomb = false;
+	gameOver = false;
+	isWin = false;		
 	deadEnemy = 0;
 	numLastBomb = 0;
 	score = 0;
@@ -848,9 +847,8 @@ public class GameController : MonoBehaviour {
 		/// </summary>
 		public IEnumerator endFade()
 		{
-			bool aa = true;
 			endFadeA = true;
-			if(endFadeA == aa)
+			if(endFadeA)
 			{
 			Transform gameplayer = enemies[20].transform;
 				yield return new WaitForSeconds(0.2f);
@@ -1196,7 +1194,6 @@ Wave = true ;
 	{
 	
 	GUI.skin = guiSkin ;
-	bool aa = true;
 	// This is read on every GUI pass, and OnGUI can run several times per frame.
 	scorelevel1 = PlayerPrefs.GetInt(levelnext+"hgscore",0);
 	if(!OpenGUI)
@@ -1204,7 +1201,7 @@ Wave = true ;
 		// Boss levels 1 to 3 show neither the mission banner nor the wave banner.
 		if(numLev != "levelBoss1"&&numLev != "levelBoss2" && numLev != "levelBoss3")
 		{
-			if(StyleOn == aa)
+			if(StyleOn)
 			{
 				// Any of the five modes shows the mission banner, then StyleGui hides it after 2
 				// s. Invoke is scheduled again on each pass while StyleOn holds, and the first one
@@ -1221,7 +1218,7 @@ Wave = true ;
 				Invoke("StyleGui",2);		
 			}
 			// Banners exist only for waves 1 to 6. Later waves set Wave but show no banner.
-			if(Wave == aa)
+			if(Wave)
 			{
 			
 				if(level ==1)
@@ -1503,7 +1500,7 @@ Wave = true ;
 			}
 			// timeScale is set on every pass while paused. Only Resume, or the two buttons that
 			// leave the scene, set it back to 1.
-			if(pausebb ==aa)
+			if(pausebb)
 			{
 			Time.timeScale  = 0.0001f ;
 			GUI.Box(scaledRect(customWidth/2 - 150, customHeight/2-280,300,90),Pause,"pause");

@@ -19,13 +19,12 @@ public class MovingMoninDiamonRay : MonoBehaviour {
     {
         // Moves along world +X only while ControlSubmon.dontDamage is false and ab is at most 1;
         // when dontDamage is true it holds still.
-        bool muu = true;
-        if (ControlSubmon.dontDamage == false && muu == true && ab <= 1)
+        if (ControlSubmon.dontDamage == false && ab <= 1)
         {
             move2();
             
         }
-        if (ControlSubmon.dontDamage == muu)
+        if (ControlSubmon.dontDamage)
         {
             move();
         

@@ -12,10 +12,9 @@ public class deployMonDiamon : UnityEngine.MonoBehaviour {
 	
 	 public void Update() {
 	
-	bool TRUE = true;
 	
 		// ab is set to 0 when the coroutine starts, so only one wave is started.
-		if(ControlSubmon.dontDamage == TRUE && ab==1){
+		if(ControlSubmon.dontDamage && ab==1){
 	StartCoroutine(deploy());
 		}
 	}

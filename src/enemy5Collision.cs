@@ -25,12 +25,11 @@ public class enemy5Collision : MonoBehaviour
 	}
 	
 	public IEnumerator runSwim(){	
-		bool barrier = true;
 		transform.Translate(Vector3.forward * speed * Time.deltaTime);	
  		
 		// While ControlSubmon.dontDamage is true, the enemy switches after 0.5 s to dontDamageB =
 		// 2. Only then does lookplayer steer it.
-		if(ControlSubmon.dontDamage == barrier){			
+		if(ControlSubmon.dontDamage){			
 			yield return new WaitForSeconds(0.5f );
 			speed=2;
 			// Once set, this value is never cleared, so homing stays on.

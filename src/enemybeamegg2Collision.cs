@@ -78,7 +78,6 @@ public class enemybeamegg2Collision : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool t = true;
 		
 		if(health > 0){
 			
@@ -95,7 +94,7 @@ public class enemybeamegg2Collision : MonoBehaviour
 				}}
 			// Idle is restored only while counting and not attacking. Reset sets idle back to
 			// true.
-			if(fireRate > 10 && idle == t){animation.CrossFade("idle");}
+			if(fireRate > 10 && idle){animation.CrossFade("idle");}
 		}
 		
 	}

@@ -171,9 +171,8 @@ public IEnumerator  runSwim(){
 
 public void  Update (){
 
- bool ZZZZ = true;
 
- if(ControlSubmon.dontDamage== ZZZZ    && !openStar)    {
+ if(ControlSubmon.dontDamage && !openStar)    {
  		StartCoroutine(runSwim());
         }
 

@@ -18,8 +18,7 @@ public class pause : MonoBehaviour {
 		/// time back to false.
 		/// </summary>
 		public virtual void Update () {
-		bool timetrue = true;
-		if(time == timetrue){
+		if(time){
 		Time.timeScale = 0;
 		}
 		if(time != true){

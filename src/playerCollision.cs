@@ -74,12 +74,11 @@ public class playerCollision : MonoBehaviour
 
 	public virtual void poison()
 	{
-		bool aa = true;
 		// Each poison hit adds five seconds, so overlapping hits stack their duration instead of
 		// restarting it.
 		posionTimer += 5;
 		hpdrop = true;
-		if (hpdrop == aa)
+		if (hpdrop)
 		{
 			var clone8 = (GameObject)Instantiate(posion, new Vector3(transform.position.x, transform.position.y + 0.4818901f, transform.position.z), transform.rotation);
 			clone8.transform.parent = this.gameObject.transform;
@@ -88,11 +87,10 @@ public class playerCollision : MonoBehaviour
 
 	public virtual void Update()
 	{ 
-		bool aa = true;
 		// The object tagged "cr" is looked up every frame because the trigger handlers tint its
 		// material and expect it to be set already.
 		pp = GameObject.FindWithTag("cr");
-		if (hpdrop == aa)
+		if (hpdrop)
 		{
 			posionTimer -= 1 * Time.deltaTime;
 			// Damage only runs while more than one second remains, so the last second of poison is
@@ -112,7 +110,7 @@ public class playerCollision : MonoBehaviour
 		// This scales health onto a 0..183 bar; for example health 17.5 gives 91.
 		hpNum = (int)(183 * health / 35);
 		// Poison and collision hits lower health outside the triggers, so death is checked here too.
-		if (health < 1 && GameController.gameOver != aa)
+		if (health < 1 && !GameController.gameOver)
 		{
 			Camera.main.transform.parent = null;
 			Instantiate(explosion, this.transform.position, this.transform.rotation); Instantiate(explosionSound, transform.position, transform.rotation); GameController.gameOver = true; Destroy(gameObject, 0.2f);
@@ -149,10 +147,9 @@ public class playerCollision : MonoBehaviour
 
 	public virtual IEnumerator OnTriggerEnter(Collider col)
 	{
-		bool aa = true;
 		// Hits are ignored once the game is over, but the death check below still runs on every
 		// trigger.
-		if ((GameController.gameOver) != aa)
+		if (!GameController.gameOver)
 		{
 			if ((col.gameObject.tag == "EnemyMachineBullet") || (col.gameObject.tag == "woodcut") || (col.gameObject.tag == "icegp") || (col.gameObject.tag == "BeamBoss") || (col.gameObject.tag == "krakan") || (col.gameObject.tag == "BomeRay") || (col.gameObject.tag == "lion") || (col.gameObject.tag == "enemy2") || (col.gameObject.tag == "Swam") || (col.gameObject.tag == "enemy1") || (col.gameObject.tag == "anglebeam"))
 			{
