@@ -370,19 +370,19 @@ public class BossBigDugCollision : MonoBehaviour
 		// the two entries in functions is picked at random.
 		if (Time.time > lastShot + timedelay && health >= 50)
 			if (transform.position.z <= -5)
-				if (!(transform.position.z < -5.1f))
+				if (transform.position.z >= -5.1f)
 					functions [UnityEngine.Random.Range (0, 2)] ();
 		// Between 1 and 49 health the boss skips the dice roll and starts styleOne directly.
 		if (Time.time > lastShot + timedelay && health <= 49 && health >= 1)
 			if (transform.position.z <= -5)
-				if (!(transform.position.z < -5.1f))
+				if (transform.position.z >= -5.1f)
 					StartCoroutine (styleOne ());
 		// While alive and at the resting depth, Update returns here, so the bowl-and-wave block
 		// below never runs at that depth.
 		if (health > 0)
 			if (transform.position.z <= -5)
-				if (!(transform.position.z < -5.1f)) {
-					if (!(idle))
+				if (transform.position.z >= -5.1f) {
+					if (!idle)
 						animation.CrossFade ("idle");
 					return;
 				}

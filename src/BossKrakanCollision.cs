@@ -71,7 +71,7 @@ public class BossKrakanCollision : MonoBehaviour
 		animation.Stop("idle");
 		// nextFire throttles starts: a new volley begins only once fireRate seconds have passed
 		// since the last one.
-		if (!(Time.time <= nextFire))
+		if (Time.time > nextFire)
 		{
 			nextFire = Time.time + fireRate;
 			animation.CrossFade("standby");
@@ -116,7 +116,7 @@ public class BossKrakanCollision : MonoBehaviour
 			yield return new WaitForSeconds(2);
 			Puat = 0;
 		}
-		else if (!(Time.time <= nextFire))
+		else if (Time.time > nextFire)
 		{
 			nextFire = Time.time + fireRate;
 			animation.CrossFade("graund");
@@ -140,7 +140,7 @@ public class BossKrakanCollision : MonoBehaviour
 			yield return new WaitForSeconds(4);
 			Puat = 0;
 		}
-		else if (!(Time.time <= nextFire))
+		else if (Time.time > nextFire)
 		{
 			nextFire = Time.time + fireRate;
 			yield return new WaitForSeconds(1);
@@ -225,13 +225,13 @@ public class BossKrakanCollision : MonoBehaviour
 		krakanatarm();
 		// Health strictly between 300 and 490 selects the beam phase; 300 is reserved for the
 		// dead() transition.
-		if (!(Time.time <= lastShot + timedelay) && health > 300 && health < 490)
+		if (Time.time > lastShot + timedelay && health > 300 && health < 490)
 		StartCoroutine(krakanatbeam());
 		if (health < 300 && health > 151)
 		StartCoroutine(stylePuatarm());
 		// Health 149 or below and above 0 selects the last phase; 150 itself is held by the damage
 		// coroutine.
-		if (!(Time.time <= lastShot + timedelay) && health <= 149 && health > 0)
+		if (Time.time > lastShot + timedelay && health <= 149 && health > 0)
 		StartCoroutine(stylePuatbeam());
 		// Exactly 300 and exactly 150 are phase gates; the hit handler refuses damage at these
 		// values, so the boss stays there until dead() or damage() lowers health.

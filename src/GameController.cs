@@ -235,7 +235,7 @@ public class GameController : MonoBehaviour {
 			// An egg may drop once timeEggnum seconds have passed since the last drop, which is 30
 			// s after start by the Start value. After that it has a 1-in-100 chance per frame.
 			// While bird is above 0, no egg is dropped.
-			if(!(Time.time <= timeEggnum+timeEgg))
+			if(Time.time > timeEggnum+timeEgg)
 			{
 				if(Random.Range(0,100)==63)
 				{

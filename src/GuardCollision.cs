@@ -28,7 +28,7 @@ public class GuardCollision : MonoBehaviour
 		timeguard -= 1 * Time.deltaTime;
 		// The shield ends at 0.5 seconds, not 0. OpenGuard and vpp stay false every frame until
 		// then.
-		if (!(timeguard > 0.5f))
+		if (timeguard <= 0.5f)
 		{
 			playerCollision.OpenGuard = true;
 			SentMessageGuardiconDelay1.vpp = true;

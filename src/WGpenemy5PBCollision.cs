@@ -30,7 +30,7 @@ public class WGpenemy5PBCollision : MonoBehaviour {
 		transform.Translate(Vector3.forward * speed  * Time.deltaTime);
 		if ((health > 0)) {
 			// Steering stops once z reaches -2.5, so from there it keeps its last heading.
-			if (!(transform.position.z >= -(2.5f))) {
+			if (transform.position.z < -2.5f) {
 				target = GameObject.FindWithTag("player");
 				Transform t = target.transform;
 				transform.LookAt(t);

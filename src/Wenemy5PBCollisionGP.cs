@@ -32,13 +32,13 @@ public class Wenemy5PBCollisionGP : MonoBehaviour {
 			if(monin[0]==null && monin[1]==null && monin[2]==null)
 				speed = 10;
 			transform.Translate(Vector3.forward * speed * Time.deltaTime);	
-			if(!(transform.position.z >= (-(1.5f)))){
+			if(transform.position.z < -1.5f){
 				if (monin[i] != null)
 					monin[i].animation.CrossFade("idle");
 			}
 			// From z -1.5 on, speed drops to 1.5 and MovingCruve is removed, so the curve no
 			// longer moves it.
-			if(!(transform.position.z < (-(1.5f)))){	
+			if(transform.position.z >= -1.5f){	
 				speed = 1.5f;
 				if (monin[i] != null)
 					monin[i].animation.CrossFade("at");		

@@ -27,11 +27,11 @@ public class WenemyDead1Collision : MonoBehaviour {
 		if (health > 0) {
 			// Beyond distance 3 it idles only while alive; within 3 it plays at whatever its
 			// health.
-			if(!(dis <= (3))){
+			if(dis > 3){
 				this.animation.Play("idle");
 			}
 		}
-		if(!(dis > 3)){
+		if(dis <= 3){
 			this.animation.Play("at");
 		}
 	}

@@ -20,7 +20,7 @@ public class cam : MonoBehaviour
 		// CamSS blocks Update from restarting the shake while this coroutine is running.
 		CamSS = true;
 		SS = false;
-		if (!(SS))
+		if (!SS)
 		{
 			yield return new WaitForSeconds(1.2f);
 			animation.Play("shankeCam");
@@ -44,7 +44,7 @@ public class cam : MonoBehaviour
 	public virtual void Update()
 	{
 		// Cam 1 is the shake request; the 1.2-second delay in CamShanke runs before any motion.
-		if (cam.Cam == 1 && !(CamSS))
+		if (cam.Cam == 1 && !CamSS)
 		StartCoroutine(CamShanke());
 	}
 

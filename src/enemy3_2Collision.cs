@@ -42,7 +42,7 @@ public class enemy3_2Collision : UnityEngine.MonoBehaviour
 	{
 		// Fires only after nextFire has passed; nextFire is set before the yield, so coroutines
 		// started on later frames during the wait find the gate closed.
-		if (!(UnityEngine.Time.time <= this.nextFire))
+		if (UnityEngine.Time.time > this.nextFire)
 		{
 			this.nextFire = (UnityEngine.Time.time + this.fireRate);
 			this.animation.Play("at");
@@ -52,7 +52,7 @@ public class enemy3_2Collision : UnityEngine.MonoBehaviour
 			UnityEngine.GameObject clone = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.Axe, this.hand.position, this.transform.rotation);
 			// nextFire was already pushed fireRate ahead, so this branch runs only when fireRate
 			// exceeds the 0.39 s wait.
-			if (!(UnityEngine.Time.time >= this.nextFire))
+			if (UnityEngine.Time.time < this.nextFire)
 			{
 				this.nextFire = (UnityEngine.Time.time + this.fireRate);
 				this.animation.CrossFadeQueued("at2");
@@ -63,7 +63,7 @@ public class enemy3_2Collision : UnityEngine.MonoBehaviour
 	public virtual void CheckStatus()
 	{
 		// Attack band is open at both ends: z of exactly -5 or exactly 0 counts as idle.
-		if (!(this.transform.position.z <= -5) && !(this.transform.position.z >= 0))
+		if (this.transform.position.z > -5 && this.transform.position.z < 0)
 		{
 			this.status = EnemyVAIStatus.Attack;
 		}

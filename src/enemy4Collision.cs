@@ -73,7 +73,7 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 		// Picked on every call; CheckStatus later uses it as the PingPong length for the hide
 		// shuffle.
 		this.randomRange = UnityEngine.Random.Range(-0.8f, 0.8f);
-		if (!(UnityEngine.Time.time <= this.nextFire))
+		if (UnityEngine.Time.time > this.nextFire)
 		{
 			// Re-enables the collider for the attack, so it can be hit again.
 			this.collider.enabled = true;
@@ -103,7 +103,7 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 	public virtual System.Collections.IEnumerator CheckStatus()
 	{
 		// Attack needs z above -2.8, health left, and no finished attack since the last hide.
-		if (!(this.transform.position.z <= -2.8f) && this.health > 0 && this.attack < 1)
+		if (this.transform.position.z > -2.8f && this.health > 0 && this.attack < 1)
 		{
 			this.status = EnemyAIStatus1.Attack;
 			yield return new UnityEngine.WaitForSeconds(5f);
@@ -211,7 +211,7 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 		// Only kills not caused by contact with the player feed the kill timer and the combo.
 		if (this.health < 1)
 		{
-			if (!(col.gameObject.tag == "player"))
+			if (col.gameObject.tag != "player")
 			{
 				((controlGun)(UnityEngine.GameObject.FindWithTag("player").GetComponent(typeof(controlGun)))).timekillcount();
 				controlGun.combo++;

@@ -55,7 +55,7 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 	public virtual System.Collections.IEnumerator Attack()
 	{
 		this.randomRange = UnityEngine.Random.Range(-0.8f, 0.8f);
-		if (!(UnityEngine.Time.time <= this.nextFire))
+		if (UnityEngine.Time.time > this.nextFire)
 		{
 			this.nextFire = (UnityEngine.Time.time + this.fireRate);
 			this.animation.CrossFade("idle0");
@@ -75,7 +75,7 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 	public virtual System.Collections.IEnumerator CheckStatus()
 	{
 		// Unlike enemy4Collision, this one attacks only below z -2 rather than above it.
-		if (!(this.transform.position.z >= -2) && this.health > 0 && this.attack < 1)
+		if (this.transform.position.z < -2 && this.health > 0 && this.attack < 1)
 		{
 			this.status = EnemyAIshellStatus1.Attack;
 			yield return new UnityEngine.WaitForSeconds(5f);
@@ -178,7 +178,7 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 		}
 		if (this.health < 1)
 		{
-			if (!(col.gameObject.tag == "player"))
+			if (col.gameObject.tag != "player")
 			{
 				((controlGun)(UnityEngine.GameObject.FindWithTag("player").GetComponent(typeof(controlGun)))).timekillcount();
 				controlGun.combo++;

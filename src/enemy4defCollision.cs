@@ -52,7 +52,7 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 	public virtual System.Collections.IEnumerator Attack()
 	{
 		this.randomRange = UnityEngine.Random.Range(-0.8f, 0.8f);
-		if (!(UnityEngine.Time.time <= this.nextFire))
+		if (UnityEngine.Time.time > this.nextFire)
 		{
 			this.collider.enabled = true;
 			this.nextFire = (UnityEngine.Time.time + this.fireRate);
@@ -184,7 +184,7 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 		}
 		if (this.health < 1)
 		{
-			if (!(col.gameObject.tag == "player"))
+			if (col.gameObject.tag != "player")
 			{
 				((controlGun)(UnityEngine.GameObject.FindWithTag("player").GetComponent(typeof(controlGun)))).timekillcount();
 				controlGun.combo++;

@@ -130,18 +130,18 @@ public class enemy6Collision1 : MonoBehaviour {
 			StartCoroutine(runSwim());
 
 		}
-		if (healthRay>0) if (!(transform.position.z>=-5)){
+		if (healthRay>0) if (transform.position.z<-5){
 			atBome();
 
 		}
 		// Past x 11 the enemy is removed without scoring and leaves the shared valueRay count.
-		if (!(transform.position.x<=11)) {
+		if (transform.position.x>11) {
 
 			MovingMoninDiamon.mmon = 6;
 			valueRay--;
 			Destroy(gameObject);
 			}
-		if (healthRay>0) if (!(transform.position.z<-5)){
+		if (healthRay>0) if (transform.position.z>=-5){
 			animation.Stop("at");
 			animation.CrossFade("idle");
 		}

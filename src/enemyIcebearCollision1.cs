@@ -62,7 +62,7 @@ public class enemyIcebearCollision1 : MonoBehaviour
         unlockidle = 0;
         // Only a bear spawned at or below y 0.6 gets unlockidle set; one spawned higher stays
         // inert in Update until something else sets it.
-        if (!(transform.position.y > 0.6f)) jump();
+        if (transform.position.y <= 0.6f) jump();
         starQ = 0;
     }
 
@@ -98,7 +98,7 @@ public class enemyIcebearCollision1 : MonoBehaviour
         transform.position = i = new Vector3(transform.position.x, a, transform.position.z);
         if (unlockidle == 1)
         {
-            if (!(transform.position.z <= -3f))
+            if (transform.position.z > -3f)
             {
                 target = GameObject.FindWithTag("player");
                 transform.LookAt(target.transform);
@@ -106,8 +106,8 @@ public class enemyIcebearCollision1 : MonoBehaviour
 
             // Update starts a new coroutine every frame while z is in (-0.6, 0), so several run at
             // once.
-            if (!(transform.position.z <= -0.6f))
-                if (!(transform.position.z >= 0)) StartCoroutine(at());
+            if (transform.position.z > -0.6f)
+                if (transform.position.z < 0) StartCoroutine(at());
             // Below-zero health here destroys without score or counters; OnTriggerEnter normally
             // handles kills first.
             if (health < 0)

@@ -106,7 +106,7 @@ public class enemyIcedemiCollision : MonoBehaviour
         int zan = default(int);
         // Attack is called every frame in range; this gate lets the telegraph roll happen at most
         // once per second.
-        if (!(Time.time <= nextFireA))
+        if (Time.time > nextFireA)
         {
             nextFireA = Time.time + 1;
             // Integer Range gives 1 to 4; 1 throws nothing, 2 and 3 use opposite hand pairs, 4
@@ -146,7 +146,7 @@ public class enemyIcedemiCollision : MonoBehaviour
     {
         // Checked before the first yield, so of coroutines started in the same frame only the
         // first passes once nextFire moves.
-        if (!(Time.time <= nextFire))
+        if (Time.time > nextFire)
         {
             nextFire = Time.time + fireRate;
             UnityObject.Instantiate(Axered2, hand.position, transform.rotation);
@@ -170,7 +170,7 @@ public class enemyIcedemiCollision : MonoBehaviour
 
             // Right after a throw nextFire is still ahead only if fireRate exceeds the 1.5 s wait;
             // then the window is pushed again and idle is queued.
-            if (!(Time.time >= nextFire))
+            if (Time.time < nextFire)
             {
                 nextFire = Time.time + fireRate;
                 animation.CrossFadeQueued("idle");
@@ -180,7 +180,7 @@ public class enemyIcedemiCollision : MonoBehaviour
 
     public virtual IEnumerator attack3()
     {
-        if (!(Time.time <= nextFire))
+        if (Time.time > nextFire)
         {
             nextFire = Time.time + fireRate;
             UnityObject.Instantiate(Axered2, hand1.position, transform.rotation);
@@ -194,7 +194,7 @@ public class enemyIcedemiCollision : MonoBehaviour
             GameObject bullet4 = (GameObject) UnityObject.Instantiate(Axe, hand3.position, transform.rotation);
             bullet4.rigidbody.AddForce(bullet4.transform.up * 10000);
 
-            if (!(Time.time >= nextFire))
+            if (Time.time < nextFire)
             {
                 nextFire = Time.time + fireRate;
                 animation.CrossFadeQueued("idle");
@@ -204,7 +204,7 @@ public class enemyIcedemiCollision : MonoBehaviour
 
     public virtual IEnumerator attack2()
     {
-        if (!(Time.time <= nextFire))
+        if (Time.time > nextFire)
         {
             nextFire = Time.time + fireRate;
             UnityObject.Instantiate(Axered2, hand.position, transform.rotation);
@@ -218,7 +218,7 @@ public class enemyIcedemiCollision : MonoBehaviour
             GameObject bullet4 = (GameObject) UnityObject.Instantiate(Axe, hand2.position, transform.rotation);
             bullet4.rigidbody.AddForce(bullet4.transform.up * 10000);
 
-            if (!(Time.time >= nextFire))
+            if (Time.time < nextFire)
             {
                 nextFire = Time.time + fireRate;
                 animation.CrossFadeQueued("idle");
@@ -229,7 +229,7 @@ public class enemyIcedemiCollision : MonoBehaviour
     public virtual void CheckStatus()
     {
         // The second test is implied by the first: attack means z below -0.5, idle otherwise.
-        if (!(transform.position.z >= -0.5f) && !(transform.position.z >= 0))
+        if (transform.position.z < -0.5f && transform.position.z < 0)
             status = EnemyIcedemiAIStatusA.Attack;
         else
             status = EnemyIcedemiAIStatusA.Idle;

@@ -108,7 +108,7 @@ public class enemyIcedemiCollision1 : MonoBehaviour
 
     public virtual IEnumerator Attack()
     {
-        if (!(Time.time <= nextFire))
+        if (Time.time > nextFire)
         {
             // Re-enables the collider for the swing, undoing nothing on a dying foe only because
             // Die destroys it the same frame.
@@ -141,7 +141,7 @@ public class enemyIcedemiCollision1 : MonoBehaviour
 
     public virtual IEnumerator CheckStatus()
     {
-        if (!(transform.position.z >= -0.5f) && !(transform.position.z >= 0) && attack == 0)
+        if (transform.position.z < -0.5f && transform.position.z < 0 && attack == 0)
         {
             status = EnemyIcedemiBAIStatusA.Attack;
         }
@@ -156,7 +156,7 @@ public class enemyIcedemiCollision1 : MonoBehaviour
 
         // A fall below y -0.5 kills too; subtracting 20 keeps health below zero for the trigger
         // checks.
-        if (health < 0 || !(transform.position.y >= -0.5f))
+        if (health < 0 || transform.position.y < -0.5f)
         {
             health -= 20;
             collider.enabled = false;

@@ -27,12 +27,12 @@ public GameObject explosion;
 if(health>0)
 {
     // Above z = -3.5 it plays the attack clip; at or below it, it turns to the player and idles.
-    if (!(transform.position.z <= -3.5f)) {
+    if (transform.position.z > -3.5f) {
     transform.LookAt(null);
     animation.CrossFade("at");
     }
 }
-    if (!(transform.position.z > -3.5f)) {
+    if (transform.position.z <= -3.5f) {
     target = GameObject.FindWithTag("player");
     Transform targetRotation = target.transform;
     transform.LookAt(targetRotation);
@@ -60,7 +60,7 @@ lookplayer();
 
 
     // Leaving past z = 1 removes the enemy and lowers totalEnemies without awarding score.
-    if (!(transform.position.z <= 1)) {
+    if (transform.position.z > 1) {
     GameController.totalEnemies -= 1;
     Destroy (gameObject);
     }

@@ -29,7 +29,7 @@ public GameObject explosion;
 	 
 if(health>0)
 {
-    if (!(transform.position.z >= -3.5f)) {
+    if (transform.position.z < -3.5f) {
     GameObject target = GameObject.FindWithTag("player");
     Transform targetRotation = target.transform;
     transform.LookAt(targetRotation);

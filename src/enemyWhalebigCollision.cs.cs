@@ -25,7 +25,7 @@ public GameObject explosion;
 public void lookplayer(  ) {
 if(health>0)
 {
-    if (!(transform.position.z >= -2)) {
+    if (transform.position.z < -2) {
     GameObject target = GameObject.FindWithTag("player");
     Transform targetRotation = target.transform;
     transform.LookAt(targetRotation);

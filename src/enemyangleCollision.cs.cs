@@ -155,7 +155,7 @@ bool a = true ;
 		
 		
 		// Throws only once timedelay has passed since the last throw, while alive and not resting.
-		if(!(Time.time <= (lastShot + timedelay)) && health >= 1 && numeAt != 2){
+		if(Time.time > lastShot + timedelay && health >= 1 && numeAt != 2){
 		StartCoroutine(styleOne());
 		}
 

@@ -139,8 +139,8 @@ public class playerMoveingaround : MonoBehaviour{
  		forward.x = Input.acceleration.y;
   		timee -= 1*Time.deltaTime;
     	// Movement control returns to 100 once the lock set by dontMove or dontMove2 has run out.
-    	if(!(timee >= 0))speedContral = 100f;
-    	if(!(forward.sqrMagnitude <=1))forward.Normalize();
+    	if(timee < 0)speedContral = 100f;
+    	if(forward.sqrMagnitude > 1)forward.Normalize();
         forward *= Time.deltaTime;
  		filter = Vector3.Lerp (filter, forward, 3*Time.deltaTime);
  		forward = filter *Time.deltaTime;

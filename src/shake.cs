@@ -24,7 +24,7 @@ public class shake : MonoBehaviour{
  }
     public virtual void Update (){
      animation.CrossFade ("idle"); 
-     if (!(transform.position.y>0.1f)) {
+     if (transform.position.y<=0.1f) {
     var pos = transform.position;
     pos.y=0;
     transform.position = pos;
