@@ -16,19 +16,18 @@ public class BossKrakanCollision : MonoBehaviour
 	public  void Awake()
 	{
 		health = 500;
-		armkk = 4;
+		armsLeft = 4;
 	}
 
 	public  void Start()
 	{
-		bb = true;
+		armAttackReady = true;
 		eat = 0;
 	}
 
 	public  void krakanatarm()
 	{
-		bb = false;
-		aa = false;
+		armAttackReady = false;
 		lastShot = Time.time;
 		hiding = false;
 		idle = true;
@@ -50,7 +49,7 @@ public class BossKrakanCollision : MonoBehaviour
 		animation.CrossFade("at1");
 		yield return new WaitForSeconds(4.76f);
 		hiding = false;
-		bb = true;
+		armAttackReady = true;
 	}
 
 	public virtual System.Collections.IEnumerator krakanatL()
@@ -221,7 +220,7 @@ public class BossKrakanCollision : MonoBehaviour
 		}
 		if (eat == 1)
 		eat = 0;
-		if (bb && health >= 490)
+		if (armAttackReady && health >= 490)
 		krakanatarm();
 		// Health strictly between 300 and 490 selects the beam phase; 300 is reserved for the
 		// dead() transition.
@@ -258,8 +257,8 @@ public class BossKrakanCollision : MonoBehaviour
 		walkspeed = 0.05f;
 		if (col.gameObject.tag == "blockL")
 		walkspeed = -0.05f;
-		// Damage is only applied once armkk has dropped to 0 or below; armkk starts at 4.
-		if (BossKrakanCollision.armkk <= 0)
+		// Damage is only applied once armsLeft has dropped to 0 or below; armsLeft starts at 4.
+		if (BossKrakanCollision.armsLeft <= 0)
 		{
 			// Both arms must be gone, and the 300 and 150 gates block all damage until their
 			// coroutines move health on.
@@ -399,10 +398,9 @@ public class BossKrakanCollision : MonoBehaviour
 	public string krakan;
 	public int Puat;
 	public float walkspeed;
-	bool bb;
-	bool aa;
+	bool armAttackReady;
 	[System.NonSerialized]
 	public static float hpbar;
 	[System.NonSerialized]
-	public static int armkk = 4;
+	public static int armsLeft = 4;
 }

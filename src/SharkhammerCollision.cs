@@ -66,13 +66,12 @@ public class SharkhammerCollision : MonoBehaviour
 		animation.CrossFade("bow");
 		yield return new WaitForSeconds (0.96f);
 		animation.Play("at1");
-		yield return new WaitForSeconds (0.3199999f);
-		GameObject  clone;
-		clone = (GameObject)Instantiate(AxeSt, hand2.position , transform.rotation);
+		yield return new WaitForSeconds (0.32f);
+		GameObject clone = (GameObject)Instantiate(AxeSt, hand2.position , transform.rotation);
 		// Parenting keeps the spawned axe moving with the boss.
 		clone.transform.parent = gameObject.transform;
 		animation.Play("at2");
-		yield return new WaitForSeconds (0.3999999f);
+		yield return new WaitForSeconds (0.4f);
 		at=true;
 		idle=false;
 		numeAt+=1;

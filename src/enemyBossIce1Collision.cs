@@ -20,7 +20,7 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
   [System.NonSerialized]
   static public int damage;
   private int starQ;
-  private int vas;
+  private int attackStep;
   [System.NonSerialized]
   static public float hpbar;
   public int timew;
@@ -40,22 +40,22 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[3].active = false;
     fireout[4].active = false;
     fireout[5].active = false;
-    vas = 0;
+    attackStep = 0;
     health = 500;
     animation.Play("start");
-    // animstart runs here while timew still holds its default, so vas only advances if timew is
+    // animstart runs here while timew still holds its default, so attackStep only advances if timew is
     // zero at that moment. That happens before the assignment of 10 below.
     animstart();
     timew = 10;
   }
   public virtual void animstart()
   {
-    if (timew == 0) vas++;
+    if (timew == 0) attackStep++;
   }
   /// <summary>
   /// Each animN coroutine sets which of the six emitters are live, plays one clip, waits, then
   /// starts the next step. The cycle runs anim1 through anim10, and after that anim5 onward is
-  /// driven from Update by vas.
+  /// driven from Update by attackStep.
   /// </summary>
   public virtual System.Collections.IEnumerator anim1()
   {
@@ -109,8 +109,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
   }
   public virtual System.Collections.IEnumerator anim5()
   {
-    // Setting vas to 5 stops Update from restarting anim5 every frame while this pass is running.
-    vas = 5;
+    // Setting attackStep to 5 stops Update from restarting anim5 every frame while this pass is running.
+    attackStep = 5;
     fireout[0].active = false;
     fireout[1].active = false;
     fireout[2].active = false;
@@ -192,16 +192,16 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     fireout[5].active = false;
     animation.Play("roll");
     yield return new UnityEngine.WaitForSeconds(13);
-    // Setting vas to 3 makes Update start anim5 again, so the attack loop repeats from anim5 and
+    // Setting attackStep to 3 makes Update start anim5 again, so the attack loop repeats from anim5 and
     // anim1 is not reached again.
-    vas = 3;
+    attackStep = 3;
   }
   /// <summary>
-  /// Setting vas to 2 before starting anim1 keeps Update from calling ATI again on the next frame.
+  /// Setting attackStep to 2 before starting anim1 keeps Update from calling ATI again on the next frame.
   /// </summary>
   public virtual void ATI()
   {
-    vas = 2;
+    attackStep = 2;
     StartCoroutine_Auto(anim1());
   }
 
@@ -244,8 +244,8 @@ public class enemyBossIce1Collision : UnityEngine.MonoBehaviour
     // Time.time is total seconds since start and is subtracted every frame, so timew quickly
     // becomes large and negative.
     timew = (int) (timew - 1 * UnityEngine.Time.time);
-    if (vas == 1) ATI();
-    if (vas == 3) StartCoroutine_Auto(anim5());
+    if (attackStep == 1) ATI();
+    if (attackStep == 3) StartCoroutine_Auto(anim5());
     // The check is strictly below zero; pointz's latch ffo lets dead() start once.
     if (health < 0 && ffo == 0) StartCoroutine_Auto(dead());
   }

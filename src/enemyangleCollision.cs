@@ -92,7 +92,7 @@ public class enemyangleCollision : MonoBehaviour
 		GameObject clone = Instantiate(AxeSt, hand2.position, transform.rotation) as GameObject;
 			clone.transform.parent = gameObject.transform ;
         animation.Play("idle");
-        yield return new WaitForSeconds(0.3999999f);
+        yield return new WaitForSeconds(0.4f);
         at = true;
         idle = false;
         numeAt++;

@@ -50,7 +50,7 @@ public class hpkrakan : UnityEngine.MonoBehaviour
         if( healtharm <= 0 && before > 0 )
         {
             // Sets the boss arm state to -1 outright rather than decrementing it.
-            BossKrakanCollision.armkk = -1;
+            BossKrakanCollision.armsLeft = -1;
             turnoffArm.offarm = 1;
             turnoffArm1.offarm = 1;
             UnityEngine.Object.Instantiate( explosion, hand2.position, transform.rotation );

@@ -44,8 +44,8 @@ public class hpkrakanA : UnityEngine.MonoBehaviour
         // The arm breaks once, on the hit that takes its health to 0 or below.
         if( healtharm <= 0 && before > 0 )
         {
-            // Sets armkk to -1 outright, matching hpkrakan, not a decrement.
-            BossKrakanCollision.armkk = -1;
+            // Sets armsLeft to -1 outright, matching hpkrakan, not a decrement.
+            BossKrakanCollision.armsLeft = -1;
             turnoffArmA.offarm = 1;
             turnoffArmA1.offarm = 1;
             UnityEngine.Object.Instantiate( explosion, hand2.position, transform.rotation );

@@ -38,7 +38,7 @@ public class hpkrakanB : UnityEngine.MonoBehaviour
         if( healtharm <= 0 && before > 0 )
         {
             // This arm decrements the boss counter, while the A arms set it to -1.
-            BossKrakanCollision.armkk--;
+            BossKrakanCollision.armsLeft--;
             turnoffArmB.offarm = 1;
             turnoffArmB1.offarm = 1;
             UnityEngine.Object.Instantiate( explosion, hand2.position, transform.rotation );

@@ -41,7 +41,7 @@ public class hpkrakanC : UnityEngine.MonoBehaviour
         if( healtharm <= 0 && before > 0 )
         {
             // Decrements the shared boss arm count, as hpkrakanB does.
-            BossKrakanCollision.armkk--;
+            BossKrakanCollision.armsLeft--;
             turnoffArmC.offarm = 1;
             turnoffArmC1.offarm = 1;
             UnityEngine.Object.Instantiate( explosion, hand2.position, transform.rotation );

@@ -140,7 +140,7 @@ public class BossTests : SceneTest
         Assert.Equal(500, BossKrakanCollision.health);
         for (int i = 0; i < 20; i++) { Hit(armA.transform, "beam"); Hit(armB.transform, "beam"); }
         Host.Frame();
-        Assert.Equal(-1, BossKrakanCollision.armkk);
+        Assert.Equal(-1, BossKrakanCollision.armsLeft);
         Assert.Equal(0, turnoffArm1.alivearmA);
         Assert.Equal(0, turnoffArmA1.alivearmB);
         Assert.False(switchA.active || switchB.active);
@@ -184,7 +184,7 @@ public class BossTests : SceneTest
             for (int hits = 0; arms[i].broken() == 0 && hits < 25; hits++) Hit(arm.transform, "beam");
             Assert.True(1 == arms[i].broken(), arms[i].script.Name);
             Hit(arm.transform, "beam");
-            Assert.True(BossKrakanCollision.armkk == (i < 2 ? 3 - i : i < 3 ? 2 : -1), arms[i].script.Name);
+            Assert.True(BossKrakanCollision.armsLeft == (i < 2 ? 3 - i : i < 3 ? 2 : -1), arms[i].script.Name);
         }
 
         turnoffArm1.alivearmA = turnoffArmA1.alivearmB = 0;
