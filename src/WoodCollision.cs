@@ -31,7 +31,6 @@ public class WoodCollision : MonoBehaviour{
 	}
 	
 	public virtual void Update (){
-		health = health;
 		float newY;
 		newY = 0.06361055f;
 		Vector3 position;

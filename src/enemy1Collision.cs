@@ -26,7 +26,6 @@ public class enemy1Collision : MonoBehaviour {
 
 	public void Update () {
 		
-		health = health;
 		
 		Vector3 position = transform.position;
 		// This keeps the enemy inside the lane width on x.

@@ -31,7 +31,6 @@ public class enemy1Collision1 : MonoBehaviour {
 	position.x = Mathf.Clamp (position.x, -1.382253f, 1.336591f);
 	transform.position = position;
 		
-		health = health;
 		
 
  			if(transform.position.z > -1.2f && health >0) GetComponent<Animation>().CrossFade ("at");

@@ -27,8 +27,6 @@ public class enemy1Collision2 : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		int health;
-		health = this.health;
 		
 		// Health must drop below zero, not to zero, to count as dead; a health of 0 still
 		// survives.

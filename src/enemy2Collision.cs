@@ -26,9 +26,6 @@ public class enemy2Collision : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		// Local copy of health; only this copy is read here.
-		int health;
-		health = this.health;
 		
 		// Only plays idle while health is above zero; at exactly zero nothing is played.
 		if (health > 0)

@@ -234,8 +234,6 @@ public class enemy3BowCollision : MonoBehaviour
 		{
 			status = EnemyBowAIStatus.Attack;
 		}
-		int health;
-		health = this.health;
 		
 		// Unlike the other enemies, death here starts at health below 1, so 0 counts as dead.
 		if (health < 1)

@@ -106,8 +106,6 @@ public class enemy3Collision : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		int health;
-		health = this.health;
 		
 		Vector3 position = transform.position;
 		// Keeps x between -1.0 and 0.9 each frame.

@@ -80,7 +80,6 @@ public class enemy3_2Collision : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		this.health = this.health;
 		this.target = UnityEngine.GameObject.FindWithTag("player");
 		this.transform.LookAt(this.target.transform);
 		this.CheckStatus();

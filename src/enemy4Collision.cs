@@ -134,7 +134,6 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		this.health = this.health;
 		// Clamped at zero so the OnTriggerEnter damage checks never start from a negative value.
 		if (this.health <= 0)
 		{

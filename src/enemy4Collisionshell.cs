@@ -103,7 +103,6 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		this.health = this.health;
 		// Because of this clamp, the health < 0 check in CheckStatus stays false after the next
 		// frame.
 		if (this.health <= 0)

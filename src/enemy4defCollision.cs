@@ -110,7 +110,6 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		this.health = this.health;
 		UnityEngine.Vector3 vector = this.transform.position;
 		float x = UnityEngine.Mathf.Clamp(this.transform.position.x, -2f, 2f);
 		vector.x = x;

@@ -112,7 +112,6 @@ public class enemy4defCollision2 : MonoBehaviour
 	}
 
 	public void Update(){
-		health = health;
 		Vector3 pos = transform.position;
 		// Keeps the enemy within x = -2..2.
 		pos.x = Mathf.Clamp(transform.position.x, -2, 2);	

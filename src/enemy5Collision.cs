@@ -65,7 +65,6 @@ public class enemy5Collision : MonoBehaviour
 	public void Update () 
 	{	
 		
-		health = health;
 		
 		// Leaving the play area removes the enemy and lowers the MonDimon count. totalEnemies is
 		// not lowered on this path.

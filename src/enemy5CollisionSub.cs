@@ -51,7 +51,6 @@ public class enemy5CollisionSub : MonoBehaviour
 
 	public void Update () 
 	{	
-		health = health;
 		
 		Vector3 pos = transform.position;
 		// Keeps x within -0.9..0.9, so the x > 10 exit test below cannot fire. Only z > 5 removes

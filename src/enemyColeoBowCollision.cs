@@ -66,7 +66,6 @@ public class enemyColeoBowCollision : MonoBehaviour {
 			health = 0;
 			Destroy(gameObject);
 		}
-		health = health;
 		// The guard spawns once while liveColeo equals 8. unlock blocks repeats until liveColeo
 		// reaches zero or below, which clears unlock again.
 		if(enemyJellyCollision.liveColeo == 8 && unlock == 0)

@@ -67,7 +67,6 @@ public class enemyColeoBowCollision1 : MonoBehaviour {
 			health = 0;
 			collider.enabled = false;
 		}
-		health = health;
 		if(enemyJellyCollision.liveColeo == 8 && unlock == 0)
 			GE();
 			if(enemyJellyCollision.liveColeo <= 0)

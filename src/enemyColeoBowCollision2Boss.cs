@@ -65,7 +65,6 @@ public class enemyColeoBowCollision2Boss : MonoBehaviour {
 			dieboolean = true;
 			StartCoroutine(dead());
 		}
-		health = health;
 		if(enemyJellyCollision.liveColeo == 8 && unlock == 0)
 			GE();
 			if(enemyJellyCollision.liveColeo <= 0)

@@ -46,7 +46,6 @@ public class enemyDead1Collision : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		health = health;
 		lookplayer();
 		if (health > 0) {
 		}

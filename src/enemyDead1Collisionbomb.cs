@@ -43,7 +43,6 @@ public class enemyDead1Collisionbomb : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		health = health;
 		lookplayer();
 		if (health > 0) {
 		}

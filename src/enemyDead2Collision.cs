@@ -38,7 +38,6 @@ public class enemyDead2Collision : MonoBehaviour {
 			gameObject.animation.CrossFade("die");
 			gameObject.transform.Translate(0, -0.1f * Time.smoothDeltaTime, 0);
 		}
-		health = health;
 	}
 
 	public virtual void OnTriggerEnter (Collider col) {

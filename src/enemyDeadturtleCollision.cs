@@ -57,7 +57,6 @@ public class enemyDeadturtleCollision : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		health = health;
 		if (gameObject.transform.position.z > -13) {
 			StartCoroutine_Auto(Attack());
 		}

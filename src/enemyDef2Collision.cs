@@ -41,7 +41,6 @@ public class enemyDef2Collision : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		health = health;
 		lookplayer();
 		if (health > 0) {
 		}

@@ -82,7 +82,6 @@ public class enemyIcedemismall : MonoBehaviour {
 		}
 	}
 	public virtual void Update()	{
-		health = health;
 		CheckStatus();
 		switch (status)
 		{

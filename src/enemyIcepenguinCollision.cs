@@ -21,7 +21,6 @@ public class enemyIcepenguinCollision : MonoBehaviour {
 	public virtual void lookplayer(){
 	}
 	public virtual void Update(){
-		health = health;
 		lookplayer();
 	}
 	public virtual void OnTriggerEnter(Collider col){

@@ -20,7 +20,6 @@ public class enemyJellyCollision : MonoBehaviour {
 		starQ = 0;
 	}
 	public virtual void Update(){
-		health = health;
 		if(health > 0){
 			animation.CrossFade ("idle");
 		}

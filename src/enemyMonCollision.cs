@@ -33,7 +33,6 @@ public class enemyMonCollision : MonoBehaviour {
 		starQ = 0;
 	}
 	public virtual void Update () {
-		health = health;
 		// Facing is only updated while far away; past z = -5.41 it keeps its last heading.
 		if(transform.position.z < -5.41f){
 			target = GameObject.FindWithTag ("player");

@@ -34,7 +34,6 @@ public class enemyMonPbCollision : MonoBehaviour {
 		StartCoroutine(startAnim() );
 	}
 	public virtual void Update () {
-		health = health;
 		if(transform.position.z < -5.41f){
 			target = GameObject.FindWithTag ("player");
 			transform.LookAt(target.transform);

@@ -31,7 +31,6 @@ public class enemyMonPbCollision1 : MonoBehaviour {
 		starQ = 0;
 	}
 	public virtual void Update () {
-		health = health;
 		if(transform.position.z < -2){
 			target = GameObject.FindWithTag ("player");
 			transform.LookAt(target.transform);
