@@ -31,13 +31,9 @@ public class WoodCollision : MonoBehaviour{
 	}
 	
 	public virtual void Update (){
-		float newY;
-		newY = 0.06361055f;
-		Vector3 position;
-		position = transform.position;
-		float assignedY;
+		Vector3 position = transform.position;
 		// Pins the height every frame so the enemy stays on its fixed plane whatever moves it.
-		position.y = assignedY = newY;
+		position.y = 0.06361055f;
 		transform.position = position;
 	}
 	
@@ -93,10 +89,8 @@ public class WoodCollision : MonoBehaviour{
 	}
 	
 	public virtual void dropQuest (){
-		int itemIndex;
 		// Indexes 0 to 2, so Item must hold at least three prefabs.
-		itemIndex = Random.Range(0,3);
-		WaitForSeconds wait = new WaitForSeconds(1f);
+		int itemIndex = Random.Range(0,3);
 		Instantiate(Item[itemIndex],transform.position,transform.rotation);
 	}
 	public virtual void Main (){

@@ -57,19 +57,11 @@ public class bulletPojectice : MonoBehaviour{
 	/// Not a Unity message name, so it runs only if called explicitly.
 	/// </summary>
 	public virtual void LastUpdate (){
-		float newY;
-		newY = 0.6f;
-		Vector3 positionForY;
-		positionForY = transform.position;
-		float assignedY;
-		positionForY.y = assignedY = newY;
+		Vector3 positionForY = transform.position;
+		positionForY.y = 0.6f;
 		transform.position = positionForY;
-		float newZ;
-		newZ = -0.8f;
-		Vector3 positionForZ;
-		positionForZ = transform.position;
-		float assignedZ;
-		positionForZ.z = assignedZ = newZ;
+		Vector3 positionForZ = transform.position;
+		positionForZ.z = -0.8f;
 		transform.position = positionForZ;
 	}
 	public virtual void Main (){

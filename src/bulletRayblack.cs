@@ -27,8 +27,7 @@ public class bulletRayblack : MonoBehaviour{
 	}
 	
 	public virtual void OnTriggerEnter (Collider col){
-		int num;
-		num = Random.Range(0,5);
+		int num = Random.Range(0,5);
 		if (col.gameObject.tag == "player") { 
 			Instantiate(explosion1,transform.position,transform.rotation); 
 			// The extra effect spawns at a random point near the origin at z -10, not at the hit.

@@ -16,13 +16,9 @@ public class coinMoving : MonoBehaviour{
 	}
 	
 	public virtual void Update (){
-		float newY;
-		newY = 0.1290437f;
-		Vector3 position;
-		position = transform.position;
-		float assignedY;
+		Vector3 position = transform.position;
 		// Pins height every frame so the coin slides on a fixed plane.
-		position.y = assignedY = newY;
+		position.y = 0.1290437f;
 		transform.position = position;
 		transform.Rotate(0,speedRotate,0,Space.World);
 		transform.Translate(0,0, Speed * Time.deltaTime,Space.World);

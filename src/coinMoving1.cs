@@ -15,13 +15,9 @@ public class coinMoving1 : MonoBehaviour{
 	}
 	
 	public virtual void Update (){
-		float newY;
 		// Same as coinMoving but on a lower plane.
-		newY = -1.319149f;
-		Vector3 position;
-		position = transform.position;
-		float assignedY;
-		position.y = assignedY = newY;
+		Vector3 position = transform.position;
+		position.y = -1.319149f;
 		transform.position = position;
 		transform.Rotate(0,speedRotate,0,Space.World);
 		transform.Translate(0,0, Speed * Time.deltaTime,Space.World);

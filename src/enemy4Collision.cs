@@ -253,8 +253,6 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 	{
 		// Item must hold at least three entries; Range(0, 3) returns 0, 1 or 2.
 		int index = UnityEngine.Random.Range(0, 3);
-		// This object is never yielded, so it has no effect and the item spawns at once.
-		new UnityEngine.WaitForSeconds(1);
 		UnityEngine.Object.Instantiate(this.Item[index], this.transform.position, this.transform.rotation);
 	}
 	public virtual void OnCollisionExit(UnityEngine.Collision collisionInfo)

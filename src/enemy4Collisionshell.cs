@@ -216,7 +216,6 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 	public virtual void dropQuest()
 	{
 		int index = UnityEngine.Random.Range(0, 3);
-		new UnityEngine.WaitForSeconds(1);
 		UnityEngine.Object.Instantiate(this.Item[index], this.transform.position, this.transform.rotation);
 	}
 	public virtual void OnCollisionExit(UnityEngine.Collision collisionInfo)

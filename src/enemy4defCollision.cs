@@ -220,7 +220,6 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 	public virtual void dropQuest()
 	{
 		int index = UnityEngine.Random.Range(0, 3);
-		new UnityEngine.WaitForSeconds(1);
 		UnityEngine.Object.Instantiate(this.Item[index], this.transform.position, this.transform.rotation);
 	}
 	public virtual void Main()

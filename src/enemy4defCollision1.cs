@@ -199,9 +199,7 @@ public class enemy4defCollision1 : MonoBehaviour
 	
 	public void dropQuest(){
 		// The int overload gives 0..2, so Item must hold at least three prefabs.
-		float p =Random.Range(0,3);
-		WaitForSeconds enter;
-		enter = new WaitForSeconds (1);
-		Instantiate(Item[((int)(p))], transform.position, transform.rotation);	
+		int p =Random.Range(0,3);
+		Instantiate(Item[p], transform.position, transform.rotation);	
 	}
 }

@@ -195,9 +195,7 @@ public class enemy4defCollision2 : MonoBehaviour
 	
 	public void dropQuest(){
 		// Index 0..2, so Item needs at least three prefabs.
-		float p =Random.Range(0,3);
-		WaitForSeconds enter;
-		enter = new WaitForSeconds (1);
-		Instantiate(Item[((int)(p))], transform.position, transform.rotation);	
+		int p =Random.Range(0,3);
+		Instantiate(Item[p], transform.position, transform.rotation);	
 	}
 }

@@ -160,10 +160,8 @@ public class enemy5Collision : MonoBehaviour
 	
 	public void dropQuest(){
 		// Index 0..2, so Item needs three entries.
-		float p =Random.Range(0,3);
-		WaitForSeconds enter;
-		enter = new WaitForSeconds (1);
-		Instantiate(Item[((int)(p))], transform.position, transform.rotation);	
+		int p =Random.Range(0,3);
+		Instantiate(Item[p], transform.position, transform.rotation);	
 	}
 	
 	public void OnCollisionExit(Collision collisionInfo){

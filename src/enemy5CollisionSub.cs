@@ -153,8 +153,8 @@ public class enemy5CollisionSub : MonoBehaviour
 	public void dropQuest(){
 		
 		// Index 0..2, so Item needs at least three prefabs.
-		float p =Random.Range(0,3);
- 		Instantiate(Item[((int)(p))], transform.position, transform.rotation);	
+		int p =Random.Range(0,3);
+ 		Instantiate(Item[p], transform.position, transform.rotation);	
 	}	
 
 	public void OnCollisionExit(Collision collisionInfo){

@@ -189,8 +189,7 @@ public class enemy6Collision : MonoBehaviour {
 			animation.CrossFade("idle");	
 			
 			
-			GameObject monT;
-  			monT = GameObject.FindWithTag("exit");
+			GameObject monT = GameObject.FindWithTag("exit");
             Transform targetA = monT.transform;
 			Vector3 direction = targetA.position - transform.position;
             // Scaling the direction does not change LookRotation, so the turn is instant.

@@ -126,10 +126,8 @@ public class enemyDinoCollision : MonoBehaviour
 		// Keeps the dino inside the lane width; only x is clamped, y and z are left as they are.
 		float clampedX = Mathf.Clamp(this.transform.position.x, -1.382253f, 1.336591f);
 		Vector3 position = this.transform.position;
-		float assignedX;
-		position.x = assignedX = clampedX;
-		Vector3 assignedPosition;
-		this.transform.position = assignedPosition = position;
+		position.x = clampedX;
+		this.transform.position = position;
 		// Walking stops on its own at z 0, and Update also stops during a lunge.
 		if (this.transform.position.z < 0)
 		{

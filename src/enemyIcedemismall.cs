@@ -53,10 +53,9 @@ public class enemyIcedemismall : MonoBehaviour {
 			animation.Play("at1");
 			// The 0.3 s delay lines the axe release up with the "at1" animation.
 			yield return new WaitForSeconds(0.3f);
-			GameObject bullet10;
 			// The axe spawns at the hand but takes the body's rotation, so it flies straight along
 			// the direction set by LookAt.
-			bullet10 = Instantiate(Axe, hand.position, transform.rotation) as GameObject;
+			GameObject bullet10 = Instantiate(Axe, hand.position, transform.rotation) as GameObject;
 			bullet10.rigidbody.AddForce(bullet10.transform.forward*10000);
 			yield return new WaitForSeconds(0.1f);
 			if(Time.time < nextFire ){

@@ -147,8 +147,6 @@ target = GameObject.FindWithTag("player");
        // least five entries.
        var Itemrd2 = Random.Range(0,5);
 		
-	   // This wait object is never yielded, so it causes no delay.
-	   new WaitForSeconds(1);
 		
 		Instantiate(Item[Itemrd2], transform.position, transform.rotation);
       

@@ -44,8 +44,7 @@ public class enemylionItemCollision : MonoBehaviour {
   }
 
      if(transform.position.z >= -10f) {
-        MovingCruve script;
-			 script = GetComponent<MovingCruve>();
+        MovingCruve script = GetComponent<MovingCruve>();
 
                  // Removing MovingCruve from z -10 onward keeps the curve motion from overriding
                  // the enemy once it is near.

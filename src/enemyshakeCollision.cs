@@ -39,8 +39,7 @@ public class enemyshakeCollision : MonoBehaviour {
      	if(transform.position.z >= -3.5f){
      		animation.Play("at");
     		transform.Translate(Vector3.forward * 5 * Time.deltaTime);
-        MovingCruve script;
-			 script = GetComponent<MovingCruve>();
+        MovingCruve script = GetComponent<MovingCruve>();
 
                  Destroy(script);
 

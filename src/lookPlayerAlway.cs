@@ -22,8 +22,7 @@ public class lookPlayerAlway : MonoBehaviour
 		
 	   else
 	   {
-            GameObject player;
-            player = GameObject.FindWithTag("player");
+            GameObject player = GameObject.FindWithTag("player");
             transform.LookAt(player.transform);
 		}
         
