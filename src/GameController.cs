@@ -54,7 +54,7 @@ public class GameController : MonoBehaviour {
 	enemies[18].active = false;
 	enemies[20].active = false;
 	enemies[19].SetActiveRecursively(false);
-	paaass = 0;
+	passCount = 0;
 	countDis = 0;
 	timenum = 0 ;
 	fadeS();
@@ -108,7 +108,7 @@ public class GameController : MonoBehaviour {
 	}
 		public int health ;
 		public static int bird;
-		int paaass ;
+		int passCount ;
 	public void mscic()
 	{   
 	}
@@ -325,7 +325,7 @@ public class GameController : MonoBehaviour {
 		styleGameon = 1 ;
 			if( round == 0)
 			StartCoroutine(Diamonclass());
-			// This starts endFade every frame once the target is reached. The paaass guard in
+			// This starts endFade every frame once the target is reached. The passCount guard in
 			// endFade keeps the win to one.
 			if(playerCollision.star >= itemMission)
 			StartCoroutine(endFade());
@@ -824,7 +824,7 @@ public class GameController : MonoBehaviour {
 			enemies[17].active = true;
 			enemies[18].active = true;
 			}
-			// Once the walls are down, this starts endFade on every frame. The paaass counter in
+			// Once the walls are down, this starts endFade on every frame. The passCount counter in
 			// endFade makes PassLevel run only once.
 			if( totalEnemies <= 0)
 			{
@@ -842,7 +842,7 @@ public class GameController : MonoBehaviour {
 		public static bool endFadeA;	
 		int openGuiSy;
 		/// <summary>
-		/// This may be started many times. paaass is raised each time and PassLevel runs only when
+		/// This may be started many times. passCount is raised each time and PassLevel runs only when
 		/// it reaches exactly 1, so the win is saved and flagged once per scene.
 		/// </summary>
 		public IEnumerator endFade()
@@ -856,8 +856,8 @@ public class GameController : MonoBehaviour {
 				// is about 0.5 × 0.033 ≈ 0.017 units backwards.
 				gameplayer.Translate( Vector3.forward * -0.5f * Time.deltaTime );
 				yield return new WaitForSeconds(0.3f);
-				paaass ++;
-				if(paaass == 1)
+				passCount ++;
+				if(passCount == 1)
 				PassLevel();
 			}
 		}

@@ -93,11 +93,9 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 			this.animation.CrossFadeQueued("hide");
 			// Off cooldown the enemy is pinned to this fixed height while the hide animation
 			// queues.
-			float num = 0.132405f;
-			UnityEngine.Vector3 vector = this.transform.position;
-			vector.y = num;
-			UnityEngine.Vector3 vector2 = vector;
-			this.transform.position = vector2;
+			UnityEngine.Vector3 position = this.transform.position;
+			position.y = 0.132405f;
+			this.transform.position = position;
 		}
 	}
 	public virtual System.Collections.IEnumerator CheckStatus()
@@ -139,12 +137,10 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 		{
 			this.health = 0;
 		}
-		UnityEngine.Vector3 vector = this.transform.position;
+		UnityEngine.Vector3 position = this.transform.position;
 		// Keeps x within -1..0.9 every frame, even after the hide move sets x.
-		float x = UnityEngine.Mathf.Clamp(this.transform.position.x, -1f, 0.9f);
-		vector.x = x;
-		UnityEngine.Vector3 vector2 = vector;
-		this.transform.position = vector2;
+		position.x = UnityEngine.Mathf.Clamp(this.transform.position.x, -1f, 0.9f);
+		this.transform.position = position;
 		this.target = UnityEngine.GameObject.FindWithTag("player");
 		this.transform.LookAt(this.target.transform);
 		// A new CheckStatus coroutine starts every frame; the status can be changed by ones still

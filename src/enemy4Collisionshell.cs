@@ -109,11 +109,9 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 		{
 			this.health = 0;
 		}
-		UnityEngine.Vector3 vector = this.transform.position;
-		float x = UnityEngine.Mathf.Clamp(this.transform.position.x, -1f, 0.9f);
-		vector.x = x;
-		UnityEngine.Vector3 vector2 = vector;
-		this.transform.position = vector2;
+		UnityEngine.Vector3 position = this.transform.position;
+		position.x = UnityEngine.Mathf.Clamp(this.transform.position.x, -1f, 0.9f);
+		this.transform.position = position;
 		this.target = UnityEngine.GameObject.FindWithTag("player");
 		this.transform.LookAt(this.target.transform);
 		this.StartCoroutine_Auto(this.CheckStatus());

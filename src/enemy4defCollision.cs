@@ -71,11 +71,9 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 			this.animation.CrossFadeQueued("hide");
 			// Off cooldown the enemy is pinned to this fixed height while the hide animation
 			// queues.
-			float num = 0.03830454f;
-			UnityEngine.Vector3 vector = this.transform.position;
-			vector.y = num;
-			UnityEngine.Vector3 vector2 = vector;
-			this.transform.position = vector2;
+			UnityEngine.Vector3 position = this.transform.position;
+			position.y = 0.03830454f;
+			this.transform.position = position;
 		}
 	}
 	public virtual System.Collections.IEnumerator CheckStatus()
@@ -110,11 +108,9 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		UnityEngine.Vector3 vector = this.transform.position;
-		float x = UnityEngine.Mathf.Clamp(this.transform.position.x, -2f, 2f);
-		vector.x = x;
-		UnityEngine.Vector3 vector2 = vector;
-		this.transform.position = vector2;
+		UnityEngine.Vector3 position = this.transform.position;
+		position.x = UnityEngine.Mathf.Clamp(this.transform.position.x, -2f, 2f);
+		this.transform.position = position;
 		this.target = UnityEngine.GameObject.FindWithTag("player");
 		this.transform.LookAt(this.target.transform);
 		this.StartCoroutine_Auto(this.CheckStatus());

@@ -5,12 +5,10 @@ public class itemMoving : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        float y = 0.06193703f;
         UnityEngine.Vector3 vector = transform.position;
-        float num = y;
         // The height is pinned every frame, so the item stays on a fixed plane whatever else moves
         // it.
-        transform.position = vector = new UnityEngine.Vector3( vector.x, num, vector.z );
+        transform.position = new UnityEngine.Vector3( vector.x, 0.06193703f, vector.z );
         // Moves along the local z axis at speedBullet units per second.
         transform.Translate( 0, 0, (speedBullet * UnityEngine.Time.deltaTime) );
         // Destroyed once its world z passes 1.

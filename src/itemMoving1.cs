@@ -5,11 +5,9 @@ public class itemMoving1 : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        float y = (-1.319149f);
         UnityEngine.Vector3 vector = transform.position;
-        float num = y;
         // Pinned every frame to a fixed lower plane than in itemMoving.
-        transform.position = vector = new UnityEngine.Vector3( vector.x, num, vector.z );
+        transform.position = new UnityEngine.Vector3( vector.x, -1.319149f, vector.z );
         transform.Translate( 0, 0, (speedBullet * UnityEngine.Time.deltaTime) );
         // Destroyed once world z exceeds 1. Movement is along local z.
         if( transform.position.z > 1f )
