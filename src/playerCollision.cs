@@ -80,8 +80,8 @@ public class playerCollision : MonoBehaviour
 		hpdrop = true;
 		if (hpdrop)
 		{
-			var clone8 = (GameObject)Instantiate(posion, new Vector3(transform.position.x, transform.position.y + 0.4818901f, transform.position.z), transform.rotation);
-			clone8.transform.parent = this.gameObject.transform;
+			var clone = (GameObject)Instantiate(posion, new Vector3(transform.position.x, transform.position.y + 0.4818901f, transform.position.z), transform.rotation);
+			clone.transform.parent = this.gameObject.transform;
 		}
 	}
 
@@ -133,15 +133,15 @@ public class playerCollision : MonoBehaviour
 
 	public virtual void Hp()
 	{
-		var clone8 = (GameObject)Instantiate(ItemHp, this.transform.position, this.transform.rotation);
-		clone8.transform.parent = this.gameObject.transform;
+		var clone = (GameObject)Instantiate(ItemHp, this.transform.position, this.transform.rotation);
+		clone.transform.parent = this.gameObject.transform;
 		health += 10;
 	}
 
 	public virtual void HpFull()
 	{
-		var clone8 = (GameObject)Instantiate(ItemHp, this.transform.position, this.transform.rotation);
-		clone8.transform.parent = this.gameObject.transform;
+		var clone = (GameObject)Instantiate(ItemHp, this.transform.position, this.transform.rotation);
+		clone.transform.parent = this.gameObject.transform;
 		health += 20;
 	}
 
@@ -245,8 +245,8 @@ public class playerCollision : MonoBehaviour
 		{
 			OpenGuard = false;
 			Ggd = 0;
-			var clone8 = (GameObject)Instantiate(guard, new Vector3(transform.position.x, transform.position.y - 0.4818901f, transform.position.z), transform.rotation);
-			clone8.transform.parent = this.gameObject.transform;
+			var clone = (GameObject)Instantiate(guard, new Vector3(transform.position.x, transform.position.y - 0.4818901f, transform.position.z), transform.rotation);
+			clone.transform.parent = this.gameObject.transform;
 		}
 	}
 

@@ -59,7 +59,7 @@ public class playerFire : MonoBehaviour
 				// The next shot is allowed fireRate seconds from now, so holding the button fires
 				// at most twice a second by default.
 				nextFire = Time.time + fireRate;
-				GameObject clone10 = (GameObject)Instantiate(projectile, ff.position, transform.rotation);
+				GameObject clone = (GameObject)Instantiate(projectile, ff.position, transform.rotation);
 			}
 		}
 	}

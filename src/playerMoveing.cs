@@ -67,8 +67,8 @@ public class playerMoveing : MonoBehaviour
 	public virtual void fxstun()
 	{
 		timestun = true;
-		var clone8 = (GameObject)Instantiate(stun, new Vector3(transform.position.x, transform.position.y + 0.2294784f, transform.position.z + 0.1176418f), transform.rotation);
-		clone8.transform.parent = this.gameObject.transform;
+		var clone = (GameObject)Instantiate(stun, new Vector3(transform.position.x, transform.position.y + 0.2294784f, transform.position.z + 0.1176418f), transform.rotation);
+		clone.transform.parent = this.gameObject.transform;
 	}
 
 	public virtual void resetTimer()
@@ -91,7 +91,7 @@ public class playerMoveing : MonoBehaviour
 	{
 		lastShot = Time.time;
 		// Tilt inside ±0.1 counts as standing still.
-		if (((curSpeed > 0.1f) || (curSpeed < -0.1f)) == false)
+		if (!(curSpeed > 0.1f || curSpeed < -0.1f))
 		{
 			startTime -= Time.deltaTime;
 			int Countdow = (int)(300 - startTime);
@@ -142,7 +142,7 @@ public class playerMoveing : MonoBehaviour
 
 		if (GameController.endFadeA == false)
 		{
-			if (((curSpeed > 0.1f) || (curSpeed < -0.1f)) == false)
+			if (!(curSpeed > 0.1f || curSpeed < -0.1f))
 				Countdown();
 			else
 				resetTimer();
@@ -161,12 +161,11 @@ public class playerMoveing : MonoBehaviour
 		filter = Vector3.Lerp(filter, forward, 3 * Time.deltaTime);
 		forward = filter * Time.deltaTime;
 		this.transform.Translate(forward * (speedContral));
-		var tag9 = this.transform;
-		var position6 = tag9.position;
+		var position = this.transform.position;
 		// X is clamped between Lside and Rside, so those must be set with Lside no greater than
 		// Rside.
-		position6.x = Mathf.Clamp(tag9.position.x, Lside, Rside);
-		tag9.position = position6;
+		position.x = Mathf.Clamp(this.transform.position.x, Lside, Rside);
+		this.transform.position = position;
 	}
 
 	public virtual void dontMove()
