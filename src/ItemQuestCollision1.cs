@@ -13,16 +13,16 @@ public class ItemQuestCollision1 : MonoBehaviour {
 	/// </summary>
 	public void OnTriggerEnter(Collider col){ //Item question kill monsters.
 		if (col.gameObject.tag == "player") {
-			GameObject gg = GameObject.FindWithTag("player");
-			gg.GetComponent<playerCollision>().itemQuest();
+			GameObject player = GameObject.FindWithTag("player");
+			player.GetComponent<playerCollision>().itemQuest();
 			GameController.score += 300;
 			Instantiate(ItemSound , transform.position , transform.rotation);
 			Destroy(gameObject);
 		}
 		if (col.gameObject.tag == "lion") {
-			GameObject gg = col.gameObject;
-			gg.GetComponent<enemylionItemCollision>().meox();
-			gg.GetComponent<MovingItem>().flee();
+			GameObject lion = col.gameObject;
+			lion.GetComponent<enemylionItemCollision>().meox();
+			lion.GetComponent<MovingItem>().flee();
 			Destroy(gameObject);
 		}
 	}

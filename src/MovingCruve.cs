@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class MovingCruve : MonoBehaviour {
 
-	int gg = 300;
+	int countdown = 300;
 
     public void Update() => moverandom();
 
@@ -13,23 +13,23 @@ public class MovingCruve : MonoBehaviour {
 
 		float machineSpeed1 =0f;
 
- 		// The int cast drops gg by one per frame (300 − 0.016 → 299): 49 frames right, 100 left,
+ 		// The int cast drops countdown by one per frame (300 − 0.016 → 299): 49 frames right, 100 left,
  		// then a reset at 150.
- 		gg = (int)(gg - 1 * Time.deltaTime);
+ 		countdown = (int)(countdown - 1 * Time.deltaTime);
 
-		if(gg < 300 && gg > 250)
+		if(countdown < 300 && countdown > 250)
 		{
 			 machineSpeed1 = 0.5f;
 			 transform.Translate(machineSpeed1*Time.deltaTime,0,0);
 		}
 
-		if(gg <= 250 && gg > 150)
+		if(countdown <= 250 && countdown > 150)
 		{
 			machineSpeed1 = -0.5f;
 			 transform.Translate(machineSpeed1*Time.deltaTime,0,0);
 		}
 
-		if(gg <=150)
+		if(countdown <=150)
 		{
 			resetTe();
 		}
@@ -37,6 +37,6 @@ public class MovingCruve : MonoBehaviour {
 
 	public void resetTe()
 	{
-		gg = 300;
+		countdown = 300;
 	}
 }

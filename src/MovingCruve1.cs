@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class MovingCruve1 : MonoBehaviour {
 
-	int gg = 300;
+	int countdown = 300;
 	public float machineSpeed;
 
     public void Update() => moverandom();
@@ -14,21 +14,21 @@ public class MovingCruve1 : MonoBehaviour {
 
 		float machineSpeed1 =0f;
 
- 		gg = (int)(gg - 1 * Time.deltaTime);
+ 		countdown = (int)(countdown - 1 * Time.deltaTime);
 
-		if(gg < 300 && gg > 270)
+		if(countdown < 300 && countdown > 270)
 		{
 			 machineSpeed1 = 0.5f;
 			 transform.Translate(machineSpeed1*Time.deltaTime,0,0);
 		}
 
-		if(gg <= 270 && gg > 240)
+		if(countdown <= 270 && countdown > 240)
 		{
 			machineSpeed1 = -0.5f;
 			 transform.Translate(machineSpeed1*Time.deltaTime,0,0);
 		}
 
-		if(gg <=240)
+		if(countdown <=240)
 		{
 			resetTe();
 		}
@@ -36,6 +36,6 @@ public class MovingCruve1 : MonoBehaviour {
 
 	public void resetTe()
 	{
-		gg = 300;
+		countdown = 300;
 	}
 }

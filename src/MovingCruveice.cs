@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class MovingCruveice : MonoBehaviour {
 
-	int gg = 300;
+	int countdown = 300;
 	public float machineSpeed;
 
     public void Update() => moverandom();
@@ -14,23 +14,23 @@ public class MovingCruveice : MonoBehaviour {
 
 		float machineSpeed1 =0f;
 
- 		// The int cast drops gg by one per frame (300 − 0.016 → 299): 99 frames right, 100 left,
+ 		// The int cast drops countdown by one per frame (300 − 0.016 → 299): 99 frames right, 100 left,
  		// then a reset at 100.
- 		gg = (int)(gg - 1 * Time.deltaTime);
+ 		countdown = (int)(countdown - 1 * Time.deltaTime);
 
-		if(gg < 300 && gg > 200)
+		if(countdown < 300 && countdown > 200)
 		{
 			 machineSpeed1 = 0.5f;
 			 transform.Translate(machineSpeed1*Time.deltaTime,0,0);
 		}
 
-		if(gg <= 200 && gg > 100)
+		if(countdown <= 200 && countdown > 100)
 		{
 			machineSpeed1 = -0.5f;
 			 transform.Translate(machineSpeed1*Time.deltaTime,0,0);
 		}
 
-		if(gg <=100)
+		if(countdown <=100)
 		{
 			resetTe();
 		}
@@ -38,6 +38,6 @@ public class MovingCruveice : MonoBehaviour {
 
 	public void resetTe()
 	{
-		gg = 300;
+		countdown = 300;
 	}
 }

@@ -3,8 +3,6 @@ using UnityEngine;
 
 [Serializable]
 public class MovingCruveicedirect : MonoBehaviour {
-
-	int gg = 300;
 	public float machineSpeed;
 
     public void Update()=> moverandom();

@@ -5,8 +5,6 @@ using UnityEngine;
 public class MovingMonShipwet : MonoBehaviour {
 
     public float machineSpeed;   
-
-	int gg = 300;
 	// Update is called once per frame
 	public void Update () {
 		// Moves along its own forward axis and is removed once world z passes 3.

@@ -3,7 +3,6 @@ using UnityEngine;
 	[System.Serializable]
 public class MovingRandom1 : MonoBehaviour {
 	public float machineSpeed;
-	private int gg = 300;
 	public virtual void Update ()
 	{
 		if(gameObject.name == "FishSword")

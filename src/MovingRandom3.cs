@@ -4,7 +4,6 @@ using UnityEngine;
 public class MovingRandom3 : MonoBehaviour {
 	
 	public float machineSpeed;
-	private int gg = 300;
 	public virtual void Update ()
 	{
 		

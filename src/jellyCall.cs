@@ -1,14 +1,14 @@
 [System.Serializable]
 public class jellyCall : UnityEngine.MonoBehaviour
 {
-    private float gg;
+    private float countdown;
     private int unlockE;
     public UnityEngine.GameObject JellyGP;
 
     public virtual void Awake()
     {
         unlockE = 0;
-        gg = 300f;
+        countdown = 300f;
         // One group is spawned right at start. After that, spawning depends only on the liveColeo
         // count.
         UnityEngine.Object.Instantiate( JellyGP, new UnityEngine.Vector3( 1.488305f, 0.004349947f, (-1.998515f) ), transform.rotation );
@@ -32,8 +32,8 @@ public class jellyCall : UnityEngine.MonoBehaviour
     {
         // This counts down in seconds from 300. It reaches 280 after 20 seconds with no live
         // enemies, then spawns a group and restarts the count.
-        gg -= (1 * UnityEngine.Time.deltaTime);
-        if( gg <= 280f )
+        countdown -= (1 * UnityEngine.Time.deltaTime);
+        if( countdown <= 280f )
         {
             UnityEngine.Object.Instantiate( JellyGP, new UnityEngine.Vector3( 1.488305f, 0.004349947f, (-1.998515f) ), transform.rotation );
             resetTe();
@@ -42,7 +42,7 @@ public class jellyCall : UnityEngine.MonoBehaviour
 
     public virtual void resetTe()
     {
-        gg = 300f;
+        countdown = 300f;
     }
 
     public virtual void Main()

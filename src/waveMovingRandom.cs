@@ -5,7 +5,6 @@ using UnityEngine;
 public class waveMovingRandom : MonoBehaviour {
 	
 	public  float machineSpeed;
-	private  int gg = 300;
 	public  Transform target;
 	public  Vector3 kko;
 	public  int findP;
