@@ -16,9 +16,8 @@ public class GuardECollision : MonoBehaviour
 	public virtual void Update()
 	{
 		// The height is pinned to 0.16 every frame, whatever moves the shield.
-		float he = 0.16f;
 		Vector3 pos = transform.position;
-		pos.y = he;
+		pos.y = 0.16f;
 		transform.position = pos;
 		if (enemyJellyCollision.liveColeo > 0)
 		{

@@ -14,9 +14,8 @@ public class MovingBird : MonoBehaviour {
 	{
 		transform.Translate(birdSpeed*Time.deltaTime, 0, 0, Space.World);
         // Y and Z are forced back every frame, so only the X move survives.
-        float speedY = 2.18928f;
         Vector3 pos = transform.position;
-        pos.y = speedY;
+        pos.y = 2.18928f;
         transform.position = pos;
         float speedZ = -4.254218f;
         pos = transform.position;

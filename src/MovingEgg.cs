@@ -26,9 +26,8 @@ public class MovingEgg : MonoBehaviour {
 		if (transform.position.y <= (0.1f))
         {
             Instantiate(EggBreak, transform.position, transform.rotation);
-            float speedY = 0f;
             Vector3 pos = transform.position;
-            pos.y = speedY;
+            pos.y = 0f;
             transform.position = pos;
             EggItemStop = false;
             EggItemdeploy();

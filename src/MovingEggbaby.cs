@@ -41,9 +41,8 @@ public class MovingEggbaby : MonoBehaviour {
         {
             Instantiate(EggBreak, transform.position, transform.rotation);
             // Y is set before deploying so the dropped item spawns at 0.37.
-            float speedY = 0.37f;
             Vector3 pos = transform.position;
-            pos.y = speedY;
+            pos.y = 0.37f;
             transform.position = pos;
             EggItemStop = false;
             EggItemdeploy();

@@ -42,9 +42,8 @@ public class MovingItem : MonoBehaviour {
         // Y can never stay above 0; anything at or above 0 is set to exactly 0.
         if (transform.position.y >= 0)
         {
-            float speedY = 0.0f;
             Vector3 pos = transform.position;
-            pos.y = speedY;
+            pos.y = 0.0f;
             transform.position = pos;
         }
         this.transform.Translate(Vector3.forward * machineSpeed * Time.deltaTime);

@@ -7,9 +7,8 @@ public class MovingRandom : MonoBehaviour {
 	{
 		if(gameObject.name == "FishSword")
 		{
-			var yaxis = 0.02185225f;
 			Vector3 pos = transform.position;
-			pos.y = yaxis;
+			pos.y = 0.02185225f;
 			transform.position = pos;
 		}
 		// Moves along local forward each frame; the per-frame step scales with Time.deltaTime so

@@ -7,9 +7,8 @@ public class MovingRandom1 : MonoBehaviour {
 	{
 		if(gameObject.name == "FishSword")
 		{
-			var yaxis = 0.02185225f;
 			Vector3 pos = transform.position;
-			pos.y = yaxis;
+			pos.y = 0.02185225f;
 			transform.position = pos;
 		}
 		// From z -12 onward, an enemy below ground rises at one unit per second.

@@ -8,9 +8,8 @@ public class MovingRandom2 : MonoBehaviour {
 		
 		if(gameObject.name == "FishSword")
 		{
-			var yaxis = 0.02185225f;
 			Vector3 pos = transform.position;
-			pos.y = yaxis;
+			pos.y = 0.02185225f;
 			transform.position = pos;
 		}
 		if(transform.position.z >= -12)
@@ -19,9 +18,8 @@ public class MovingRandom2 : MonoBehaviour {
 		}
 		// Caps height at zero, so the rise above only climbs back to ground.
 		if(transform.position.y > 0){
-		var u=0;
 		Vector3 ground = transform.position;
-		ground.y = u;
+		ground.y = 0;
 		transform.position = ground;
 		}
 		transform.Translate(Vector3.forward * machineSpeed * Time.deltaTime);

@@ -8,9 +8,8 @@ public class MovingRandomlimit : MonoBehaviour {
 		
 		if(gameObject.name == "FishSword")
 		{
-			var yaxis = 0.02185225f;
 			Vector3 pos = transform.position;
-			pos.y = yaxis;
+			pos.y = 0.02185225f;
 			transform.position = pos;
 		}
 		if(transform.position.z >= -12)
@@ -18,9 +17,8 @@ public class MovingRandomlimit : MonoBehaviour {
 			if(transform.position.y < 0) transform.Translate (0,1 * Time.deltaTime,0);
 		}
 		if(transform.position.y > 0){
-		var u=0;
 		Vector3 ground = transform.position;
-		ground.y = u;
+		ground.y = 0;
 		transform.position = ground;
 		}
 		transform.Translate(Vector3.forward * machineSpeed * Time.deltaTime);

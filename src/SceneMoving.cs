@@ -10,9 +10,8 @@ public class SceneMoving : MonoBehaviour {
 		// Wraps from z 9 back to -15, a 24-unit loop.
 		if(transform.position.z > 9)
 		{
-		var m =-15;
 		Vector3 pos = transform.position;
-		pos.z = m;
+		pos.z = -15;
 		transform.position = pos;
 		}
 	}

@@ -10,9 +10,8 @@ public class SceneMovingIce : MonoBehaviour {
 		// Wraps from z 81 back to -15, a 96-unit loop.
 		if(transform.position.z > 81)
 		{
-		var m =-15;
 		Vector3 pos = transform.position;
-		pos.z = m;
+		pos.z = -15;
 		transform.position = pos;
 		}
 	}

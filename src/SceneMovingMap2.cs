@@ -10,9 +10,8 @@ public class SceneMovingMap2 : MonoBehaviour {
 		// Wraps from z 15 back to -28, a 43-unit loop.
 		if(transform.position.z > 15)
 		{
-		var m =-28;
 		Vector3 pos = transform.position;
-		pos.z = m;
+		pos.z = -28;
 		transform.position = pos;
 		}
 	}

@@ -6,10 +6,10 @@ public class SentMessageDistantBoat : MonoBehaviour {
 	public GameObject finish;
 	public GameObject[] flager;
 	public Transform[] spe;
-	private int llo = 0;
-	private int lli = 0;
-	private int llp = 0;
-	private int lll = 0;
+	private int threeQuarterFlag = 0;
+	private int quarterFlag = 0;
+	private int halfFlag = 0;
+	private int finishFlag = 0;
 
 	public virtual void Awake(){
 	// timeoff is static, so it is reset here on each spawn.
@@ -19,10 +19,10 @@ public class SentMessageDistantBoat : MonoBehaviour {
 	flagerGUIon[1].active = false;
 	flagerGUIon[2].active = false;
 	// 5 marks an event not yet fired; 9 marks fired, so each spawn happens once.
-	llo = 5;
-	lli = 5;
-	llp = 5;
-	lll = 5;
+	threeQuarterFlag = 5;
+	quarterFlag = 5;
+	halfFlag = 5;
+	finishFlag = 5;
 	}
 
 	private float startTime = 0;
@@ -55,32 +55,32 @@ public class SentMessageDistantBoat : MonoBehaviour {
 	
 	public	virtual void deploy(){
 		// Flags at 25, 50 and 75 percent of timea; timea 40 gives 10, 20 and 30 seconds.
-		var th = timea*75/100;
-		var thm = timea*25/100;
-		var thk = timea*50/100;
+		var threeQuarters = timea*75/100;
+		var quarter = timea*25/100;
+		var half = timea*50/100;
 		
-			if(guiTime >= thm&&lli==5)
+			if(guiTime >= quarter&&quarterFlag==5)
 				{ 
-				lli=9;
+				quarterFlag=9;
 						// Needs flager with 3 entries and spe with 3 entries; spawn points are
 						// used in reverse order.
 						Instantiate(flager[0], spe[2].position, transform.rotation);
 					}
-			if(guiTime >= thk&&llp==5)
+			if(guiTime >= half&&halfFlag==5)
 				{ 
 						Instantiate(flager[1], spe[1].position, transform.rotation);
 						
-						llp = 9;
+						halfFlag = 9;
 					}
-			if(guiTime >= th&&llo==5)
+			if(guiTime >= threeQuarters&&threeQuarterFlag==5)
 				{ 
 						Instantiate(flager[2], spe[0].position, transform.rotation);
 						
-						llo = 9;
+						threeQuarterFlag = 9;
 					}
-			if(guiTime >= timea&&lll==5)
+			if(guiTime >= timea&&finishFlag==5)
 				{ 
-				lll = 9;
+				finishFlag = 9;
 						// Finish spawns at a fixed spot once elapsed reaches timea.
 						Instantiate(finish, new Vector3(0,-0.558f,-12), transform.rotation);
 					}

@@ -20,9 +20,8 @@ public class WenemyDead1Collision : MonoBehaviour {
 	}
 	
 	public virtual void  lookplayer () {
-		GameObject ha = GameObject.FindWithTag("player");
-		Transform ti = ha.transform;
-		float dis = Vector3.Distance(ti.position, this.transform.position);
+		GameObject player = GameObject.FindWithTag("player");
+		float dis = Vector3.Distance(player.transform.position, this.transform.position);
 		print (dis);
 		if (health > 0) {
 			// Beyond distance 3 it idles only while alive; within 3 it plays at whatever its

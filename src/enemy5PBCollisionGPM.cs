@@ -60,9 +60,8 @@ public class enemy5PBCollisionGPM : MonoBehaviour {
 	public virtual void Update ()
 	{
 		// Pins the height every frame so the path cannot move it vertically.
-		float y = -0.02011265f;				
 		Vector3 vY = transform.position;
-		vY.y = y;
+		vY.y = -0.02011265f;
 		transform.position = vY;
 		
 		lookplayer();
