@@ -29,8 +29,7 @@ public class enemyDead1Collision : MonoBehaviour {
 		if (health > 0) {
 			if (gameObject.transform.position.z < -10) {
 				var target = GameObject.FindWithTag("player");
-				var a = target.transform;
-				gameObject.transform.LookAt(a);
+				gameObject.transform.LookAt(target.transform);
 				gameObject.animation.Play("idle");
 			}
 		}
@@ -38,10 +37,8 @@ public class enemyDead1Collision : MonoBehaviour {
 		// harmless once it is gone, since Destroy accepts a null reference.
 		if (gameObject.transform.position.z >= -10) {
 			gameObject.animation.Play("at");
-			var b = (MovingCruve) gameObject.GetComponent(typeof(MovingCruve));
-			if(b == null) {
-			}
-			UnityEngine.Object.Destroy(b);
+			var mover = (MovingCruve) gameObject.GetComponent(typeof(MovingCruve));
+			UnityEngine.Object.Destroy(mover);
 		}
 	}
 

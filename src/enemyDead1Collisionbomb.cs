@@ -26,8 +26,7 @@ public class enemyDead1Collisionbomb : MonoBehaviour {
 		if (health > 0) {
 			if (gameObject.transform.position.z < -3.5f) {
 				var target = GameObject.FindWithTag("player");
-				var a = target.transform;
-				gameObject.transform.LookAt(a);
+				gameObject.transform.LookAt(target.transform);
 				gameObject.animation.CrossFade("idle");
 			}
 		}
@@ -35,10 +34,8 @@ public class enemyDead1Collisionbomb : MonoBehaviour {
 		// there.
 		if (gameObject.transform.position.z >= -3.5f) {
 			gameObject.animation.Play("at");
-			var b = (MovingCruve) gameObject.GetComponent(typeof(MovingCruve));
-			if(b == null) {
-			}
-			UnityEngine.Object.Destroy(b);
+			var mover = (MovingCruve) gameObject.GetComponent(typeof(MovingCruve));
+			UnityEngine.Object.Destroy(mover);
 		}
 	}
 
@@ -106,10 +103,9 @@ public class enemyDead1Collisionbomb : MonoBehaviour {
 			GameController.numLastBomb++;
 			// This sets y to a tiny negative value for the current frame only, because the object
 			// is destroyed a few lines later.
-			var z = -1 * Time.smoothDeltaTime;
-			var a = gameObject.transform.position;
-			z = a.y = z;
-			gameObject.transform.position = a;
+			var position = gameObject.transform.position;
+			position.y = -1 * Time.smoothDeltaTime;
+			gameObject.transform.position = position;
 			GameController.totalEnemies--;
 			gameObject.collider.enabled = false;
 			UnityEngine.Object.Destroy(gameObject);

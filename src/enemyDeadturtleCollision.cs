@@ -114,10 +114,9 @@ public class enemyDeadturtleCollision : MonoBehaviour {
 			GameController.score += points;
 			GameController.deadEnemy++;
 			GameController.numLastBomb++;
-			var z = -1 * Time.smoothDeltaTime;
-			var a = gameObject.transform.position;
-			z = a.y = z;
-			gameObject.transform.position = a;
+			var position = gameObject.transform.position;
+			position.y = -1 * Time.smoothDeltaTime;
+			gameObject.transform.position = position;
 			GameController.totalEnemies--;
 			UnityEngine.Object.Destroy(gameObject);
 		}

@@ -91,11 +91,9 @@ public class enemyIcebearCollision1 : MonoBehaviour
 
     public virtual void Update()
     {
-        var a = 0.04891396f;
-        Vector3 i;
         // Pins the height every frame, which also keeps Awake's y test meaningful only for the
         // spawn position.
-        transform.position = i = new Vector3(transform.position.x, a, transform.position.z);
+        transform.position = new Vector3(transform.position.x, 0.04891396f, transform.position.z);
         if (unlockidle == 1)
         {
             if (transform.position.z > -3f)

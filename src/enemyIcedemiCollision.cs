@@ -103,7 +103,7 @@ public class enemyIcedemiCollision : MonoBehaviour
 
     public virtual void Attack()
     {
-        int zan = default(int);
+        int throwPattern = 0;
         // Attack is called every frame in range; this gate lets the telegraph roll happen at most
         // once per second.
         if (Time.time > nextFireA)
@@ -111,9 +111,9 @@ public class enemyIcedemiCollision : MonoBehaviour
             nextFireA = Time.time + 1;
             // Integer Range gives 1 to 4; 1 throws nothing, 2 and 3 use opposite hand pairs, 4
             // uses all four hands.
-            zan = Random.Range(1, 5);
-            print(zan);
-            if (zan == 4)
+            throwPattern = Random.Range(1, 5);
+            print(throwPattern);
+            if (throwPattern == 4)
             {
                 UnityObject.Instantiate(Axered, hand.position, transform.rotation);
                 UnityObject.Instantiate(Axered, hand1.position, transform.rotation);
@@ -121,25 +121,24 @@ public class enemyIcedemiCollision : MonoBehaviour
                 UnityObject.Instantiate(Axered, hand3.position, transform.rotation);
             }
 
-            if (zan == 3)
+            if (throwPattern == 3)
             {
                 UnityObject.Instantiate(Axered, hand1.position, transform.rotation);
                 UnityObject.Instantiate(Axered, hand3.position, transform.rotation);
             }
 
-            if (zan == 2)
+            if (throwPattern == 2)
             {
                 UnityObject.Instantiate(Axered, hand.position, transform.rotation);
                 UnityObject.Instantiate(Axered, hand2.position, transform.rotation);
             }
         }
 
-        // zan keeps its default 0 when the gate is closed, so no attack coroutine starts that
+        // throwPattern keeps its default 0 when the gate is closed, so no attack coroutine starts that
         // frame.
-        var i = zan;
-        if (i == 4) StartCoroutine(attack4());
-        if (i == 3) StartCoroutine(attack3());
-        if (i == 2) StartCoroutine(attack2());
+        if (throwPattern == 4) StartCoroutine(attack4());
+        if (throwPattern == 3) StartCoroutine(attack3());
+        if (throwPattern == 2) StartCoroutine(attack2());
     }
 
     public virtual IEnumerator attack4()

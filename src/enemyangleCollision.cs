@@ -120,7 +120,6 @@ public class enemyangleCollision : MonoBehaviour
         
     }
 	 void Update () {
-bool a = true ;
      print(timedelay);
 		// After two throws it walks sideways until the count clears; idle, set below, lets only
 		// the first frame start resetnum.
@@ -133,14 +132,14 @@ bool a = true ;
 
 		}
 		
-		if(blockLz == a && health > 0)
+		if(blockLz && health > 0)
 		{
 	   animation.Play("idle0");
 			StartCoroutine(resetnum());
      
 		}
 		
-	   if (blockRz == a && health > 0)
+	   if (blockRz && health > 0)
        {
 	   animation.Play("idle0");
 			StartCoroutine(resetnum());

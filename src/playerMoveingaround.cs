@@ -88,11 +88,11 @@ public class playerMoveingaround : MonoBehaviour{
    			startTime -= Time.deltaTime;
    			// This gives the seconds spent standing still; for example, a startTime of 294.5 gives
    			// 5.
-   			var qq =(int) (300-startTime);
-  	    	if(qq==5)Timer();
+   			var stillSeconds =(int) (300-startTime);
+  	    	if(stillSeconds==5)Timer();
   	    	// CountEat is started every frame after the sixth second, and the bb flag lets only
   	    	// the first call spawn the shark.
-  	    	if(qq >6)StartCoroutine(CountEat ());
+  	    	if(stillSeconds >6)StartCoroutine(CountEat ());
   		}
    
 	}
@@ -171,25 +171,25 @@ public class playerMoveingaround : MonoBehaviour{
    	public virtual void moverandom(){
    	
   	 if( timestun == true){
-   		var tss = 0.0f;
+   		var sway = 0.0f;
   		// The cast truncates, so with normal frame times gg drops by about one per frame rather
   		// than one per second.
   		gg = (int)(gg - 1*Time.deltaTime);
   			
 		// The stun sways right, then left, then right across the gg bands, and ends at 75.
 		if (gg <300 && gg > 250){
-  		tss = 2.0f; 
- 		transform.Translate(tss* Time.deltaTime,0,0);
+  		sway = 2.0f; 
+ 		transform.Translate(sway* Time.deltaTime,0,0);
  		}
  		
  		if (gg <=250 && gg > 150){
-  		tss =-2.0f; 
- 		transform.Translate(tss* Time.deltaTime,0,0);
+  		sway =-2.0f; 
+ 		transform.Translate(sway* Time.deltaTime,0,0);
  		}
  		
  		if (gg <=150 && gg > 75){
-  		tss = 2.0f; 
- 		transform.Translate(tss* Time.deltaTime,0,0);
+  		sway = 2.0f; 
+ 		transform.Translate(sway* Time.deltaTime,0,0);
  		}
  		
  		if (gg <=75){

@@ -7,9 +7,9 @@ public class skymoving : MonoBehaviour{
  		transform.Translate( -speedBullet*Time.deltaTime,0,0,Space.World );
  		// Scenery that passes x = -32 is moved back to x = 35, so it scrolls in an endless loop.
  		if(transform.position.x < -32){
- 		var zz = transform.position;
-    	zz.x = 35;
-     	transform.position = zz;
+ 		var pos = transform.position;
+    	pos.x = 35;
+     	transform.position = pos;
  		}
  	}
 

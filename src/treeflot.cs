@@ -10,17 +10,14 @@ public class treeflot : MonoBehaviour{
   	// Only the last write counts, so y ends up at 4 every frame.
   	pos.y = 1;
   	transform.position = pos;
-  	var t =  2;
   	pos = transform.position;
-  	pos.y = t;
+  	pos.y = 2;
   	transform.position = pos;
-  	var a =  3;
   	pos = transform.position;
-  	pos.y = a;
+  	pos.y = 3;
   	transform.position = pos;
-  	var o =  4;
   	pos = transform.position;
-  	pos.y = o;
+  	pos.y = 4;
   	transform.position = pos;
  }
 
