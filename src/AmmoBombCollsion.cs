@@ -22,7 +22,7 @@ public GameObject ItemSound;
 	/// </summary>
 	public virtual void OnTriggerEnter (Collider col){
 		if(col.gameObject.tag == "player"){				
-			((controlGunLeft)GameObject.FindWithTag("bomeshoot").GetComponent(typeof(controlGunLeft))).ItemBomb();
+			GameObject.FindWithTag("bomeshoot").GetComponent<controlGunLeft>().ItemBomb();
 			// Each pickup adds 300 points and is then destroyed, so it can only be collected once.
 			GameController.score += 300;	
 			Instantiate(ItemSound, transform.position , transform.rotation);

@@ -317,7 +317,7 @@ public class BossKrakanCollision : MonoBehaviour
 				}
 			}
 			if (col.gameObject.tag == "player")
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 			if (BossKrakanCollision.health < 0)
 			{
 				Instantiate(explosion, hand2.position, transform.rotation);

@@ -46,7 +46,7 @@ public class WGpenemy5PBCollision : MonoBehaviour {
 		if (col.gameObject.tag=="MachineBullet") 
 			health--;
 		if (col.gameObject.tag=="player")
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		if (col.gameObject.tag=="player" || col.gameObject.tag=="BeamBoss") {
 			// -99 kills outright unless health is 99 or more.
 			health -= 99;
@@ -62,7 +62,7 @@ public class WGpenemy5PBCollision : MonoBehaviour {
 			health -= 20;
 		// Kills made by touching the player do not count toward the kill timer or combo.
 		if (health < 0 && col.gameObject.tag!="player") {
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if (health < 0) {

@@ -42,10 +42,10 @@ public class Wenemy2Collision : MonoBehaviour {
 		if (col.gameObject.tag=="beam")
 			health -= 5;
 		if (col.gameObject.tag=="player")
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		// Kills made by touching the player skip the kill timer and combo.
 		if (health < 0 && col.gameObject.tag!="player") {
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if (health < 0) {

@@ -42,7 +42,7 @@ public class Wenemy5PBCollisionGP : MonoBehaviour {
 				speed = 1.5f;
 				if (monin[i] != null)
 					monin[i].animation.CrossFade("at");		
-				MovingCruve curve = (MovingCruve) GetComponent(typeof(MovingCruve));
+				MovingCruve curve = GetComponent<MovingCruve>();
 			Destroy(curve);	
 			}		
 		}

@@ -59,10 +59,10 @@ public class WenemyDead1Collision : MonoBehaviour {
 		if (col.gameObject.tag=="beam")
 			health -= 20;
 		if (col.gameObject.tag=="player")
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		// Kills made by touching the player skip the kill timer and combo.
 		if (health < 0 && col.gameObject.tag!="player") {
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if (health < 0) {

@@ -42,7 +42,7 @@ public class WoodCollision : MonoBehaviour{
 			health--; 
 		}
 		if (col.gameObject.tag == "player") { 
-			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime(); 
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime(); 
 		}
 		if (col.gameObject.tag == "player") { 
 			health -= 99; 
@@ -59,7 +59,7 @@ public class WoodCollision : MonoBehaviour{
 		// Only kills not caused by ramming the player count towards the timed kill tally and
 		// combo.
 		if (health < 0 && col.gameObject.tag != "player") { 
-			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount(); 
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount(); 
 			controlGun.combo++; 
 		}
 		if (health < 0) { 

@@ -30,7 +30,7 @@ public class bulletRay2 : MonoBehaviour{
 			Destroy(gameObject); 
 		}
 		if (col.gameObject.tag == "player") { 
-			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime(); 
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime(); 
 		}
 	}
 	public virtual void Main (){

@@ -295,11 +295,11 @@ public class enemy3BowCollision : MonoBehaviour
 		}
 		if (col.gameObject.tag == "player")
 		{
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		if (health < 1 && col.gameObject.tag != "player")
 		{
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if (health < 1)
@@ -321,7 +321,7 @@ public class enemy3BowCollision : MonoBehaviour
 			GameController.score += points;
 			GameController.deadEnemy++;
 			GameController.numLastBomb++;
-			((GameController) GameObject.FindWithTag("end").GetComponent(typeof(GameController))).hpdownA();
+			GameObject.FindWithTag("end").GetComponent<GameController>().hpdownA();
 			// A 0.4 s delay leaves time for the death animation; the collider is already off to
 			// stop repeat hits.
 			Destroy(this.gameObject, 0.4f);

@@ -144,7 +144,7 @@ public class enemy3Collision : MonoBehaviour
 		if (col.gameObject.tag == "player")
 		{
 			health -= 99;
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
  			Instantiate(explosion, transform.position, transform.rotation);
 			Instantiate(explosionSound, transform.position, transform.rotation);
 		}
@@ -160,7 +160,7 @@ public class enemy3Collision : MonoBehaviour
 		}
 		if (health < 0 && col.gameObject.tag != "player")
 		{
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if (health < 0)

@@ -188,7 +188,7 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 			// Contact always kills, since 99 exceeds any small starting health. The kill is not
 			// counted toward the combo.
 			this.health -= 99;
-			((controlGun)(UnityEngine.GameObject.FindWithTag("player").GetComponent(typeof(controlGun)))).restime();
+			UnityEngine.GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 			UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation);
 			UnityEngine.Object.Instantiate(this.explosionSound, this.transform.position, this.transform.rotation);
 		}
@@ -208,7 +208,7 @@ public class enemy4Collision : UnityEngine.MonoBehaviour
 		{
 			if (col.gameObject.tag != "player")
 			{
-				((controlGun)(UnityEngine.GameObject.FindWithTag("player").GetComponent(typeof(controlGun)))).timekillcount();
+				UnityEngine.GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 				controlGun.combo++;
 			}
 		}

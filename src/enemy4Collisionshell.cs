@@ -171,13 +171,13 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 		}
 		if (col.gameObject.tag == "player")
 		{
-			((controlGun)(UnityEngine.GameObject.FindWithTag("player").GetComponent(typeof(controlGun)))).restime();
+			UnityEngine.GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		if (this.health < 1)
 		{
 			if (col.gameObject.tag != "player")
 			{
-				((controlGun)(UnityEngine.GameObject.FindWithTag("player").GetComponent(typeof(controlGun)))).timekillcount();
+				UnityEngine.GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 				controlGun.combo++;
 			}
 		}
@@ -203,7 +203,7 @@ public class enemy4Collisionshell : UnityEngine.MonoBehaviour
 				}
 			}
 			GameController.score += this.points;
-			((GameController)(UnityEngine.GameObject.FindWithTag("end").GetComponent(typeof(GameController)))).hpdownA();
+			UnityEngine.GameObject.FindWithTag("end").GetComponent<GameController>().hpdownA();
 			this.collider.isTrigger = true;
 			GameController.deadEnemy++;
 			GameController.numLastBomb++;

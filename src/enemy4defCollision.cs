@@ -175,13 +175,13 @@ public class enemy4defCollision : UnityEngine.MonoBehaviour
 		}
 		if (col.gameObject.tag == "player")
 		{
-			((controlGun)(UnityEngine.GameObject.FindWithTag("player").GetComponent(typeof(controlGun)))).restime();
+			UnityEngine.GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		if (this.health < 1)
 		{
 			if (col.gameObject.tag != "player")
 			{
-				((controlGun)(UnityEngine.GameObject.FindWithTag("player").GetComponent(typeof(controlGun)))).timekillcount();
+				UnityEngine.GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 				controlGun.combo++;
 			}
 		}

@@ -155,7 +155,7 @@ public class enemy4defCollision1 : MonoBehaviour
  			health = health - 5;
 		}
 		if(col.gameObject.tag=="player"){
-	 		((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+	 		GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		// Death needs health below 0, not 0. From 3, that is four MachineBullet hits, one beam hit
 		// (3 - 5 = -2) or any 99 hit.
@@ -163,7 +163,7 @@ public class enemy4defCollision1 : MonoBehaviour
 			// Only kills not made by touching the player add to the combo.
 			if (col.gameObject.tag!="player") {
 				controlGun.combo = controlGun.combo + 1;
-				((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+				GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			}
 		}	
  		if(health < 0){

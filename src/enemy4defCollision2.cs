@@ -153,14 +153,14 @@ public class enemy4defCollision2 : MonoBehaviour
  			health = health - 5;
 		}
 		if(col.gameObject.tag=="player"){
-	 		((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+	 		GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		// Death needs health below 0. From 3, that is four MachineBullet hits, one beam hit or any
 		// 99 hit.
 		if(health < 0){
 			if (col.gameObject.tag!="player") {
 				controlGun.combo = controlGun.combo + 1;
-				((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+				GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			}
 		}	
  		if(health < 0){

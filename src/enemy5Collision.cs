@@ -120,13 +120,13 @@ public class enemy5Collision : MonoBehaviour
  			health = health - 20;
 		}
 		if(col.gameObject.tag=="player"){
-	 		((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+	 		GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		// Kills by touching the player add no combo.
 		if(health < 0){
 			if (col.gameObject.tag!="player") {
 				controlGun.combo = controlGun.combo + 1;
-				((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+				GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			}
 		}	
  		if(health < 0){

@@ -113,12 +113,12 @@ public class enemy5CollisionSub : MonoBehaviour
  			health = health - 20;
 		}
 		if(col.gameObject.tag=="player"){
-	 		((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+	 		GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}	
 		if(health < 0){
 			if (col.gameObject.tag!="player") {
 				controlGun.combo = controlGun.combo + 1;
-				((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+				GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			}
 		}		
  		if(health < 0){

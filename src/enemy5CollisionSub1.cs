@@ -53,7 +53,7 @@ public class enemy5CollisionSub1 : MonoBehaviour {
 				// movement.
 				transform.LookAt(null);
 			
-				MovingCruve MonMove  = GetComponent(typeof(MovingCruve)) as MovingCruve;
+				MovingCruve MonMove  = GetComponent<MovingCruve>();
 				Destroy(MonMove);
 			}
 		}
@@ -118,12 +118,12 @@ public class enemy5CollisionSub1 : MonoBehaviour {
 		}
 		
 		if (col.gameObject.tag == "player" )
-			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		
 		// Player contact never counts toward the kill timer or combo.
 		if (health < 0 && col.gameObject.tag != "player")
 		{
-			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;		
 		}
 		

@@ -67,7 +67,7 @@ public class enemy5PBCollision : MonoBehaviour {
 		}
 	
 		if (col.gameObject.tag == "player")
-			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		
 		if (col.gameObject.tag == "player" || col.gameObject.tag == "BeamBoss" )
 		{
@@ -96,7 +96,7 @@ public class enemy5PBCollision : MonoBehaviour {
 			
 			if (health < 0 && col.gameObject.tag != "player")
 			{
-				((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+				GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 				controlGun.combo++;		
 			}
 			

@@ -51,7 +51,7 @@ public class enemy5PBCollisionGPM : MonoBehaviour {
 					monin[i].animation.CrossFade("at");	
 				// Past z -1.2 the MovingCruve path is removed so only the forward motion
 				// continues.
-				MovingCruve MonMove  = GetComponent(typeof(MovingCruve)) as MovingCruve;
+				MovingCruve MonMove  = GetComponent<MovingCruve>();
 				Destroy(MonMove);			
 			}
 		}

@@ -15,9 +15,9 @@ public class enemyBossIceCollisionFIre : UnityEngine.MonoBehaviour
     // throws.
     if (col.gameObject.tag == "BossIce")
     {
-      ((enemyBossIceFIre) UnityEngine.GameObject.FindWithTag("icemissile").GetComponent(typeof(enemyBossIceFIre))).StartCoroutine_Auto(((enemyBossIceFIre) UnityEngine.GameObject.FindWithTag("icemissile").GetComponent(typeof(enemyBossIceFIre))).Fire());
+      UnityEngine.GameObject.FindWithTag("icemissile").GetComponent<enemyBossIceFIre>().StartCoroutine_Auto(UnityEngine.GameObject.FindWithTag("icemissile").GetComponent<enemyBossIceFIre>().Fire());
       yield return new UnityEngine.WaitForSeconds(0.5f);
-      ((enemyBossIceFIre) UnityEngine.GameObject.FindWithTag("icemissile5").GetComponent(typeof(enemyBossIceFIre))).StartCoroutine_Auto(((enemyBossIceFIre) UnityEngine.GameObject.FindWithTag("icemissile5").GetComponent(typeof(enemyBossIceFIre))).Fire());
+      UnityEngine.GameObject.FindWithTag("icemissile5").GetComponent<enemyBossIceFIre>().StartCoroutine_Auto(UnityEngine.GameObject.FindWithTag("icemissile5").GetComponent<enemyBossIceFIre>().Fire());
     }
   }
   public virtual void Main()

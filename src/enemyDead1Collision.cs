@@ -37,7 +37,7 @@ public class enemyDead1Collision : MonoBehaviour {
 		// harmless once it is gone, since Destroy accepts a null reference.
 		if (gameObject.transform.position.z >= -10) {
 			gameObject.animation.Play("at");
-			var mover = (MovingCruve) gameObject.GetComponent(typeof(MovingCruve));
+			var mover = gameObject.GetComponent<MovingCruve>();
 			UnityEngine.Object.Destroy(mover);
 		}
 	}
@@ -79,12 +79,12 @@ public class enemyDead1Collision : MonoBehaviour {
 			}
 		}
 		if (col.gameObject.tag == "player") {
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		// Player contact never adds combo. A death from ramming the player still resets the timer
 		// through restime above.
 		if (health < 0 && col.gameObject.tag != "player") {
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if (health < 0) {

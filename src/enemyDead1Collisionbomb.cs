@@ -34,7 +34,7 @@ public class enemyDead1Collisionbomb : MonoBehaviour {
 		// there.
 		if (gameObject.transform.position.z >= -3.5f) {
 			gameObject.animation.Play("at");
-			var mover = (MovingCruve) gameObject.GetComponent(typeof(MovingCruve));
+			var mover = gameObject.GetComponent<MovingCruve>();
 			UnityEngine.Object.Destroy(mover);
 		}
 	}
@@ -78,10 +78,10 @@ public class enemyDead1Collisionbomb : MonoBehaviour {
 			}
 		}
 		if (col.gameObject.tag == "player") {
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		if (health < 0 && col.gameObject.tag != "player") {
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if (health < 0) {

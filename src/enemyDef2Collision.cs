@@ -70,10 +70,10 @@ public class enemyDef2Collision : MonoBehaviour {
 			health -= 20;
 		}
 		if (col.gameObject.tag == "player") {
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		if (health < 0 && col.gameObject.tag != "player") {
-			((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if (health < 0) {

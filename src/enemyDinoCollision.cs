@@ -207,12 +207,12 @@ public class enemyDinoCollision : MonoBehaviour
 		}
 		if (col.gameObject.tag == "player")
 		{
-			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		// Ramming kills leave the combo and kill timer alone; all other kills add to them.
 		if (this.health < 0 && col.gameObject.tag != "player")
 		{
-			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if (this.health < 0)

@@ -137,11 +137,11 @@ public class enemyIceItemCollision : MonoBehaviour
 		}
 		if (col.gameObject.tag == "player")
 		{
-			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 		if (this.health < 0 && col.gameObject.tag != "player")
 		{
-			((controlGun)GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if (this.health < 0)

@@ -147,10 +147,10 @@ public class enemyIcebearCollision1 : MonoBehaviour
         if (col.gameObject.tag.Equals("enemy1"))
             transform.Translate(Random.Range(-1, 1) * Time.deltaTime, 0, -1*Time.deltaTime);
         if (col.gameObject.tag.Equals("player"))
-            ((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+            GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
         if (health < 0 && !col.gameObject.tag.Equals("player"))
         {
-            ((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+            GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
             controlGun.combo++;
         }
 

@@ -214,12 +214,12 @@ public class enemyIcedemiCollision1 : MonoBehaviour
         if (col.gameObject.tag.Equals("beam"))
             health -= 40;
         if (col.gameObject.tag.Equals("player"))
-            ((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).restime();
+            GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
         // Every non-player hit while health is below zero adds combo again, not just the killing
         // one.
         if (health < 0 && !col.gameObject.tag.Equals("player"))
         {
-            ((controlGun) GameObject.FindWithTag("player").GetComponent(typeof(controlGun))).timekillcount();
+            GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
             controlGun.combo++;
         }
 

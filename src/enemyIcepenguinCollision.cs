@@ -41,10 +41,10 @@ public class enemyIcepenguinCollision : MonoBehaviour {
 		if(col.gameObject.tag == "beam")	
 			health -= 20;
 		if(col.gameObject.tag == "player")	
-			((controlGun)GameObject.FindWithTag ("player").GetComponent(typeof(controlGun))).restime();
+			GameObject.FindWithTag ("player").GetComponent<controlGun>().restime();
 		// Only kills not caused by touching the player count toward the combo.
 		if(health < 0 && col.gameObject.tag != "player"){
-			((controlGun)GameObject.FindWithTag ("player").GetComponent(typeof(controlGun))).timekillcount();
+			GameObject.FindWithTag ("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo++;
 		}
 		if(health < 0)

@@ -128,13 +128,13 @@ public class enemybeam1Collision : MonoBehaviour
 		
 		// The player's timer hook runs on any player contact, even one that is not fatal.
 		if(col.gameObject.tag == "player"){
-			controlGun bala = (controlGun)GameObject.FindWithTag ("player").GetComponent(typeof(controlGun)); 
+			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
 						bala.restime();
 		}
 		
 		// Combo credit only goes to kills not made by ramming the player.
 		if(health < 0 && col.gameObject.tag != "player"){
-			controlGun bala = (controlGun)GameObject.FindWithTag ("player").GetComponent(typeof(controlGun)); 
+			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
 						bala.timekillcount();
 						controlGun.combo++;
 		}

@@ -162,13 +162,13 @@ public class enemybeam2Collision : MonoBehaviour
 		
 		
 		if(col.gameObject.tag == "player"){
-			controlGun bala = (controlGun)GameObject.FindWithTag ("player").GetComponent(typeof(controlGun)); 
+			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
 			bala.restime();
 		}
 		
 		// Combo credit is given only when the kill did not come from the player colliding.
 		if(health < 0 && col.gameObject.tag != "player"){
-			controlGun bala = (controlGun)GameObject.FindWithTag ("player").GetComponent(typeof(controlGun)); 
+			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
 			bala.timekillcount();
 			controlGun.combo++;
 		}

@@ -153,13 +153,13 @@ public class enemybeamegg2Collision : MonoBehaviour
 		
 		
 		if(col.gameObject.tag == "player"){
-			controlGun bala = (controlGun)GameObject.FindWithTag ("player").GetComponent(typeof(controlGun)); 
+			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
 			bala.restime();
 		}
 		
 		// Only non-ram kills add combo credit.
 		if(health < 0 && col.gameObject.tag != "player"){
-			controlGun bala = (controlGun)GameObject.FindWithTag ("player").GetComponent(typeof(controlGun)); 
+			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
 			bala.timekillcount();
 			controlGun.combo++;
 		}

@@ -13,7 +13,7 @@ public class posionAmmoCollsion : MonoBehaviour{
   public virtual void OnTriggerEnter (Collider col)  {
   		if (col.gameObject.tag == "player"){
   		// This assumes the tagged player carries a playerCollision component.
-  		var Stun = (playerCollision)GameObject.FindWithTag("player").GetComponent(typeof(playerCollision));
+  		var Stun = GameObject.FindWithTag("player").GetComponent<playerCollision>();
   		Stun.poison ();
         Instantiate(bome, transform.position, transform.rotation);
 		Instantiate(bomeSound, transform.position, transform.rotation);

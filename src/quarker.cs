@@ -19,7 +19,7 @@ public class quarker : UnityEngine.MonoBehaviour
         {
             UnityEngine.Object.Instantiate(this.soundeat, this.transform.position, this.transform.rotation);
             // Requires an object tagged MainCamera that has a cam component.
-            cam shaker = (cam)UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent(typeof(cam));
+            cam shaker = UnityEngine.GameObject.FindWithTag("MainCamera").GetComponent<cam>();
             // The shake runs on the camera's own component.
             shaker.StartCoroutine_Auto(shaker.CamShanke2());
         }
