@@ -128,14 +128,14 @@ public class enemybeam1Collision : MonoBehaviour
 		
 		// The player's timer hook runs on any player contact, even one that is not fatal.
 		if(col.gameObject.tag == "player"){
-			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
-						bala.restime();
+			controlGun gun = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
+						gun.restime();
 		}
 		
 		// Combo credit only goes to kills not made by ramming the player.
 		if(health < 0 && col.gameObject.tag != "player"){
-			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
-						bala.timekillcount();
+			controlGun gun = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
+						gun.timekillcount();
 						controlGun.combo++;
 		}
 		if(health <0 ){

@@ -162,14 +162,14 @@ public class enemybeam2Collision : MonoBehaviour
 		
 		
 		if(col.gameObject.tag == "player"){
-			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
-			bala.restime();
+			controlGun gun = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
+			gun.restime();
 		}
 		
 		// Combo credit is given only when the kill did not come from the player colliding.
 		if(health < 0 && col.gameObject.tag != "player"){
-			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
-			bala.timekillcount();
+			controlGun gun = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
+			gun.timekillcount();
 			controlGun.combo++;
 		}
 		if(health <0 ){

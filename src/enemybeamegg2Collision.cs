@@ -153,14 +153,14 @@ public class enemybeamegg2Collision : MonoBehaviour
 		
 		
 		if(col.gameObject.tag == "player"){
-			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
-			bala.restime();
+			controlGun gun = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
+			gun.restime();
 		}
 		
 		// Only non-ram kills add combo credit.
 		if(health < 0 && col.gameObject.tag != "player"){
-			controlGun bala = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
-			bala.timekillcount();
+			controlGun gun = GameObject.FindWithTag ("player").GetComponent<controlGun>(); 
+			gun.timekillcount();
 			controlGun.combo++;
 		}
 		if(health <0 ){
