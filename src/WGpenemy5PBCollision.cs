@@ -32,8 +32,7 @@ public class WGpenemy5PBCollision : MonoBehaviour {
 			// Steering stops once z reaches -2.5, so from there it keeps its last heading.
 			if (transform.position.z < -2.5f) {
 				target = GameObject.FindWithTag("player");
-				Transform t = target.transform;
-				transform.LookAt(t);
+				transform.LookAt(target.transform);
 			}
 		}
 	}
@@ -90,9 +89,9 @@ public class WGpenemy5PBCollision : MonoBehaviour {
 	}
 	
 	public virtual void  dropQuest () {
-		// Integer Range excludes its upper bound, so a is always 0.
-		int a = UnityEngine.Random.Range(0,1);
-		Instantiate(Item[a], transform.position, transform.rotation);
+		// Integer Range excludes its upper bound, so index is always 0.
+		int index = UnityEngine.Random.Range(0,1);
+		Instantiate(Item[index], transform.position, transform.rotation);
 	}
 	
 	public virtual void  OnCollisionExit ( Collision collisionInfo  ) {

@@ -25,8 +25,7 @@ public class Wenemy5PBCollisionGP : MonoBehaviour {
 	
 	public virtual void  lookplayer () {
 		target = GameObject.FindWithTag("player");
-		Transform t = target.transform;
-		transform.LookAt(t);
+		transform.LookAt(target.transform);
 		// The body runs three times a frame, so the enemy moves at three times speed.
 		for (int i=0; i<3;  ++i) {
 			if(monin[0]==null && monin[1]==null && monin[2]==null)

@@ -89,8 +89,8 @@ public class WenemyDead1Collision : MonoBehaviour {
 	
 	public virtual void  dropQuest () {
 		// Picks Item[0] or Item[1], so Item needs at least two entries.
-		int a = UnityEngine.Random.Range(0,2);
-		Instantiate(Item[a], transform.position, transform.rotation);
+		int index = UnityEngine.Random.Range(0,2);
+		Instantiate(Item[index], transform.position, transform.rotation);
 	}
 	
 	public virtual void  OnCollisionExit ( Collision collisionInfo  ) {

@@ -105,10 +105,9 @@ public class enemy1Collision2 : MonoBehaviour
 	{
 		// Integer Range has an exclusive upper bound, giving 0 to 2; Item needs at least three
 		// entries.
-		int a = UnityEngine.Random.Range(0, 3);
+		int index = UnityEngine.Random.Range(0, 3);
 		
-		new WaitForSeconds(1);
-		Instantiate(Item[a], transform.position, transform.rotation);
+		Instantiate(Item[index], transform.position, transform.rotation);
 	}
 	public virtual void OnCollisionExit(Collision collisionInfo)
 	{

@@ -330,9 +330,9 @@ public class enemy3BowCollision : MonoBehaviour
 	public virtual void dropQuest()
 	{
 		// Range(0, 1) always returns 0, so only Item[0] is dropped.
-		int a = UnityEngine.Random.Range(0, 1);
+		int index = UnityEngine.Random.Range(0, 1);
 		
 		// Drops at a fixed height instead of the enemy's y.
-		Instantiate(Item[a], new Vector3(transform.position.x, 0.152819f, transform.position.z), transform.rotation);
+		Instantiate(Item[index], new Vector3(transform.position.x, 0.152819f, transform.position.z), transform.rotation);
 	}
 }

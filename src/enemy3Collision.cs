@@ -191,11 +191,9 @@ public class enemy3Collision : MonoBehaviour
 	}
 	public virtual void dropQuest()
 	{
-		int a = UnityEngine.Random.Range(0, 3);
+		int index = UnityEngine.Random.Range(0, 3);
 		
-		// Creating a WaitForSeconds without yielding it causes no delay; the item spawns at once.
-		new WaitForSeconds(1);
-		Instantiate(Item[a], transform.position, transform.rotation);
+		Instantiate(Item[index], transform.position, transform.rotation);
 	}
 	public virtual void OnCollisionExit(Collision collisionInfo)
 	{

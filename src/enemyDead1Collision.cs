@@ -115,7 +115,6 @@ public class enemyDead1Collision : MonoBehaviour {
 		// Range with ints excludes the upper bound, so only Item[0] and Item[1] are used. Item
 		// needs at least two entries.
 		var index = UnityEngine.Random.Range(0, 2);
-		new WaitForSeconds(1);
 		UnityEngine.Object.Instantiate(Item[index], gameObject.transform.position, gameObject.transform.rotation);
 	}
 

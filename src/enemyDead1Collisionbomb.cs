@@ -115,7 +115,6 @@ public class enemyDead1Collisionbomb : MonoBehaviour {
 	public virtual void dropQuest () {
 		// Uses Item[0] or Item[1] only. The upper bound 2 is exclusive.
 		var index = UnityEngine.Random.Range(0, 2);
-		new WaitForSeconds(1);
 		UnityEngine.Object.Instantiate(Item[index], gameObject.transform.position, gameObject.transform.rotation);
 	}
 

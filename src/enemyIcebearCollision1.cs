@@ -186,8 +186,8 @@ public class enemyIcebearCollision1 : MonoBehaviour
     public virtual void dropQuest()
     {
         // Integer Range excludes 6, so Item must hold at least six entries.
-        var a = Random.Range(0, 6);
-        UnityObject.Instantiate(Item[a], transform.position, transform.rotation);
+        var index = Random.Range(0, 6);
+        UnityObject.Instantiate(Item[index], transform.position, transform.rotation);
     }
 
     public virtual void OnCollisionStay(Collision col)

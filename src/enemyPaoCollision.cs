@@ -143,7 +143,6 @@ lookplayer();
         // The upper bound is excluded, so this always returns 0.
         var Itemrd2 = Random.Range(0, 1);
 
-	   new WaitForSeconds(1);
 		
 		Instantiate(Item[Itemrd2], transform.position, transform.rotation);
       

@@ -120,7 +120,6 @@ if(health < 0)
         // Gives 0 or 1, so Item needs two entries.
         var Itemrd2 = Random.Range(0, 2);
 
-        new WaitForSeconds(1);
 		
 
 		Instantiate(Item[Itemrd2], transform.position, transform.rotation);

@@ -75,14 +75,11 @@ public class nextLevel : MonoBehaviour
 		if(Random.Range(0,2) == 0)
 		{
 		Instantiate(ammoBombItem, new Vector3( Random.Range(0.5f,0.5f), 0, -9), transform.rotation);
-		// This only creates a WaitForSeconds object, which outside a coroutine causes no delay.
-		new WaitForSeconds(5.0f);
 		}
 		
 		if(Random.Range(0,2) == 0)
 		{
 		Instantiate(ammoNorItem, new Vector3( Random.Range(0.5f,0.5f), 0, -9), transform.rotation);
-		new WaitForSeconds(5.0f);
 		}
 		}
 		

@@ -16,65 +16,65 @@ public class spare : MonoBehaviour{
 	     	// shots share the same path.
 	     	if(randomaa==1) 
 	     {
-	     	var a = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	a.transform.Rotate(25,0,0);
+	     	var shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,0,0);
 			// All shots are pushed along their own forward axis with the same force of 10000.
-			a.rigidbody.AddForce(a.transform.forward*10000);
-	     	a = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	a.transform.Rotate(25,10,0);
-			a.rigidbody.AddForce(a.transform.forward*10000);
-	     	a = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	a.transform.Rotate(25,-5,0);
-			a.rigidbody.AddForce(a.transform.forward*10000);
-	     	a = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	a.transform.Rotate(25,-10,0);
-			a.rigidbody.AddForce(a.transform.forward*10000);
-	     	a = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	a.transform.Rotate(25,-5,0);
-			a.rigidbody.AddForce(a.transform.forward*10000);
+			shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,10,0);
+			shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,-5,0);
+			shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,-10,0);
+			shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,-5,0);
+			shot.rigidbody.AddForce(shot.transform.forward*10000);
 	     }
 	     
 	     // Pattern 0 fires three shots at yaw 0, 15 and -15 degrees.
 	     if(randomaa==0) 
 	     {
-	     	var b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,0,0);
-			b.rigidbody.AddForce(b.transform.forward*10000);
-	     	b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,15,0);
-			b.rigidbody.AddForce(b.transform.forward*10000);
-	     	b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,-15,0);
-			b.rigidbody.AddForce(b.transform.forward*10000);
+	     	var shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,0,0);
+			shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,15,0);
+			shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,-15,0);
+			shot.rigidbody.AddForce(shot.transform.forward*10000);
 	     	 }
 	     	 
-	     // Pattern 2 fires eight shots in a fan from -30 to 30 degrees of yaw.
+	     // Pattern 2 fires eight shots in shot fan from -30 to 30 degrees of yaw.
 	     if(randomaa==2) 
 	     {
-	     	var b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,-5,0);
-	     	b.rigidbody.AddForce(b.transform.forward*10000);
-	     	b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,5,0);
-	     	b.rigidbody.AddForce(b.transform.forward*10000);
-	     	b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,15,0);
-	     	b.rigidbody.AddForce(b.transform.forward*10000);
-	     	b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,-15,0);
-	     	b.rigidbody.AddForce(b.transform.forward*10000);
-	     	b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,-25,0);
-	     	b.rigidbody.AddForce(b.transform.forward*10000);
-	     	b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,25,0);
-	     	b.rigidbody.AddForce(b.transform.forward*10000);
-	     	b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,-30,0);
-	     	b.rigidbody.AddForce(b.transform.forward*10000);
-	     	b = (GameObject)Instantiate(iice, transform.position, transform.rotation );
-	     	b.transform.Rotate(25,30,0);
-	     	b.rigidbody.AddForce(b.transform.forward*10000);
+	     	var shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,-5,0);
+	     	shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,5,0);
+	     	shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,15,0);
+	     	shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,-15,0);
+	     	shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,-25,0);
+	     	shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,25,0);
+	     	shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,-30,0);
+	     	shot.rigidbody.AddForce(shot.transform.forward*10000);
+	     	shot = (GameObject)Instantiate(iice, transform.position, transform.rotation );
+	     	shot.transform.Rotate(25,30,0);
+	     	shot.rigidbody.AddForce(shot.transform.forward*10000);
 	     	
 	     	 }
 	     }
