@@ -1298,7 +1298,6 @@ Wave = true ;
 				if(isWin)
 				{
 				GUI.Label(scaledRect(customWidth - 820, customHeight - 600, 512,256), Win);
-						int sss = PlayerPrefs.GetInt(levelnext+"hgscore",scorelevel1);
 					// This runs on every GUI pass while the win screen shows, holding the game
 					// almost still. Awake sets timeScale back to 1 in the next scene.
 					Time.timeScale  = 0.0001f ;

@@ -48,7 +48,7 @@ public class playerCollision : MonoBehaviour
 	public float posionTimer = 0;
 
 	public GameObject posion;
-	GameObject pp;
+	GameObject character;
 
 	public virtual void Awake()
 	{
@@ -89,7 +89,7 @@ public class playerCollision : MonoBehaviour
 	{ 
 		// The object tagged "cr" is looked up every frame because the trigger handlers tint its
 		// material and expect it to be set already.
-		pp = GameObject.FindWithTag("cr");
+		character = GameObject.FindWithTag("cr");
 		if (hpdrop)
 		{
 			posionTimer -= 1 * Time.deltaTime;
@@ -153,10 +153,10 @@ public class playerCollision : MonoBehaviour
 		{
 			if ((col.gameObject.tag == "EnemyMachineBullet") || (col.gameObject.tag == "woodcut") || (col.gameObject.tag == "icegp") || (col.gameObject.tag == "BeamBoss") || (col.gameObject.tag == "krakan") || (col.gameObject.tag == "BomeRay") || (col.gameObject.tag == "lion") || (col.gameObject.tag == "enemy2") || (col.gameObject.tag == "Swam") || (col.gameObject.tag == "enemy1") || (col.gameObject.tag == "anglebeam"))
 			{
-				pp.renderer.material.color = new Color(0.8f, 0.2f, 0.2f, 1);
+				character.renderer.material.color = new Color(0.8f, 0.2f, 0.2f, 1);
 			}
 			else
-				pp.renderer.material.color = Color.white;
+				character.renderer.material.color = Color.white;
 			if ((col.gameObject.tag == "EnemyMachineBullet") || (col.gameObject.tag == "woodcut"))
 			{
 				health -= 1;
@@ -269,10 +269,10 @@ public class playerCollision : MonoBehaviour
 	{
 		if ((col.gameObject.tag == "EnemyMachineBullet") || (col.gameObject.tag == "woodcut") || (col.gameObject.tag == "icegp") || (col.gameObject.tag == "BeamBoss") || (col.gameObject.tag == "krakan") || (col.gameObject.tag == "BomeRay") || (col.gameObject.tag == "sharkeat") || (col.gameObject.tag == "enemy1"))
 		{
-			pp.renderer.material.color = new Color(0.8f, 0.2f, 0.2f, 1);
+			character.renderer.material.color = new Color(0.8f, 0.2f, 0.2f, 1);
 		}
 		else
-			pp.renderer.material.color = Color.white;
+			character.renderer.material.color = Color.white;
 		if (col.gameObject.tag == "krakan")
 		{
 			health -= 1;
