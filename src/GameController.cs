@@ -1290,7 +1290,7 @@ Wave = true ;
 				PlayerPrefs.SetInt("save1score",scoreOut + highsocre);
 				gg = 0;
 				buttonPause = true;
-				GUI.Label(scaledRect(customWidth - 825, customHeight - 640,960,640), bgWin);
+				GUI.Label(scaledRect(customWidth - 825, customHeight - 640,customWidth,customHeight), bgWin);
 				GUI.Label(scaledRect(customWidth/2 +200, customHeight/2 -210,200,50),""+numLev);
 				GUI.Label(scaledRect(customWidth/2 +200, customHeight/2 -120,200,50),""+deadEnemy);
 				GUI.Label(scaledRect(customWidth/2 +200, customHeight/2 -30,200,50),""+money);
