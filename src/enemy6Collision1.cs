@@ -181,12 +181,12 @@ public class enemy6Collision1 : MonoBehaviour {
 			healthRay = healthRay-20;
 		}
 		if (col.gameObject.tag == "player"){
-			( GameObject.FindWithTag("player").GetComponent<controlGun>()).restime();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().restime();
 		}
 
 
 		if ((healthRay<=0)&&(col.gameObject.tag!="player") ){			
-			( GameObject.FindWithTag("player").GetComponent<controlGun>()).timekillcount();
+			GameObject.FindWithTag("player").GetComponent<controlGun>().timekillcount();
 			controlGun.combo=controlGun.combo+1;
 	
 		}
