@@ -17,10 +17,10 @@ public class cam : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator CamShanke()
 	{
-		// CamSS blocks Update from restarting the shake while this coroutine is running.
-		CamSS = true;
-		SS = false;
-		if (!SS)
+		// shaking blocks Update from restarting the shake while this coroutine is running.
+		shaking = true;
+		shakeDone = false;
+		if (!shakeDone)
 		{
 			yield return new WaitForSeconds(1.2f);
 			animation.Play("shankeCam");
@@ -35,8 +35,8 @@ public class cam : MonoBehaviour
 			// Clearing Cam prevents the shake from repeating; another script must set Cam to 1 to
 			// trigger the next one.
 			cam.Cam = 0;
-			CamSS = false;
-			SS = true;
+			shaking = false;
+			shakeDone = true;
 			yield return new WaitForSeconds(0.3f);
 		}
 	}
@@ -44,7 +44,7 @@ public class cam : MonoBehaviour
 	public virtual void Update()
 	{
 		// Cam 1 is the shake request; the 1.2-second delay in CamShanke runs before any motion.
-		if (cam.Cam == 1 && !CamSS)
+		if (cam.Cam == 1 && !shaking)
 		StartCoroutine(CamShanke());
 	}
 
@@ -63,6 +63,6 @@ public class cam : MonoBehaviour
 	
 	[System.NonSerialized]
 	public static int Cam;
-	bool CamSS;
-	bool SS;
+	bool shaking;
+	bool shakeDone;
 }
